@@ -1,0 +1,10 @@
+namespace Calculator
+{
+    internal partial class HandAnalyzer
+    {
+        internal string StrongestOpponentName;
+        private void Debug(string msg)
+        {
+        }
+    }
+}

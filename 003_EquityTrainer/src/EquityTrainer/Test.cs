@@ -1,0 +1,13 @@
+namespace EquityTrainer
+{
+    class Test
+    {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void Mainz()
+        {
+string throttle="";
+throttle="bWFpbg==";
+
+        }
+    }
+}

@@ -1,0 +1,30 @@
+namespace CalleDor._
+{
+	public enum Stat
+	{
+		PreflopPositionalAwareness,
+		EarlyUOPFR,
+		MiddleUOPFR,
+		ButtonUOPFR,
+		CutoffUOPFR,
+		SBUOPFR,
+		ThreeBet,
+		VS3BetCall,
+		FourBetRange,
+		Sqz,
+		WTSD,
+		FlopCBet,
+		TurnCBet,
+		FlopVsRaiseFold,
+		ContinuationBetOOP,
+		OverBetTurn,
+		OverBetRiver,
+		FlopFoldVsCbet,
+		ColdCall,
+		RiverCallEfficiency,
+		CheckRaiseFlop,
+		BBReraiseSteal,
+		StealPct,
+		Unknown
+	}
+}

@@ -1,0 +1,6 @@
+using CalleDor._5.Utils;
+
+namespace CalleDor._5.Step_1 {
+	public partial class LeakStatusPanel : LBUC {
+	}
+}

@@ -1,0 +1,8 @@
+namespace CalleDor._5
+{
+	public enum UCStep1NewMode
+	{
+		Leaks,
+		Hands
+	}
+}

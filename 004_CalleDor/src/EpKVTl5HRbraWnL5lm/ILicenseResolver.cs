@@ -1,0 +1,10 @@
+using aOOh1sesey1ekrqvfp;
+using DeployLX.Licensing.v5;
+
+namespace EpKVTl5HRbraWnL5lm
+{
+	internal interface ILicenseResolver
+	{
+		LicenseCheckResult Resolve(SecureLicense license);
+	}
+}

@@ -1,0 +1,7 @@
+namespace TaskContracts
+{
+	internal interface ITaskRunner
+	{
+		void Run();
+	}
+}

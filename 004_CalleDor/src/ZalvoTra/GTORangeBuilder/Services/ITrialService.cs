@@ -1,0 +1,12 @@
+using System.ServiceModel;
+
+namespace ZalvoTra.GTORangeBuilder.Services
+{
+	[ServiceContract]
+	public interface ITrialService
+	{
+		[OperationContract]
+		[FaultContract(typeof(CountingServiceFault))]
+		GetUseLimitsResponse GetUseLimits(CheckLimitRequest request);
+	}
+}
