@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Xml.XPath;
 using System.Collections;
 using System.Collections.Generic;
+using Jacob = Calculator.Talvotor;
 
 
 
@@ -526,8 +527,8 @@ namespace Calculator
 
             bool playerCheckedFlop = CheckCheckScenarioOnStreet(handHistory, strongestOpponentPlayer, 1);
 
-            bool opponentFloat = BetCallScenarioOnStreet(handHistory, 2, strongestOpponentPlayer);
-            bool uvBluffFlop = BetCallScenarioOnStreet(handHistory, 2, strongestOpponentPlayer, true);
+            bool opponentFloat = BetCallScenarioOnStreet(handHistory, 2, strongestOpponentPlayer, false, false);
+            bool uvBluffFlop = BetCallScenarioOnStreet(handHistory, 2, strongestOpponentPlayer, true, false);
             bool opponentFloatTurn = PlayerRaisedOnStreet(handHistory, strongestOpponentPlayer, 3);
 
             string suit;

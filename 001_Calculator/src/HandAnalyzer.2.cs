@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Utilities.Poker;
+using Jacob = Calculator.Talvotor;
 
 namespace Calculator
 {

@@ -362,7 +362,7 @@ namespace Calculator
                                     can_call_gt_deepstack = true;
                                 }
                             }
-                            pot_equity equity = this.equitySimulation1(handHistory, handHistory.PreflopActions[i], preflop_ranges, this.PostflopEquitySims);
+                            pot_equity equity = this.equitySimulation1(handHistory, handHistory.PreflopActions[i], preflop_ranges, PostflopEquitySims, 0);
                             Hashtable player_random_equities = new Hashtable();
                             int sizing_to_flop = (int)(advice.RaiseSize - Convert.ToDouble(handHistory.PreflopActions[i].ThisStreetCommitment[(handHistory.HeroName)]));
                             float eq = 1f;

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections;
+using PokerAssistant.Library;
 
 namespace Calculator
 {

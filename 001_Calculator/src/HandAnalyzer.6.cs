@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Jacob = Calculator.Talvotor;
 using System.Collections;
 
 namespace Calculator
@@ -209,7 +210,7 @@ namespace Calculator
             bool playerCalled3BetPreflop = false;
             bool playerCalled4BetPreflop = false;
             bool playerLimpedThenCalledPreflop = false;
-            Action playerCalledOpenRaisePreflop = null;
+            Player playerCalledOpenRaisePreflop = null;
 
             if (shouldCalculateEquityForPlayer1)
             {

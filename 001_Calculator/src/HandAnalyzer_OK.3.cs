@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace Calculator
 {
-    partial class HandAnalyzer_OK
+    partial class HandAnalyzer
     {
         #region player status checks
 

@@ -10,7 +10,10 @@ namespace Calculator
         k3ofKind = 5,
         k2Pair = 6,
         kPair = 7,
-        kNoPair = 8
+        kNoPair = 8,
+        kRoyalFlush = 9,
+        kFlushDraw = 10,
+        nothing = 11
     }
 }
 

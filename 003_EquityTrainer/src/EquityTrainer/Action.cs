@@ -1,9 +1,11 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using OddsAndOuts;
 
 namespace EquityTrainer
 {
+    [System.Serializable]
     class Action
     {
         GameRules.action_types actionType;

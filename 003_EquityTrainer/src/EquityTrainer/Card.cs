@@ -1,8 +1,10 @@
 using System.Drawing;
 using System.Reflection;
+using OddsAndOuts;
 
 namespace EquityTrainer
 {
+    [System.Serializable]
     class Card
     {
         public string Name;

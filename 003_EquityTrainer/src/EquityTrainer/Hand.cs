@@ -1,5 +1,6 @@
 namespace EquityTrainer
 {
+    [System.Serializable]
     class Hand
     {
         public int Group;

@@ -54,7 +54,7 @@ namespace EquityTrainer
                 string seat = node.OuterXml.Contains(" seat=\"") ? node.Attributes["seat"].Value : null;
                 Player player = seat == null ? null : playersBySeats.ContainsKey(seat) ? playersBySeats[seat] as Player : null;
 
-                string cards = node.OuterXml.Contains("<Cards>") ? node.Attributes["cards"].Value : "";
+                string cards = node.OuterXml.Contains(" cards=\"") ? node.Attributes["cards"].Value : "";
                 string type = node.Attributes["type"].Value;
 
                 if (seat != null && !playersBySeats.ContainsKey(seat))
@@ -99,7 +99,7 @@ namespace EquityTrainer
         internal static string GetStandardizedHandHistory(string HH)
         {
             string typename = "NordeVio.Shared.Conversion.Entry";
-            string replayerpath = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\") + 1) + @"Calculator.dll";
+            string replayerpath = AppDomain.CurrentDomain.BaseDirectory + @"Calculator.dll";
 
             object[] args = new object[] { HH, string.Empty };
             try
@@ -120,7 +120,7 @@ namespace EquityTrainer
         {
             Logger.Log("GETTING UPDATE SET OF HHs");
             string typename = "NordeVio.Shared.Conversion.Entry";
-            string replayerpath = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\") + 1) + @"Calculator.dll";
+            string replayerpath = AppDomain.CurrentDomain.BaseDirectory + @"Calculator.dll";
 
             try
             {

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using Simulator;
 using PreflopTrainer;
-using Replayer;
 using System.Threading;
 using DeployLX.Licensing.v5;
 using System.Runtime.InteropServices;
@@ -153,7 +151,7 @@ namespace EquityTrainer
             this.pbStats = new System.Windows.Forms.PictureBox();
             this.lkShowHideStats = new System.Windows.Forms.LinkLabel();
             this.lbFoldEquityQuestion = new System.Windows.Forms.LinkLabel();
-            this.replayer1 = new Replayer.ReplayerRemote();
+            this.replayer1 = new ReplayerRemote();
             this.pnlPot = new System.Windows.Forms.Panel();
             this.lbPot = new System.Windows.Forms.Label();
             this.lbAdvice = new System.Windows.Forms.Label();

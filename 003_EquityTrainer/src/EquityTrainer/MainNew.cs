@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using PriteLorBridge;
+using PokerDrillBridge;
 using EquityTrainer.Properties;
 
 namespace EquityTrainer
@@ -524,13 +524,13 @@ namespace EquityTrainer
 
         public void RefreshRegisterButtonVisibleState()
         {
-            lbRegister.Visible = PriteLorAll.FrmGeneralRegistration.ShouldShowRegistrationButton();
+            lbRegister.Visible = PokerDrillAll.FrmGeneralRegistration.ShouldShowRegistrationButton();
             btRegisterMenu.Visible = lbRegister.Visible;
         }
 
         private void btRegister_Click(object sender, EventArgs e)
         {
-            new PriteLorAll.FrmGeneralRegistration().ShowDialog();
+            new PokerDrillAll.FrmGeneralRegistration().ShowDialog();
             RefreshRegisterButtonVisibleState();
         }
 

@@ -1,9 +1,11 @@
 using System;
 using System.Drawing;
 using System.Collections.Generic;
+using OddsAndOuts;
 
 namespace EquityTrainer
 {
+    [System.Serializable]
     class Player
     {
         public Rectangle pDeal;

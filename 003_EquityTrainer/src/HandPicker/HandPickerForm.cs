@@ -4,9 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using PokerDrillBridge;
-using pJhl928qNxyspIMoCd;
-using z8LdpfqNTjdIxx210s;
-using vfmi4K7ytFL9G7Hf08;
+using EquityTrainer;
 using System.Runtime.InteropServices;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
@@ -18,10 +16,10 @@ namespace HandPicker
     {
         private Point dragOffset;
         private bool isDragging;
-        List<u0W2fo6Ho8ScJOaJ6y> handHistories;
-        internal u0W2fo6Ho8ScJOaJ6y SelectedHand;
+        List<HandHistory> handHistories;
+        internal HandHistory SelectedHand;
         internal static string SelectedHandId;
-        internal Session ActiveSession;
+        internal NordeVio.Shared.Session ActiveSession;
         private System.ComponentModel.IContainer components;
 
         [DllImport("user32.dll")]
@@ -68,7 +66,7 @@ namespace HandPicker
         /// <summary>
         /// The list is only stored here; the grid is filled when the form loads.
         /// </summary>
-        internal HandPickerForm(List<u0W2fo6Ho8ScJOaJ6y> hands)
+        internal HandPickerForm(List<HandHistory> hands)
         {
             isDragging = false;
             components = null;
@@ -76,28 +74,28 @@ namespace HandPicker
             InitializeComponent();
         }
 
-        private void LoadHands(List<u0W2fo6Ho8ScJOaJ6y> hands)
+        private void LoadHands(List<HandHistory> hands)
         {
-            u0W2fo6Ho8ScJOaJ6y.CUJWm1tkoN(hands);
-            foreach (u0W2fo6Ho8ScJOaJ6y hand in hands)
+            HandHistory.GetStandardizedHandHistories(hands);
+            foreach (HandHistory hand in hands)
             {
                 try
                 {
                     // A hand whose check fails gets no row, so the grid can hold fewer rows than
                     // the list passed in.
-                    if (maQ4W0wHVxQA9RRlx0.L72c433YGDbMTk1DNf.DyyMqWItwd.aRAM6L8ib5(hand.trbWEF861J, false))
+                    if (hand.IsHoldem)
                     {
-                        List<PlayerSeat> list = new List<PlayerSeat>();
+                        List<Player> list = new List<Player>();
                         List<string> pCards = new List<string>();
-                        hand.hU3WUHdQBu(ref list, ref pCards);
+                        hand.ExtractInfos(ref list, ref pCards);
                         string heroCards = null;
-                        foreach (PlayerSeat seat in list)
+                        foreach (Player seat in list)
                         {
-                            if (seat.zsRVKxHTnv)
+                            if (seat.Human)
                             {
                                 // The two codes are joined and split again at index 2 below, so
                                 // this path assumes every card code is exactly two characters.
-                                heroCards = seat.EZxV38fBTn.FirstCard.Code + seat.EZxV38fBTn.SecondCard.Code;
+                                heroCards = seat.Hand.Card1.Name + seat.Hand.Card2.Name;
                                 break;
                             }
                         }
@@ -105,7 +103,7 @@ namespace HandPicker
                         // river, pot. A 1x1 bitmap fills an image cell when cards are missing, for
                         // example a hand with only three board cards gets one for both turn and
                         // river.
-                        int newIndex = handsGrid.Rows.Add(new object[] {hand.LNwWt1HDiA.ToShortDateString() + " " + hand.LNwWt1HDiA.ToShortTimeString(),hand.C1FWahmeO5, heroCards != null ? BuildCardStrip(new string[] { heroCards.Substring(0, 2), heroCards.Substring(2, 2) }) : new Bitmap(1, 1), pCards.Count >= 3 ? BuildCardStrip(new string[] { pCards[0], pCards[1], pCards[2] }) : new Bitmap(1, 1), pCards.Count >= 4 ? BuildCardStrip(new string[] { pCards[3] }) : new Bitmap(1, 1), pCards.Count == 5 ? BuildCardStrip(new string[] { pCards[4] }) : new Bitmap(1, 1),"$" + System.Math.Round(hand.BIRW1cV2Vn).ToString()});
+                        int newIndex = handsGrid.Rows.Add(new object[] {hand.TimeStamp.ToShortDateString() + " " + hand.TimeStamp.ToShortTimeString(),hand.ID, heroCards != null ? BuildCardStrip(new string[] { heroCards.Substring(0, 2), heroCards.Substring(2, 2) }) : new Bitmap(1, 1), pCards.Count >= 3 ? BuildCardStrip(new string[] { pCards[0], pCards[1], pCards[2] }) : new Bitmap(1, 1), pCards.Count >= 4 ? BuildCardStrip(new string[] { pCards[3] }) : new Bitmap(1, 1), pCards.Count == 5 ? BuildCardStrip(new string[] { pCards[4] }) : new Bitmap(1, 1),"$" + System.Math.Round(hand.NetAmountWon).ToString()});
                         // 40 pixels leaves room for the 33-pixel-high card strips.
                         handsGrid.Rows[newIndex].Height = 40;
                         // The double-click handler reads the hand back from this Tag.
@@ -116,7 +114,7 @@ namespace HandPicker
                 {
                     // A failing hand is logged with its id, or "NULL" when it has none, and the
                     // loop goes on with the next hand.
-                    Logger.Log(exception.ToString() + (hand.trbWEF861J != null ? hand.trbWEF861J : "NULL"));
+                    Logger.Log(exception.ToString() + (hand.ID != null ? hand.ID : "NULL"));
                 }
             }
         }
@@ -132,7 +130,7 @@ namespace HandPicker
             int x = 0;
             foreach (string path in image)
             {
-                Image i = PlayingCard.LoadResourceImage(path);
+                Image i = Card.GetCardImage(path);
                 grap.DrawImage(i, x, 0, width, height);
                 x += width;
             }
@@ -161,9 +159,9 @@ namespace HandPicker
             {
                 return;
             }
-            SelectedHand = handsGrid.Rows[e.RowIndex].Tag as u0W2fo6Ho8ScJOaJ6y;
+            SelectedHand = handsGrid.Rows[e.RowIndex].Tag as HandHistory;
             // Static, so the id of the last chosen hand stays readable after this form closes.
-            SelectedHandId = SelectedHand.trbWEF861J;
+            SelectedHandId = SelectedHand.ID;
             DialogResult = System.Windows.Forms.DialogResult.OK;
         }
 

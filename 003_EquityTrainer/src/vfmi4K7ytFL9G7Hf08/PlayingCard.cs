@@ -31,7 +31,7 @@ namespace vfmi4K7ytFL9G7Hf08
         {
             // Only the first character of Code is passed on, so an empty Code throws
             // IndexOutOfRangeException here.
-            return unZOvOBuNSq7VeeD5k.g2X31qKVS07nMjl5ci.eNvMXiNoxm(Code[0].ToString());
+            return OddsAndOuts.GameRules.GetNumberByCardName(Code[0].ToString());
         }
 
         internal static Image LoadResourceImage(string value)

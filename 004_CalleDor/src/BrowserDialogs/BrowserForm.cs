@@ -1,4 +1,5 @@
-namespace BrowserDialogs;
+namespace BrowserDialogs
+{
 
 using System;
 using System.ComponentModel;
@@ -76,4 +77,5 @@ internal class BrowserForm : Form
 		this.Load += BrowserForm_Load;
 		this.ResumeLayout(false);
 	}
+}
 }

@@ -184,14 +184,14 @@ namespace CardTable
                         bool bothPresent = offers[k] != null && offers[best] != null;
                         if (bothPresent)
                         {
-                            bool lowerPrice = !CalleDor._5.UCStep1.ShowResultView && offers[k].Price < offers[best].Price;
+                            bool lowerPrice = !CalleDor._5.UCHeader.ShowBB100 && offers[k].Price < offers[best].Price;
                             if (lowerPrice)
                             {
                                 best = k;
                             }
                             else
                             {
-                                bool lowerLimit = CalleDor._5.UCStep1.ShowResultView && offers[k].Limit < offers[best].Limit;
+                                bool lowerLimit = CalleDor._5.UCHeader.ShowBB100 && offers[k].Limit < offers[best].Limit;
                                 if (lowerLimit)
                                 {
                                     best = k;
@@ -216,7 +216,7 @@ namespace CardTable
                 PanelEx namePanel = this.cardSlots[l - 1][0];
                 PanelEx valuePanel = this.cardSlots[l - 1][1];
                 namePanel.Text = rangeNames[l - 1];
-                valuePanel.Text = ((offers[l - 1] != null) ? (CalleDor._5.UCStep1.ShowResultView ? (Math.Round(offers[l - 1].Limit, 1).ToString() + "%") : Math.Round(offers[l - 1].Price, 2).ToString("#,##0.00")) : "");
+                valuePanel.Text = ((offers[l - 1] != null) ? (CalleDor._5.UCHeader.ShowBB100 ? (Math.Round(offers[l - 1].Limit, 1).ToString() + "%") : Math.Round(offers[l - 1].Price, 2).ToString("#,##0.00")) : "");
                 bool hasOffer = offers[l - 1] != null;
                 if (hasOffer)
                 {

@@ -55,7 +55,7 @@ namespace FilterExport
                 XmlStore.AppendRunElement(doc, stake_involvedStake, preflopAction, isRange, requiredMinimumNumberOfLeakingHands, is6Max, vsHMStartDate, vsHMEndDate);
 
                 XmlElement filteredLeaks = XmlStore.AddChildElement(doc, stake_involvedStake, "filteredLeaks");
-                List<AllLeaksForFiltering_LEAK> allLeaks = LoadLeaks(isH, selectedStake);
+                List<Leak> allLeaks = LoadLeaks(isH, selectedStake);
                 for (int threadId = 0; threadId <= 3; threadId++)
                 {
                     XmlElement filterColumn = AppendValueElement(doc, filteredLeaks, "filter", "Column Num", threadId);
@@ -79,7 +79,7 @@ namespace FilterExport
 
                         if (allLeaks != null)
                         {
-                            AllLeaksForFiltering_LEAK allLeaksForLeak = FindLeak(allLeaks, el.Label);
+                            Leak allLeaksForLeak = FindLeak(allLeaks, el.Label);
 
                             if (allLeaksForLeak != null)
                             {
@@ -111,9 +111,9 @@ namespace FilterExport
             }
         }
 
-        internal static AllLeaksForFiltering_LEAK FindLeak(List<AllLeaksForFiltering_LEAK> allLeaks, String playerNameAndNoteType)
+        internal static Leak FindLeak(List<Leak> allLeaks, String playerNameAndNoteType)
         {
-            foreach (AllLeaksForFiltering_LEAK leak in allLeaks)
+            foreach (Leak leak in allLeaks)
             {
                 if (leak.GetKey().Equals(playerNameAndNoteType))
                     return leak;
@@ -121,9 +121,9 @@ namespace FilterExport
             return null;
         }
 
-        internal static List<AllLeaksForFiltering_LEAK> LoadLeaks(bool isH, CalleDor._5.Stake selectedStake)
+        internal static List<Leak> LoadLeaks(bool isH, CalleDor._5.Stake selectedStake)
         {
-            List<AllLeaksForFiltering_LEAK> leaks = new List<AllLeaksForFiltering_LEAK>();
+            List<Leak> leaks = new List<Leak>();
             try
             {
                 XmlElement reportElement = GetReportElement(XmlStore.LoadDocument(), isH, selectedStake, false);
@@ -136,7 +136,7 @@ namespace FilterExport
                     {
                         if (finding.AverageBigBlindsWon < 0d)
                         {
-                            AllLeaksForFiltering_LEAK leak = new AllLeaksForFiltering_LEAK(SessionState.Registered);
+                            Leak leak = new Leak(SessionState.Registered);
                             leak.SetKey(finding.Label);
                             leak.StakeLevel = selectedStake;
                             leak.isMarked = selectedStake == null ? isH : selectedStake.Is6Max;

@@ -9,7 +9,7 @@ using DevComponents.DotNetBar.Controls;
 using CustomButtons;
 using App.Grids;
 using App.SupportRequest;
-using BrowserWindows;
+using BrowserDialogs;
 using StakeFilterUi;
 using DateRangeDialog;
 using Categories;
@@ -261,7 +261,7 @@ namespace HandAnalysis2
             }
         }
 
-        internal static List<IHM2PlayerHand> GetHandsForSelection(LeakEntry leak)
+        internal static List<IHM2PlayerHand> GetHandsForSelection(Leak leak)
         {
             Step5Info info = leak.Context as Step5Info;
             double netAmountWon = 0;
@@ -1199,7 +1199,7 @@ namespace HandAnalysis2
         {
             BrowserForm browser = new BrowserForm();
             browser.Show();
-            browser.Navigate(Strings.GetString2(761166), Strings.GetString2(761262), false);
+            browser.LoadContent(Strings.GetString2(761166));
         }
 
         private void supportLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -25,7 +25,7 @@ namespace HandEquity
 		/// <returns>
 		/// The System.String.
 		/// </returns>
-		public string GetOpenActionNumber(IHM2PlayerHand currentHand, int action)
+		public string GetStatValue(IHM2PlayerHand currentHand, int action)
 		{
 			string xml = GetHandXml(currentHand);
 			string group = string.Empty;
@@ -118,7 +118,7 @@ namespace HandEquity
 
 		private static string GetHandXml(IHM2PlayerHand currentHand)
 		{
-			return HMClass.Hand.GetStandardizedHandString(ServiceAccess.ServiceRegistry.GetInstance().GetHoldemManagerServices().DatabaseContext.getRawHandHistoryFromGameIDAndSiteID(currentHand.GameNumber.ToString(), currentHand.PokerSite.ToString()), string.Empty);
+			return HMClass.Hand.GetStandardizedHandString(CalleDor._5.LeakBusterModule.Instance.DatabaseContext.getRawHandHistoryFromGameIDAndSiteID(currentHand.GameNumber.ToString(), currentHand.PokerSite.ToString()), string.Empty);
 		}
 
 		/// <summary>

@@ -3,12 +3,10 @@ using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using HoldemManager.Infrastructure.Interfaces.Services.Poker;
-using CalleDor._5.Common.DBAccess;
 using System.Linq;
 using System.Data;
 using Npgsql;
 using CalleDor._5;
-using CalleDor._5.Common;
 using HoldemManager.Infrastructure.Interfaces.Services.Poker.Filters;
 using HoldemManager.Infrastructure.Filters;
 

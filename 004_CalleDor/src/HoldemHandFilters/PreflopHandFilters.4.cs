@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using HoldemManager.Infrastructure.Interfaces.Services.Poker;
-using HoldemManager.Infrastructure.Interfaces.HandEvaluator;
 
 namespace HoldemHandFilters
 {

@@ -9,7 +9,7 @@ using System.Threading;
 using Strings = StringTable.StringTable;
 namespace HoldemHandFilters
 {
-	internal class PreflopHandFilters
+	internal partial class PreflopHandFilters
 	{
 		public string Label01;
 

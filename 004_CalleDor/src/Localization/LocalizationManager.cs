@@ -12,7 +12,7 @@ using CalleDor._;
 using System.Security.Cryptography;
 using System.Globalization;
 using System.Threading;
-using CalleDor._5.Translations;
+using static CalleDor._5.Translations;
 
 namespace Localization
 {

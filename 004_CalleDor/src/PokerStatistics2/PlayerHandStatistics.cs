@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using HoldemManager.Infrastructure.DataAccess.Converter;
-using HoldemManager.Infrastructure.Interfaces.Domain.Poker;
 using HoldemManager.Infrastructure.Interfaces.Services.Poker;
-using HoldemManager.Infrastructure.Interfaces.Services.SessionService;
 
 using System.Linq.Expressions;
 using System.Collections;
-using HoldemManager.Infrastructure.Interfaces.Domain;
 
 namespace PokerStatistics2
 {

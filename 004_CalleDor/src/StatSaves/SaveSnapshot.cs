@@ -393,10 +393,10 @@ namespace StatSaves
             return latest;
         }
 
-        internal static List<BetLine> BuildBetLines(bool isSession, bool isRealtime, Stake stake, out int period)
+        internal static List<Leak> BuildBetLines(bool isSession, bool isRealtime, Stake stake, out int period)
         {
             period = 0;
-            List<BetLine> lines = new List<BetLine>();
+            List<Leak> lines = new List<Leak>();
 
             SaveSnapshot data = LoadSnapshot(false, isSession, isRealtime, stake, false);
             if (data == null)
@@ -415,7 +415,7 @@ namespace StatSaves
                 bool visible = isSession ? DashboardPanel.IsTracked(info.Title)
                                          : FilterPanel.IsAlreadyRegistered(info.Title);
 
-                BetLine line = new BetLine(visible);
+                Leak line = new Leak(visible);
                 line.Context = data;
                 line.StakeLevel = stake;
                 line.Category = isSession ? 2 : 3;

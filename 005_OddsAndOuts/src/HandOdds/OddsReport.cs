@@ -239,16 +239,16 @@ namespace HandOdds
 
             // Seats are read by position: the last table player is the button, the first two are
             // the blinds.
-            Player dealer = hand.TablePlayers[hand.TablePlayers.Count - 1];
-            Player sb = hand.TablePlayers[0];
-            Player bb = hand.TablePlayers[1];
+            Player dealer = hand.Players[hand.Players.Count - 1];
+            Player sb = hand.Players[0];
+            Player bb = hand.Players[1];
             Player hero = null;
             int player_raise_count = 1;
             int raise_digit = 2; //$2
             string text;
 
-            text = "PokerStars Hand #" + (raise_digit).ToString() + ":  Hold'em No Limit ($2/$4 USD) - 2012/01/07 - Street Raise Count: " + player_raise_count + System.Environment.NewLine + "Table 'Leprechaun' Seat #" + (dealer.Seat + 1) + " is the button " + hand.TablePlayers.Count + "-max" + System.Environment.NewLine;
-            foreach (Player pla in hand.TablePlayers)
+            text = "PokerStars Hand #" + (raise_digit).ToString() + ":  Hold'em No Limit ($2/$4 USD) - 2012/01/07 - Street Raise Count: " + player_raise_count + System.Environment.NewLine + "Table 'Leprechaun' Seat #" + (dealer.Seat + 1) + " is the button " + hand.Players.Count + "-max" + System.Environment.NewLine;
+            foreach (Player pla in hand.Players)
             {
                 if (eightsView && pla.Human || player == pla)
                     hero = pla;
@@ -260,7 +260,7 @@ namespace HandOdds
 
             text += "*** HOLE CARDS ***" + System.Environment.NewLine;
 
-            foreach (Player pla in hand.TablePlayers)
+            foreach (Player pla in hand.Players)
             {
                 bool human = ((eightsView && pla.Human) || player == pla);
                 string cards = pla.Hand.Card1.Name + pla.Hand.Card2.Name;

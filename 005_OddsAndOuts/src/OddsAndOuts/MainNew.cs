@@ -90,7 +90,7 @@ namespace OddsAndOuts
 
                 // The stored drill type maps to 1 for Small_Games and 2 for anything else.
                 // SaveCurrentSettings maps it back the same way.
-                _drillType = set.OddsAndOuts_DrillType == Settings.DrillType.Small_Games ? 1 : 2;
+                _drillType = set.OddsAndOuts_DrillType == PokerDrillBridge.Settings.DrillType.Small_Games ? 1 : 2;
                 bttnSmallGames.Checked = _drillType == 1;
                 bttnHadsUp.Checked = _drillType == 2;
 
@@ -103,7 +103,7 @@ namespace OddsAndOuts
                 bttnDrillSimultaneous.CheckedChanged -= new System.EventHandler(DealMethodMenuItems_CheckedChanged);
                 bttnDrillOneAtATime.CheckedChanged -= new System.EventHandler(DealMethodMenuItems_CheckedChanged);
 
-                _simulMode = set.OddsAndOuts_DealMethod == Settings.DealMethod.Simultaneous_Drills;
+                _simulMode = set.OddsAndOuts_DealMethod == PokerDrillBridge.Settings.DealMethod.Simultaneous_Drills;
                 bttnDrillSimultaneous.Checked = _simulMode;
                 bttnDrillOneAtATime.Checked = !_simulMode;
 
@@ -144,8 +144,8 @@ namespace OddsAndOuts
         public void SaveCurrentSettings()
         {
             PokerDrillBridge.Settings set = PokerDrillBridge.Settings.LoadSettings();
-            set.OddsAndOuts_DrillType = _drillType == 1 ? Settings.DrillType.Small_Games : Settings.DrillType.Small_Games_BUAT;
-            set.OddsAndOuts_DealMethod = _simulMode ? Settings.DealMethod.Simultaneous_Drills : Settings.DealMethod.One_Problem_At_A_Time;
+            set.OddsAndOuts_DrillType = _drillType == 1 ? PokerDrillBridge.Settings.DrillType.Small_Games : PokerDrillBridge.Settings.DrillType.Small_Games_BUAT;
+            set.OddsAndOuts_DealMethod = _simulMode ? PokerDrillBridge.Settings.DealMethod.Simultaneous_Drills : PokerDrillBridge.Settings.DealMethod.One_Problem_At_A_Time;
 
             set.OddsAndOuts_QuizStyleFormat_On = bttnStyle1.Checked;
             set.OddsAndOuts_NumberOfQuestionsInQuiz = GetNumberOfQuestionsInQuiz();
@@ -312,7 +312,7 @@ namespace OddsAndOuts
                 {
                     btnDeal.Enabled = false;
                     protTimer.Start();
-                    lblDescription.UpdateSolutionString(HandOdds.OddsReport.Instance.Outs);
+                    lblDescription.AddOuts(HandOdds.OddsReport.Instance.Outs);
                     lblDescription.Visible = true;
                 }
                 else if (_simulMode)
@@ -805,9 +805,15 @@ namespace OddsAndOuts
         {
             if (!Visible) return;
             timer_showhide1_info.Tick -= new EventHandler(this.timer_showhide1_info_Tick);
-            bool ctrlPressed = (GetAsyncKeyState(18) <= -32760 && GetAsyncKeyState(Keys.D) < 0 && GetAsyncKeyState(Keys.B) < 0)
+            bool ctrlPressed;
+            try
+            {
+                ctrlPressed = (GetAsyncKeyState(18) <= -32760 && GetAsyncKeyState(Keys.D) < 0 && GetAsyncKeyState(Keys.B) < 0)
                 || (GetAsyncKeyState(18) < 0 && GetAsyncKeyState(Keys.D) <= -32760 && GetAsyncKeyState(Keys.B) < 0)
                 || (GetAsyncKeyState(18) < 0 && GetAsyncKeyState(Keys.D) < 0 && GetAsyncKeyState(Keys.B) <= -32760);
+            }
+            // No user32 (Mono): no key reads as pressed, so the polling stops with the handler off.
+            catch (TypeLoadException) { return; }
             if (ctrlPressed)
                 Debugger.Instance.Show();
             timer_showhide1_info.Tick += new EventHandler(this.timer_showhide1_info_Tick);

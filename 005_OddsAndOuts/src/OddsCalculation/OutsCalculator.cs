@@ -18,8 +18,8 @@ namespace OddsCalculation
             Player player2 = players[0].Human ? players[1] : players[0];
             double odds = 0.0;
             Hand.simpleView = SimpleView;
-            // A six-character board string is taken as a three-card flop, so outs are counted over
-            // one remaining card; anything else, such as a turn, counts two.
+            // A six-character board string is taken as a three-card flop (street 1); anything else,
+            // such as a turn, as street 2.
             outs = Hand.Outs(Hand.ParseHand(player.Hand.Card1.Name + player.Hand.Card2.Name), Hand.ParseHand(board), (board.Length == 6) ? 1 : 2, ref odds, new ulong[] { Hand.ParseHand(player2.Hand.Card1.Name + player2.Hand.Card2.Name) });
             return odds;
         }

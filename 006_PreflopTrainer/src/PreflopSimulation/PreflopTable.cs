@@ -951,7 +951,7 @@ namespace PreflopSimulation
             // before the answer is requested, so the answer sees both the cards and every seat's
             // action.
             DealHoleCards();
-            Seats[0].Status.HandCode = Seats[0].Status.GetHandCode();
+            Seats[0].Status.FallbackRank = Seats[0].Status.CompareCards();
             if (limit) SimulateLimitActions();
             else SimulateNoLimitActions();
             // Debugger is switched on only for the duration of the answer lookup.

@@ -188,10 +188,10 @@ public class Answer
 		// not sorted, so most tests check both orders.
 		int a = 0, rhi, rlo, chi, clo;
 		
-		rhi = o.Seats[0].Status.card1.Num;
-		rlo = o.Seats[0].Status.card2.Num;
-		chi = o.Seats[0].Status.card1.Suit;
-		clo = o.Seats[0].Status.card2.Suit;
+		rhi = o.Seats[0].Status.FirstCard.Slot;
+		rlo = o.Seats[0].Status.SecondCard.Slot;
+		chi = o.Seats[0].Status.FirstCard.Index;
+		clo = o.Seats[0].Status.SecondCard.Index;
 		
 		//AA
 		if (rhi==14 && rlo==14)
@@ -368,10 +368,10 @@ public class Answer
 	{
 		int a = 0, rhi, rlo, chi, clo;
 		
-		rhi = o.Seats[0].Status.card1.Num;
-		rlo = o.Seats[0].Status.card2.Num;
-		chi = o.Seats[0].Status.card1.Suit;
-		clo = o.Seats[0].Status.card2.Suit;
+		rhi = o.Seats[0].Status.FirstCard.Slot;
+		rlo = o.Seats[0].Status.SecondCard.Slot;
+		chi = o.Seats[0].Status.FirstCard.Index;
+		clo = o.Seats[0].Status.SecondCard.Index;
 		
 		//AA
 		if (rhi==14 && rlo==14)
@@ -591,25 +591,25 @@ public class Answer
 		TableSeat mc = o.Seats[0];
 		int posit = mc.Position;
 		
-		Hashtable ht = Bootstrapper.LoadMatrixTable();
+		Hashtable ht = Bootstrapper.LoadFullMatrixTable();
 		
 		List<string> myCardsKeys = new List<string>();
 		
-		if (mc.Status.card1.Suit == mc.Status.card2.Suit)
+		if (mc.Status.FirstCard.Index == mc.Status.SecondCard.Index)
 		{
-			myCardsKeys.Add(posit.ToString() + StringTable.Get(820) + mc.Status.card1.Num.ToString() + StringTable.Get(820) + mc.Status.card2.Num.ToString() + StringTable.Get(826));
-			myCardsKeys.Add(posit.ToString() + StringTable.Get(820) + mc.Status.card2.Num.ToString() + StringTable.Get(820) + mc.Status.card1.Num.ToString() + StringTable.Get(826));
+			myCardsKeys.Add(posit.ToString() + StringTable.Get(820) + mc.Status.FirstCard.Slot.ToString() + StringTable.Get(820) + mc.Status.SecondCard.Slot.ToString() + StringTable.Get(826));
+			myCardsKeys.Add(posit.ToString() + StringTable.Get(820) + mc.Status.SecondCard.Slot.ToString() + StringTable.Get(820) + mc.Status.FirstCard.Slot.ToString() + StringTable.Get(826));
 		}
 		else
 		{
-			myCardsKeys.Add(posit.ToString() + StringTable.Get(820) + mc.Status.card1.Num.ToString() + StringTable.Get(820) + mc.Status.card2.Num.ToString() + StringTable.Get(834));
-			myCardsKeys.Add(posit.ToString() + StringTable.Get(820) + mc.Status.card2.Num.ToString() + StringTable.Get(820) + mc.Status.card1.Num.ToString() + StringTable.Get(834));
+			myCardsKeys.Add(posit.ToString() + StringTable.Get(820) + mc.Status.FirstCard.Slot.ToString() + StringTable.Get(820) + mc.Status.SecondCard.Slot.ToString() + StringTable.Get(834));
+			myCardsKeys.Add(posit.ToString() + StringTable.Get(820) + mc.Status.SecondCard.Slot.ToString() + StringTable.Get(820) + mc.Status.FirstCard.Slot.ToString() + StringTable.Get(834));
 		}
 		
 		//pos, hi, lo
-		myCardsKeys.Add(posit.ToString() + StringTable.Get(820) + mc.Status.card1.Num.ToString() + StringTable.Get(820) + mc.Status.card2.Num.ToString() + StringTable.Get(842));
+		myCardsKeys.Add(posit.ToString() + StringTable.Get(820) + mc.Status.FirstCard.Slot.ToString() + StringTable.Get(820) + mc.Status.SecondCard.Slot.ToString() + StringTable.Get(842));
 		//pos, lo, hi
-		myCardsKeys.Add(posit.ToString() + StringTable.Get(820) + mc.Status.card2.Num.ToString() + StringTable.Get(820) + mc.Status.card1.Num.ToString() + StringTable.Get(842));
+		myCardsKeys.Add(posit.ToString() + StringTable.Get(820) + mc.Status.SecondCard.Slot.ToString() + StringTable.Get(820) + mc.Status.FirstCard.Slot.ToString() + StringTable.Get(842));
 		
 		string key = null;
 		
@@ -755,25 +755,25 @@ public class Answer
 			pos = 3;
 		
 		// simple selects the plain table. Otherwise the is6Max variant is loaded.
-		Hashtable ht = simple ? Bootstrapper.LoadMatrixTable() : Bootstrapper.LoadMatrixTableWithOption(is6Max);
+		Hashtable ht = simple ? Bootstrapper.LoadFullMatrixTable() : Bootstrapper.LoadMatrixTableWithOption(is6Max);
 		
 		List<string> myCardsKeys = new List<string>();
 		
-		if (mc.Status.card1.Suit == mc.Status.card2.Suit)
+		if (mc.Status.FirstCard.Index == mc.Status.SecondCard.Index)
 		{
-			myCardsKeys.Add(pos.ToString() + StringTable.Get(820) + mc.Status.card1.Num.ToString() + StringTable.Get(820) + mc.Status.card2.Num.ToString() + StringTable.Get(826));
-			myCardsKeys.Add(pos.ToString() + StringTable.Get(820) + mc.Status.card2.Num.ToString() + StringTable.Get(820) + mc.Status.card1.Num.ToString() + StringTable.Get(826));
+			myCardsKeys.Add(pos.ToString() + StringTable.Get(820) + mc.Status.FirstCard.Slot.ToString() + StringTable.Get(820) + mc.Status.SecondCard.Slot.ToString() + StringTable.Get(826));
+			myCardsKeys.Add(pos.ToString() + StringTable.Get(820) + mc.Status.SecondCard.Slot.ToString() + StringTable.Get(820) + mc.Status.FirstCard.Slot.ToString() + StringTable.Get(826));
 		}
 		else
 		{
-			myCardsKeys.Add(pos.ToString() + StringTable.Get(820) + mc.Status.card1.Num.ToString() + StringTable.Get(820) + mc.Status.card2.Num.ToString() + StringTable.Get(834));
-			myCardsKeys.Add(pos.ToString() + StringTable.Get(820) + mc.Status.card2.Num.ToString() + StringTable.Get(820) + mc.Status.card1.Num.ToString() + StringTable.Get(834));
+			myCardsKeys.Add(pos.ToString() + StringTable.Get(820) + mc.Status.FirstCard.Slot.ToString() + StringTable.Get(820) + mc.Status.SecondCard.Slot.ToString() + StringTable.Get(834));
+			myCardsKeys.Add(pos.ToString() + StringTable.Get(820) + mc.Status.SecondCard.Slot.ToString() + StringTable.Get(820) + mc.Status.FirstCard.Slot.ToString() + StringTable.Get(834));
 		}
 		
 		//pos, hi, lo
-		myCardsKeys.Add(pos.ToString() + StringTable.Get(820) + mc.Status.card1.Num.ToString() + StringTable.Get(820) + mc.Status.card2.Num.ToString() + StringTable.Get(842));
+		myCardsKeys.Add(pos.ToString() + StringTable.Get(820) + mc.Status.FirstCard.Slot.ToString() + StringTable.Get(820) + mc.Status.SecondCard.Slot.ToString() + StringTable.Get(842));
 		//pos, lo, hi
-		myCardsKeys.Add(pos.ToString() + StringTable.Get(820) + mc.Status.card2.Num.ToString() + StringTable.Get(820) + mc.Status.card1.Num.ToString() + StringTable.Get(842));
+		myCardsKeys.Add(pos.ToString() + StringTable.Get(820) + mc.Status.SecondCard.Slot.ToString() + StringTable.Get(820) + mc.Status.FirstCard.Slot.ToString() + StringTable.Get(842));
 		
 		string key = null;
 		
@@ -806,10 +806,10 @@ public class Answer
 			}
 		}
 		
-		string hi = Bootstrapper.ToSymbolText(mc.Status.card1.Num);
-		string lo = Bootstrapper.ToSymbolText(mc.Status.card2.Num);
-		int suitHi = mc.Status.card1.Suit;
-		int suitLo = mc.Status.card2.Suit;
+		string hi = Bootstrapper.ToSymbolText(mc.Status.FirstCard.Slot);
+		string lo = Bootstrapper.ToSymbolText(mc.Status.SecondCard.Slot);
+		int suitHi = mc.Status.FirstCard.Index;
+		int suitLo = mc.Status.SecondCard.Index;
 		
 		// The range text is searched only on the detailed route, and only for its debug output. It
 		// does not affect the answer.
@@ -1326,10 +1326,10 @@ public class Answer
 	/// </summary>
 	internal static string GetLevelLabel(PreflopTable o)
 	{
-		if (o.Seats[0].Status.nbRaisesInHand <= 8)
+		if (o.Seats[0].Status.FallbackRank <= 8)
 		{
 			string s = StringTable.Get(2158);
-			s = s + o.Seats[0].Status.nbRaisesInHand.ToString();
+			s = s + o.Seats[0].Status.FallbackRank.ToString();
 			return (s);
 		}
 		else {

@@ -8,7 +8,7 @@ using PokerDrillBridge;
 
 namespace PreflopTrainer {
     public class Debugger : FrmDPI {
-        internal static Debugger Instance;
+        public static Debugger Instance;
         /// <summary>
         /// Static, and hides Control.Enabled; while it is false, Debug drops every message.
         /// </summary>
@@ -36,7 +36,7 @@ namespace PreflopTrainer {
             richTextBox1.Text = "";
         }
 
-        internal static void ClearLog() {
+        public static void ClearLog() {
             Instance.ClearText();
         }
 

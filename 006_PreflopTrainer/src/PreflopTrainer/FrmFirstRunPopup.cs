@@ -37,7 +37,7 @@ namespace PreflopTrainer {
         /// missing or its text equals a fixed string from StringTable.KB3vBS8y2b; any other stored
         /// value returns false.
         /// </summary>
-        internal static bool IsFirstRun() {
+        public static bool IsFirstRun() {
             Microsoft.Win32.RegistryKey key;
             key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Resources2.StringTable.KB3vBS8y2b(3226), true);
 

@@ -337,7 +337,7 @@ namespace PreflopTrainer {
 						default: position = ""; break;
 					}
 				} else {
-					int group = engine.Seats[0].GetPositionGroup();
+					int group = engine.Seats[0].GetPositionCategory();
 					switch (group) {
 						case 4: position = StringTable.GetString(4418); break;
 						case 0: position = StringTable.GetString(6164); break;
@@ -463,17 +463,17 @@ namespace PreflopTrainer {
 			string secondCard = secondRankCombo.Text + secondSuitCombo.Text;
 			engine.FixedCard1 = firstCard;
 			engine.FixedCard2 = secondCard;
-			engine.Seats[0].Hand.FirstCard.Name = firstCard == null ? engine.Seats[0].Hand.FirstCard.Name : firstCard;
-			engine.Seats[0].Hand.SecondCard.Name = secondCard == null ? engine.Seats[0].Hand.SecondCard.Name : secondCard;
+			engine.Seats[0].Status.FirstCard.ResourceName = firstCard == null ? engine.Seats[0].Status.FirstCard.ResourceName : firstCard;
+			engine.Seats[0].Status.SecondCard.ResourceName = secondCard == null ? engine.Seats[0].Status.SecondCard.ResourceName : secondCard;
 
-			engine.Seats[0].Hand.FirstCard.Rank = firstCard == null ? engine.Seats[0].Hand.FirstCard.Rank :
+			engine.Seats[0].Status.FirstCard.Slot = firstCard == null ? engine.Seats[0].Status.FirstCard.Slot :
 				 firstCard[0] == 'A' ? 14 : firstCard[0] == 'K' ? 13 : firstCard[0] == 'Q' ? 12 : firstCard[0] == 'J' ? 11 : firstCard[0] == 'T' ? 10 : int.Parse(""+ firstCard[0]);
 
-			engine.Seats[0].Hand.SecondCard.Rank = secondCard == null ? engine.Seats[0].Hand.SecondCard.Rank :
+			engine.Seats[0].Status.SecondCard.Slot = secondCard == null ? engine.Seats[0].Status.SecondCard.Slot :
 				 secondCard[0] == 'A' ? 14 : secondCard[0] == 'K' ? 13 : secondCard[0] == 'Q' ? 12 : secondCard[0] == 'J' ? 11 : secondCard[0] == 'T' ? 10 : int.Parse(""+ secondCard[0]);
 
-			engine.Seats[0].Hand.FirstCard.Suit = firstCard == null ? engine.Seats[0].Hand.FirstCard.Suit : firstCard[1] == 's' ? 0 : firstCard[1] == 'h' ? 2 : firstCard[1] == 'd' ? 3 : 1;
-			engine.Seats[0].Hand.SecondCard.Suit = secondCard == null ? engine.Seats[0].Hand.SecondCard.Suit : secondCard[1] == 's' ? 0 : secondCard[1] == 'h' ? 2 : secondCard[1] == 'd' ? 3 : 1;
+			engine.Seats[0].Status.FirstCard.Index = firstCard == null ? engine.Seats[0].Status.FirstCard.Index : firstCard[1] == 's' ? 0 : firstCard[1] == 'h' ? 2 : firstCard[1] == 'd' ? 3 : 1;
+			engine.Seats[0].Status.SecondCard.Index = secondCard == null ? engine.Seats[0].Status.SecondCard.Index : secondCard[1] == 's' ? 0 : secondCard[1] == 'h' ? 2 : secondCard[1] == 'd' ? 3 : 1;
 
 			RedrawTable();
 		}

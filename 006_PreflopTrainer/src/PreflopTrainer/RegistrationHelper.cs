@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Linq;
 using DeployLX.Licensing.v5;
 using System.Reflection;

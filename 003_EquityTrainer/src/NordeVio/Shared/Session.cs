@@ -56,7 +56,6 @@ namespace NordeVio.Shared
                     Session session = new Session();
                     session.StartDate = (DateTime)dR_session["starttime"];
                     session.EndDate = (DateTime)dR_session["endtime"];
-                    session.NetAmountWon = double.Parse(dR_session["totalprofitusd"].ToString());
                     session.ID = dR_session["sessioncode"].ToString();
                     session.PokerSystemType = PokerSystemTypes.Pt3;
                     sessions.Add(session);
@@ -82,6 +81,7 @@ namespace NordeVio.Shared
                             GameTypeDesc = dR_hhs["gamedesc"].ToString()
                         };
                         hh.PokerSystemType = PokerSystemTypes.Pt3;
+                        session.NetAmountWon += hh.NetAmountWon;
                         session.AllHHsInSession.Add(hh);
                     }
                     dR_hhs.Close();

@@ -6,7 +6,8 @@ using System.Diagnostics;
 using HandOdds;
 
 
-using z8LdpfqNTjdIxx210s;
+using EquityTrainer;
+using HoldemHand;
 
 using PokerOdds.Bootstrap;
 
@@ -19,7 +20,7 @@ namespace PokerOdds.Calculation
     class EquityCalculator
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static double EstimateWinRate(List<PlayerSeat> players, string strBoard, bool useParseEsHand)
+        internal static double EstimateWinRate(List<Player> players, string strBoard, bool useParseEsHand)
         {
             // The simulation path counts ties as half a win, using only one seat's cards and the
             // number of live non-hero seats.
@@ -29,14 +30,14 @@ namespace PokerOdds.Calculation
                 // then we can deal with bits instead of strings
 
                 // just get the number of live players and assume nobody else folds
-                string villain = (players[0].IsHero ? players[0].Cards.First.Text + players[0].Cards.Second.Text :
-    players[1].Cards.First.Text + players[1].Cards.Second.Text);
+                string villain = (players[0].Human ? players[0].Hand.Card1.Name + players[0].Hand.Card2.Name :
+    players[1].Hand.Card1.Name + players[1].Hand.Card2.Name);
                 // Counts opponents still in the hand; folded seats and the hero are excluded, so
                 // zero live opponents gives every board as a hero win.
                 int livePlayers = 0;
-                foreach (PlayerSeat player in players)
+                foreach (Player player in players)
                 {
-                    if (!player.HasFolded && !player.IsHero) livePlayers++;
+                    if (!player.Folded && !player.Human) livePlayers++;
                 }
 
                 // Converts the two-card text into a card bitmask so simulation works on bits
@@ -56,8 +57,8 @@ namespace PokerOdds.Calculation
                 string[] strHands = new string[players.Count];
                 for (int i = 0; i < players.Count; i++)
                 {
-                    PlayerSeat ctp = players[i];
-                    strHands[i] = ctp.Cards.First.Text + ctp.Cards.Second.Text;
+                    Player ctp = players[i];
+                    strHands[i] = ctp.Hand.Card1.Name + ctp.Hand.Card2.Name;
                 }
 
                 long[] wins = new long[players.Count];
@@ -79,7 +80,7 @@ namespace PokerOdds.Calculation
                         {
                             // Tied deals count half, so 40 wins and 20 ties out of 100 deals gives
                             // 50.
-                            if (players[i].IsHero)
+                            if (players[i].Human)
                                 return ((double)wins[i] + ((double)ties[i]/2.0))/((double)count)*100.0;
                         }
                     }

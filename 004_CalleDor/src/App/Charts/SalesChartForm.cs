@@ -50,7 +50,7 @@ namespace App.Charts
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public SalesChartForm(List<string[]> allData, bool isFavorite, string filter)
 		{
-			oWryCONaLbadRSpvgrh.LocaleOverride.ApplyInvariantLocale();
+			LocaleSupport.LocaleOverride.ApplyInvariantLocale();
 			this.InitializeComponent();
 
 			string text;
@@ -103,7 +103,7 @@ namespace App.Charts
 			graphPane.AddCurve(StringTable.StringTable.GetString2(700616), null, list3.ToArray(), Color.Red);
 			graphPane.XAxis.Scale.MinGrace = 2000.0;
 			this.zedGraph.AxisChange();
-			oWryCONaLbadRSpvgrh.LocaleOverride.RestoreOriginalLocale();
+			LocaleSupport.LocaleOverride.RestoreOriginalLocale();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -122,11 +122,11 @@ namespace App.Combinations
             {
                 if (i < 0 && p < 0)
                 {
-                    AddEntryWithHands(sqlSelect, Strings.GetString2(769884), true, HandResult.SelectByCombos(filter1Hands, null, true));
+                    AddEntryWithHands(sqlSelect, Strings.GetString2(769884), true, HandResult.FilterByCombos(filter1Hands, null, true));
                 }
                 else if (i > 0 && p < 0)
                 {
-                    AddEntryWithHands(sqlSelect, Strings.GetString2(769896), true, HandResult.SelectByCombos(filter1Hands, null, true));
+                    AddEntryWithHands(sqlSelect, Strings.GetString2(769896), true, HandResult.FilterByCombos(filter1Hands, null, true));
                 }
                 else if (i > 0 && p > 0)
                 {
@@ -141,11 +141,11 @@ namespace App.Combinations
             {
                 if (i < 0 && p < 0)
                 {
-                    AddEntryWithHands(sqlSelect, Strings.GetString2(769932), true, HandResult.SelectByCombos(filter1Hands, null, true));
+                    AddEntryWithHands(sqlSelect, Strings.GetString2(769932), true, HandResult.FilterByCombos(filter1Hands, null, true));
                 }
                 else if (i > 0 && p < 0)
                 {
-                    AddEntryWithHands(sqlSelect, Strings.GetString2(769944), true, HandResult.SelectByCombos(filter1Hands, null, true));
+                    AddEntryWithHands(sqlSelect, Strings.GetString2(769944), true, HandResult.FilterByCombos(filter1Hands, null, true));
                 }
                 else if (i > 0 && p > 0)
                 {
@@ -161,7 +161,7 @@ namespace App.Combinations
             {
                 if (i < 0 && i < GetCardAmount(holeCardsValues, holeCardsLBs, Strings.GetString2(769980)) + GetCardAmount(holeCardsValues, holeCardsLBs, Strings.GetString2(769990)) + GetCardAmount(holeCardsValues, holeCardsLBs, Strings.GetString2(770000)) + GetCardAmount(holeCardsValues, holeCardsLBs, Strings.GetString2(770010)) + GetCardAmount(holeCardsValues, holeCardsLBs, Strings.GetString2(770020)) + GetCardAmount(holeCardsValues, holeCardsLBs, Strings.GetString2(770030)) + GetCardAmount(holeCardsValues, holeCardsLBs, Strings.GetString2(770040)) + GetCardAmount(holeCardsValues, holeCardsLBs, Strings.GetString2(770050)) + GetCardAmount(holeCardsValues, holeCardsLBs, Strings.GetString2(770060)) + (GetCardAmount(holeCardsValues, holeCardsLBs, Strings.GetString2(770070)) + GetCardAmount(holeCardsValues, holeCardsLBs, Strings.GetString2(770080)) + GetCardAmount(holeCardsValues, holeCardsLBs, Strings.GetString2(770090)) + GetCardAmount(holeCardsValues, holeCardsLBs, Strings.GetString2(770100)) + GetCardAmount(holeCardsValues, holeCardsLBs, Strings.GetString2(770110)) + GetCardAmount(holeCardsValues, holeCardsLBs, Strings.GetString2(770120)) + GetCardAmount(holeCardsValues, holeCardsLBs, Strings.GetString2(770130)) + GetCardAmount(holeCardsValues, holeCardsLBs, Strings.GetString2(770140)) + GetCardAmount(holeCardsValues, holeCardsLBs, Strings.GetString2(770150)) + GetCardAmount(holeCardsValues, holeCardsLBs, Strings.GetString2(770160))))
                 {
-                    AddEntryWithHands(sqlSelect, Strings.GetString2(770170), true, HandResult.MatchByCombos(filter1Hands, new string[] { Strings.GetString2(770182), Strings.GetString2(770192), Strings.GetString2(770202), Strings.GetString2(770212), Strings.GetString2(770222), Strings.GetString2(770232), Strings.GetString2(770242), Strings.GetString2(770252), Strings.GetString2(770262), Strings.GetString2(770272), Strings.GetString2(770282), Strings.GetString2(770292), Strings.GetString2(770302), Strings.GetString2(770312), Strings.GetString2(770322), Strings.GetString2(770332), Strings.GetString2(770342), Strings.GetString2(770352), Strings.GetString2(770362) }, false, true));
+                    AddEntryWithHands(sqlSelect, Strings.GetString2(770170), true, HandResult.FilterByCombos(filter1Hands, new string[] { Strings.GetString2(770182), Strings.GetString2(770192), Strings.GetString2(770202), Strings.GetString2(770212), Strings.GetString2(770222), Strings.GetString2(770232), Strings.GetString2(770242), Strings.GetString2(770252), Strings.GetString2(770262), Strings.GetString2(770272), Strings.GetString2(770282), Strings.GetString2(770292), Strings.GetString2(770302), Strings.GetString2(770312), Strings.GetString2(770322), Strings.GetString2(770332), Strings.GetString2(770342), Strings.GetString2(770352), Strings.GetString2(770362) }, true));
                 }
                 else if (i > 0)
                 {

@@ -10,7 +10,7 @@ using Categories;
 using DataAccess;
 using ExceptionReporting;
 using Localization;
-using oWryCONaLbadRSpvgrh;
+using LocaleSupport;
 using PlayerSession;
 using Statistics;
 using vCjFvA34XscsvHesKk1;
@@ -108,7 +108,7 @@ namespace App.Combinations
             int id;
             if ((id = CardValues.IndexOf(holecard)) != -1)
             {
-                return ((cards[id].Tag as DatabaseQuery).HandCount);
+                return ((cards[id].Tag as DatabaseQuery).Count);
             }
             return 0;
         }
@@ -123,7 +123,7 @@ namespace App.Combinations
                     gr.Text = gr.Text.Substring(0, indexEnter);
                 }
                 (gr.Tag as DatabaseQuery).Ratio = 0;
-                (gr.Tag as DatabaseQuery).HandCount = 0;
+                (gr.Tag as DatabaseQuery).Count = 0;
             }
         }
 
@@ -355,7 +355,7 @@ namespace App.Combinations
             isLoaded = true;
         }
 
-        internal void ApplySelection(LeakReport secondChanceSettings)
+        internal void ApplySelection(Leak secondChanceSettings)
         {
             AdviceRecord record = secondChanceSettings.Context as AdviceRecord;
             BuildReport(true, secondChanceSettings, stake, secondChanceSettings.isMarked, record.Origin.IncludeSuffix, record.Origin.CustomAmount, record.Origin.SelectedPreset, record.Origin.RangeStart, record.Origin.RangeEnd);
@@ -369,7 +369,7 @@ namespace App.Combinations
             levelComboBox.SelectedIndexChanged += OnStakeSelectionChanged;
         }
 
-        internal List<IHM2PlayerHand> SelectHandsForFilter(LeakReport secondChanceSettings)
+        internal List<IHM2PlayerHand> SelectHandsForFilter(Leak secondChanceSettings)
         {
             int filterRank = (secondChanceSettings.Context as AdviceRecord).Id;
             ClearPositionFilters();

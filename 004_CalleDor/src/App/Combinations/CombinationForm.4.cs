@@ -12,9 +12,9 @@ namespace App.Combinations
 {
     internal partial class CombinationForm : CalleDor._5.LBUC
     {
-        private void BuildReport(bool fromReport, vCjFvA34XscsvHesKk1.LeakReport report, CalleDor._5.Stake currentStake, bool byRaiser, bool includeSuffix, int customAmount, string preset, DateTime startDate, DateTime endDate)
+        private void BuildReport(bool fromReport, vCjFvA34XscsvHesKk1.Leak report, CalleDor._5.Stake currentStake, bool byRaiser, bool includeSuffix, int customAmount, string preset, DateTime startDate, DateTime endDate)
         {
-            oWryCONaLbadRSpvgrh.LocaleOverride.ApplyInvariantLocale();
+            LocaleSupport.LocaleOverride.ApplyInvariantLocale();
             if (!fromReport)
             {
                 Cursor = Cursors.WaitCursor;
@@ -144,7 +144,7 @@ namespace App.Combinations
                         }
                         label.BackColor = color;
                         (label.Tag as DataAccess.DatabaseQuery).Ratio = won;
-                        (label.Tag as DataAccess.DatabaseQuery).HandCount = count;
+                        (label.Tag as DataAccess.DatabaseQuery).Count = count;
                         (label.Tag as DataAccess.DatabaseQuery).Offset = bigBlinds;
                         label.Text += Environment.NewLine + (UCHeader.ShowBB100 ? (Math.Round(100 * bigBlinds / count, 1) + "") : Math.Round(won, 2).ToString(StringTable.StringTable.GetString2(771116)));
                         totalWon += won;
@@ -172,7 +172,7 @@ namespace App.Combinations
                 Cursor = Cursors.Default;
                 ExceptionReporting.ExceptionDialog.ReportWithSource(ex, StringTable.StringTable.GetString2(771130));
             }
-            oWryCONaLbadRSpvgrh.LocaleOverride.RestoreOriginalLocale();
+            LocaleSupport.LocaleOverride.RestoreOriginalLocale();
             Cursor = Cursors.Default;
             if (fromReport)
             {
@@ -254,7 +254,7 @@ namespace App.Combinations
                 if (label.Text.Contains(StringTable.StringTable.GetString2(772060)))
                 {
                     label.Text = query.Key;
-                    label.Text += Environment.NewLine + (UCHeader.ShowBB100 ? (Math.Round(100 * query.Offset / query.HandCount, 1) + "") : Math.Round(query.Ratio, 2).ToString(StringTable.StringTable.GetString2(772068)));
+                    label.Text += Environment.NewLine + (UCHeader.ShowBB100 ? (Math.Round(100 * query.Offset / query.Count, 1) + "") : Math.Round(query.Ratio, 2).ToString(StringTable.StringTable.GetString2(772068)));
                 }
                 else
                 {
@@ -269,16 +269,16 @@ namespace App.Combinations
             isLoaded = false;
         }
 
-        private void ReloadFromReport(vCjFvA34XscsvHesKk1.LeakReport report)
+        private void ReloadFromReport(vCjFvA34XscsvHesKk1.Leak report)
         {
             App.Advices.AdviceRecord record = report.Context as App.Advices.AdviceRecord;
             ReloadStats(true, report, stake, report.isMarked, record.Origin.IncludeSuffix, record.Origin.CustomAmount, record.Origin.SelectedPreset, record.Origin.RangeStart, record.Origin.RangeEnd);
             isLoaded = false;
         }
 
-        private void ReloadStats(bool fromReport, vCjFvA34XscsvHesKk1.LeakReport report, CalleDor._5.Stake currentStake, bool byRaiser, bool includeSuffix, int customAmount, string preset, DateTime startDate, DateTime endDate)
+        private void ReloadStats(bool fromReport, vCjFvA34XscsvHesKk1.Leak report, CalleDor._5.Stake currentStake, bool byRaiser, bool includeSuffix, int customAmount, string preset, DateTime startDate, DateTime endDate)
         {
-            oWryCONaLbadRSpvgrh.LocaleOverride.ApplyInvariantLocale();
+            LocaleSupport.LocaleOverride.ApplyInvariantLocale();
             if (!fromReport)
             {
                 this.Cursor = Cursors.WaitCursor;
@@ -348,7 +348,7 @@ namespace App.Combinations
                         Statistics.BorderedLabel label = holeCardLabels[index];
                         label.BackColor = won > 0 ? Color.FromArgb(170, 215, 189) : Color.FromArgb(247, 143, 143);
                         (label.Tag as DataAccess.DatabaseQuery).Ratio = won;
-                        (label.Tag as DataAccess.DatabaseQuery).HandCount = count;
+                        (label.Tag as DataAccess.DatabaseQuery).Count = count;
                         (label.Tag as DataAccess.DatabaseQuery).Offset = bigBlinds;
                         label.Text += Environment.NewLine + (UCHeader.ShowBB100 ? ((count == 0 ? 0 : Math.Round(100 * bigBlinds / count, 1)) + "") : Math.Round(won, 2).ToString(StringTable.StringTable.GetString2(772128)));
                         totalWon += won;
@@ -377,7 +377,7 @@ namespace App.Combinations
                 ExceptionReporting.ExceptionDialog.ReportWithSource(ex, StringTable.StringTable.GetString2(772142));
             }
             this.Cursor = Cursors.Default;
-            oWryCONaLbadRSpvgrh.LocaleOverride.RestoreOriginalLocale();
+            LocaleSupport.LocaleOverride.RestoreOriginalLocale();
         }
 
         private void OnVisibleChangedInitialLoad(object sender, EventArgs args)

@@ -7,7 +7,6 @@ using System.Drawing;
 using CalleDor._5;
 using Statistics;
 using App.Grids;
-using ZedGraph;
 using Categories;
 using CustomButtons;
 using DateRangeDialog;

@@ -20,7 +20,7 @@ using ZalvoTra.StatPreviewViews;
 using CalleDor._5;
 using CalleDor._5.Properties;
 using Localization;
-using oWryCONaLbadRSpvgrh;
+using LocaleSupport;
 using PlayerSession;
 using RecordViewer;
 using Splash;
@@ -412,7 +412,7 @@ namespace App.Dashboard
                 if (RvrSpotsFound == false)
                 {
                     var currThreadCulture = Thread.CurrentThread.CurrentCulture;
-                    Thread.CurrentThread.CurrentCulture = RecordsForm.GetInvariantCulture();
+                    Thread.CurrentThread.CurrentCulture = LocaleOverride.GetInvariantCulture();
                     string gameDesc = sixMax ? Strings.GetString2(681424) : Strings.GetString2(681402);
 
                     object[] row = new object[28];
@@ -433,7 +433,7 @@ namespace App.Dashboard
                     row[col++] = highTurnR;
                     row[col++] = totEVLost;
                     row[col++] = avgLoss;
-                    ReportHost.Xeut0ZyUIf.Rows.Insert(0, row);
+                    ReportHost.Grid.Rows.Insert(0, row);
                     ReportHost.BAItMHYrse();
 
                     SaveSnapshot savedStats_5 = new SaveSnapshot() { Status = stats, Amount = Math.Round(totEVLost, 2) };

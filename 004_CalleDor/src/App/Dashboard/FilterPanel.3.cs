@@ -220,34 +220,34 @@ namespace App.Dashboard
 
         public void SetupResultGrid()
         {
-            ReportHost = new jkYlvWYo4x0dPJMKaf0.RecordsForm();
+            ReportHost = new RecordViewer.RecordsForm();
             ReportHost.HideReportButton();
-            ReportHost.ConfigureGrids(false, App.Dashboard2.DashboardPanel.ScreenshotCapturer.ResultGridKind.Xeut0ZyUIf);
-            ReportHost.Xeut0ZyUIf.Columns.Clear();
-            ReportHost.Xeut0ZyUIf.Columns.Add("nickname", "Nickname");
-            ReportHost.Xeut0ZyUIf.Columns.Add("pokerroom", "Pokerroom");
-            ReportHost.Xeut0ZyUIf.Columns.Add("lastbluff", "Last Bluff");
-            ReportHost.Xeut0ZyUIf.Columns.Add("name", "Name");
-            ReportHost.Xeut0ZyUIf.Columns.Add("highcondition", "High condition");
-            ReportHost.Xeut0ZyUIf.Columns.Add("lowcondition", "Low Condition");
-            ReportHost.Xeut0ZyUIf.Columns.Add("chancepermillion", "Chance permillion");
-            ReportHost.Xeut0ZyUIf.Columns.Add("minconditionmet", "Min Cond Met");
-            ReportHost.Xeut0ZyUIf.Columns.Add("nconditionmet", "Cond Met");
-            ReportHost.Xeut0ZyUIf.Columns.Add("hands", "Hands");
-            ReportHost.Xeut0ZyUIf.Columns.Add("passivehands", "Passive Hands");
-            ReportHost.Xeut0ZyUIf.Columns.Add("aggressorfoldhands", "Aggressor Fold Hands");
-            ReportHost.Xeut0ZyUIf.Columns.Add("aggressorfoldsuccesshands", "Aggressor Fold Success Hands");
-            ReportHost.Xeut0ZyUIf.Columns.Add("flopseen", "Flop Seen");
-            ReportHost.Xeut0ZyUIf.Columns.Add("bluff", "Bluff");
-            ReportHost.Xeut0ZyUIf.Columns["bluff"].DefaultCellStyle.Format = "P";
-            ReportHost.Xeut0ZyUIf.Columns.Add("bluffbluff", "Bluff Bluff");
-            ReportHost.Xeut0ZyUIf.Columns["bluffbluff"].DefaultCellStyle.Format = "P";
-            ReportHost.Xeut0ZyUIf.Columns.Add("reverseofbluff", "Reverse of Bluff");
-            ReportHost.Xeut0ZyUIf.Columns.Add("bluffpossibility", "Bluff Possibility");
-            ReportHost.Xeut0ZyUIf.Columns.Add("villainpassvalue", "Passive value");
-            ReportHost.Xeut0ZyUIf.Columns.Add("villainaggvalue", "Aggression value");
+            ReportHost.ConfigureGrids(false, App.Dashboard2.DashboardPanel.ScreenshotCapturer.ResultGridKind.Grid);
+            ReportHost.Grid.Columns.Clear();
+            ReportHost.Grid.Columns.Add("nickname", "Nickname");
+            ReportHost.Grid.Columns.Add("pokerroom", "Pokerroom");
+            ReportHost.Grid.Columns.Add("lastbluff", "Last Bluff");
+            ReportHost.Grid.Columns.Add("name", "Name");
+            ReportHost.Grid.Columns.Add("highcondition", "High condition");
+            ReportHost.Grid.Columns.Add("lowcondition", "Low Condition");
+            ReportHost.Grid.Columns.Add("chancepermillion", "Chance permillion");
+            ReportHost.Grid.Columns.Add("minconditionmet", "Min Cond Met");
+            ReportHost.Grid.Columns.Add("nconditionmet", "Cond Met");
+            ReportHost.Grid.Columns.Add("hands", "Hands");
+            ReportHost.Grid.Columns.Add("passivehands", "Passive Hands");
+            ReportHost.Grid.Columns.Add("aggressorfoldhands", "Aggressor Fold Hands");
+            ReportHost.Grid.Columns.Add("aggressorfoldsuccesshands", "Aggressor Fold Success Hands");
+            ReportHost.Grid.Columns.Add("flopseen", "Flop Seen");
+            ReportHost.Grid.Columns.Add("bluff", "Bluff");
+            ReportHost.Grid.Columns["bluff"].DefaultCellStyle.Format = "P";
+            ReportHost.Grid.Columns.Add("bluffbluff", "Bluff Bluff");
+            ReportHost.Grid.Columns["bluffbluff"].DefaultCellStyle.Format = "P";
+            ReportHost.Grid.Columns.Add("reverseofbluff", "Reverse of Bluff");
+            ReportHost.Grid.Columns.Add("bluffpossibility", "Bluff Possibility");
+            ReportHost.Grid.Columns.Add("villainpassvalue", "Passive value");
+            ReportHost.Grid.Columns.Add("villainaggvalue", "Aggression value");
 
-            ReportHost.Xeut0ZyUIf.AutoResizeColumns();
+            ReportHost.Grid.AutoResizeColumns();
         }
 
         private void OnPeriodSelectionChanged(object sender, EventArgs e)

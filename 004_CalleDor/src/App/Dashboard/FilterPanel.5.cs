@@ -4,7 +4,6 @@ using Npgsql;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using DevComponents.DotNetBar;
-using LeakBuster.Services;
 using System.ServiceModel;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.SuperGrid.Style;

@@ -21,7 +21,7 @@ namespace App.Dashboard
         internal static List<PreflopHandFilters> LoadFilterHistory(string playerName, bool primaryGroup)
         {
             var sListX = new List<PreflopHandFilters>();
-            foreach (DataGridViewRow row in uxHilsyesg.ReportHost.Xeut0ZyUIf.Rows)
+            foreach (DataGridViewRow row in Instance.ReportHost.Grid.Rows)
             {
                 var xValX = new PreflopHandFilters();
                 xValX.Metric79 = float.Parse(row.Cells[4].Value.ToString());
@@ -41,7 +41,7 @@ namespace App.Dashboard
                                 xValX.Timestamp = System.DateTime.Now;
                             }
                             int firstMetricColumn = 11;
-                            for (int column = firstMetricColumn; column < uxHilsyesg.ReportHost.Xeut0ZyUIf.Columns.Count; column++)
+                            for (int column = firstMetricColumn; column < Instance.ReportHost.Grid.Columns.Count; column++)
                             {
                                 if (row.Cells[column].Value != null)
                                 {

@@ -24,22 +24,17 @@ namespace App.Dashboard {
     {
         private List<String> headerNames = new List<string>(new string[] { "STAT_PFR", "STAT_VPiP", "STAT_WTSD" });
 
-        internal static FilterPanel This;
+        internal static FilterPanel Instance;
 
-        private StatPreview selectedPreview;
+        private VirOJrgRXece3U9nHUf selectedPreview;
         private int collapsedHeight;
         private bool isExpanded;
-        internal static ConfirmDialog ApplicationOptions;
-        internal static LicenseInfoDialog LicenseInfo;
-        internal static DateRangeForm CurrentFilter;
         private bool isInitialized;
         internal RecordsForm ReportHost = new RecordsForm();
         private bool isAlternate = true;
         private string headerText;
-        internal static List<String> ExcludedStakeNames;
         private HandHistoryData currentRecord;
         private bool isBusy;
-        internal static string[] DefaultValues;
 
         private IContainer components;
         private Splitter headerSplitter;
@@ -104,7 +99,7 @@ namespace App.Dashboard {
         public FilterPanel()
         {
             InitializeComponents();
-            This = this;
+            Instance = this;
 
             if (DesignModeFilters.IsRuntimeMode(this)) return;
             gaugeChart.Size = gaugeImage.Size;
@@ -113,7 +108,7 @@ namespace App.Dashboard {
             System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
             foreach (String stat in LocalizationManager.GetEntryNames(true, false))
             {
-                ReportHost.statList.Columns.Add(stat, stat);
+                ReportHost.Grid.Columns.Add(stat, stat);
             }
             PrepareRecord(null);
             InitializeTooltips();
@@ -210,12 +205,12 @@ namespace App.Dashboard {
         {
         }
 
-        private void LayoutPreviews(List<StatPreview> allStatPreviews)
+        private void LayoutPreviews(List<VirOJrgRXece3U9nHUf> allStatPreviews)
         {
             previewList.Controls.Clear();
             emptyLabel.Visible = allStatPreviews.Count == 0;
             int height = 0;
-            foreach (StatPreview curPreview in allStatPreviews)
+            foreach (VirOJrgRXece3U9nHUf curPreview in allStatPreviews)
             {
                 curPreview.RefreshView();
                 curPreview.Location = new Point(0, height);
@@ -259,7 +254,7 @@ namespace App.Dashboard {
 
         private void OnPreviewEnter(object sender, EventArgs e)
         {
-            StatPreview statPreview = sender as StatPreview;
+            VirOJrgRXece3U9nHUf statPreview = sender as VirOJrgRXece3U9nHUf;
             if (statPreview.HasError)
                 Cursor = Cursors.No;
         }
@@ -275,16 +270,16 @@ namespace App.Dashboard {
 
         private void OnPreviewClick(object sender, MouseEventArgs e)
         {
-            StatPreview currentStatPreview = sender as StatPreview;
+            VirOJrgRXece3U9nHUf currentStatPreview = sender as VirOJrgRXece3U9nHUf;
             if (currentStatPreview.HasError)
                 return;
             currentStatPreview.SetDarkBackground();
             selectedPreview = currentStatPreview;
             foreach (Control control in previewList.Controls)
             {
-                if (control is StatPreview)
+                if (control is VirOJrgRXece3U9nHUf)
                 {
-                    StatPreview statPreview = (control as StatPreview);
+                    VirOJrgRXece3U9nHUf statPreview = (control as VirOJrgRXece3U9nHUf);
                     if (statPreview != sender)
                     {
                         statPreview.SetLightBackground();

@@ -33,7 +33,7 @@ namespace App.Dashboard2
                     stakeName = GetString2(754508) + stakeName.Substring(1);
                 }
             }
-            foreach (DataGridViewRow row in Instance.GridHost.RecordsGrid.Rows)
+            foreach (DataGridViewRow row in Instance.GridHost.Grid.Rows)
             {
                 PreflopHandFilters record = new PreflopHandFilters();
                 record.Metric79 = float.Parse(row.Cells[4].Value.ToString());
@@ -53,7 +53,7 @@ namespace App.Dashboard2
                                 record.Timestamp = DateTime.Now;
                             }
                             int firstMetricColumn = 11;
-                            for (int column = firstMetricColumn; column < Instance.GridHost.RecordsGrid.Columns.Count; column++)
+                            for (int column = firstMetricColumn; column < Instance.GridHost.Grid.Columns.Count; column++)
                             {
                                 if (row.Cells[column].Value != null)
                                 {
@@ -258,10 +258,10 @@ namespace App.Dashboard2
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private List<AdviceModels.AdviceItem> ToPreviewRows(List<cNdIBDgbbCrxOxTNhBn.StatPreview> orderedStatPreviews)
+        private List<AdviceModels.AdviceItem> ToPreviewRows(List<cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf> orderedStatPreviews)
         {
             List<AdviceModels.AdviceItem> rows = new List<AdviceModels.AdviceItem>();
-            foreach (cNdIBDgbbCrxOxTNhBn.StatPreview preview in orderedStatPreviews)
+            foreach (cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf preview in orderedStatPreviews)
             {
                 HandHistoryData stat = preview.Data;
                 AdviceModels.AdviceItem row = new AdviceModels.AdviceItem();

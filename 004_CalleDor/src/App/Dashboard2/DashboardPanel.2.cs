@@ -48,7 +48,7 @@ namespace App.Dashboard2
                 else
                 {
                     Logger.Log(GetString2(753824));
-                    g4joloGPuI = true;
+                    isBusy = true;
                     PreflopHandFilters filters = null;
                     try
                     {
@@ -81,12 +81,12 @@ namespace App.Dashboard2
                     catch (Exception ex)
                     {
                         Logger.Log(GetString2(753976));
-                        g4joloGPuI = false;
+                        isBusy = false;
                         throw ex;
                     }
                     if (filters == null)
                     {
-                        g4joloGPuI = false;
+                        isBusy = false;
                         SaveSnapshot emptySnapshot = new SaveSnapshot();
                         emptySnapshot.Timestamp = DateTime.Now.ToShortDateString() + GetString2(754032) + DateTime.Now.ToShortTimeString();
                         SaveSnapshot.WriteSnapshot(emptySnapshot, true, stake, playerName, includeHistory, siteId, is6Max, useAlternateGrading, startDate, endDate);
@@ -117,7 +117,7 @@ namespace App.Dashboard2
                 {
                     this.CurrentTitle = GetString2(754072);
                 }
-                this.SubtitleLabel.Visible = this.TitleLabel.Visible = this.ixpoJ4D62l.Visible = true;
+                this.SubtitleLabel.Visible = this.TitleLabel.Visible = this.captionLabel.Visible = true;
                 this.HeaderBar.Show();
                 this.RightArrow.Show();
                 this.DetailsPanel.Show();
@@ -267,7 +267,7 @@ namespace App.Dashboard2
                 this.ResultLabel.Text = resultValue.ToString();
                 this.HasNegativeTotal = (resultValue < 0);
                 WindowUtilities.FitLabelFont(ratio.ToString(), 21, ScoreLabel);
-                WindowUtilities.FitLabelFont(handCount.ToString(), 21, aHDo0dwinc);
+                WindowUtilities.FitLabelFont(handCount.ToString(), 21, scoreDetailLabel);
                 StatsPreviewPanel.Instance.RefreshStatRows(OrderedHands);
                 if (autoLoad)
                 {
@@ -300,7 +300,7 @@ namespace App.Dashboard2
                             row.Add(Math.Round((float)statValues[k][1], 2).ToString().Replace(GetString2(754308), GetString2(754314)));
                         }
                     }
-                    GridHost.Xeut0ZyUIf.Rows.Insert(0, row.ToArray());
+                    GridHost.Grid.Rows.Insert(0, row.ToArray());
                     GridHost.BAItMHYrse();
                     SaveSnapshot snapshot = new SaveSnapshot();
                     snapshot.Status = stakeLevel;
@@ -325,7 +325,7 @@ namespace App.Dashboard2
                 ExceptionDialog.ReportWithSource(ex, GetString2(754326));
             }
             Logger.Log(GetString2(754350));
-            g4joloGPuI = false;
+            isBusy = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -242,7 +242,7 @@ namespace App.Dashboard2
 							rowValue = ResultLabel.Text;
 						}
 						else {
-							rowValue = aHDo0dwinc.Text;
+							rowValue = scoreDetailLabel.Text;
 						}
 					}
 					else {

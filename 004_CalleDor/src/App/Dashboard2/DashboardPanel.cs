@@ -9,7 +9,7 @@ using Catalog;
 using CalleDor._5.Properties;
 using CustomButtons;
 using DesignSupport;
-using LocaleTools;
+using LocaleSupport;
 using Localization;
 using PlayerSession;
 using AdviceModels;
@@ -31,9 +31,9 @@ namespace App.Dashboard2
         private List<string> defaultColumns;
 
 
-        private List<cNdIBDgbbCrxOxTNhBn.StatPreviewItem> ForcedHands;
-        private List<cNdIBDgbbCrxOxTNhBn.StatPreviewItem> OptionalHands;
-        private List<cNdIBDgbbCrxOxTNhBn.StatPreviewItem> OrderedHands;
+        private List<cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf> ForcedHands;
+        private List<cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf> OptionalHands;
+        private List<cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf> OrderedHands;
         internal RecordViewer.RecordsForm GridHost;
 
 
@@ -45,7 +45,7 @@ namespace App.Dashboard2
 
         internal static DashboardPanel Instance;
 
-        private cNdIBDgbbCrxOxTNhBn.StatPreviewItem selectedPreview;
+        private cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf selectedPreview;
 
 		private int expandedHeight;
 
@@ -126,10 +126,10 @@ namespace App.Dashboard2
 		{
             defaultColumns = new List<string> { "Int_MERGED", "Int_FLAT", "Video" };
         
-            ForcedHands = new List<StatPreviewItem>();
-            OptionalHands = new List<StatPreviewItem>();
+            ForcedHands = new List<VirOJrgRXece3U9nHUf>();
+            OptionalHands = new List<VirOJrgRXece3U9nHUf>();
 
-            OrderedHands = new List<StatPreviewItem>();
+            OrderedHands = new List<VirOJrgRXece3U9nHUf>();
             GridHost = new RecordViewer.RecordsForm();
             IsPreviewMode = true;
             IsLoaded = true;
@@ -145,7 +145,7 @@ namespace App.Dashboard2
 			System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
 			foreach (string text in LocalizationManager.GetEntryNames(false, false))
 			{
-				this.GridHost.RecordsGrid.Columns.Add(text, text);
+				this.GridHost.Grid.Columns.Add(text, text);
 			}
             this.balanceChart.Size = this.chartPlaceholder.Size;
 			this.DrawChart(null);
@@ -205,11 +205,11 @@ namespace App.Dashboard2
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void AddPreviews(List<StatPreviewItem> allStatPreviews)
+		private void AddPreviews(List<VirOJrgRXece3U9nHUf> allStatPreviews)
 		{
 			int num = 0;
             
-			foreach (StatPreviewItem preview in allStatPreviews)
+			foreach (VirOJrgRXece3U9nHUf preview in allStatPreviews)
 			{
 				preview.RefreshView();
 				preview.Location = new System.Drawing.Point(0, num);
@@ -232,7 +232,7 @@ namespace App.Dashboard2
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnPreviewMouseEnter(object e, EventArgs h)
 		{
-			if((e as StatPreviewItem).HasError || (e as StatPreviewItem).Data.IsShowdownFiltered)
+			if((e as VirOJrgRXece3U9nHUf).HasError || (e as VirOJrgRXece3U9nHUf).Data.IsShowdownFiltered)
 			{
 				this.Cursor = System.Windows.Forms.Cursors.No;
 			}
@@ -251,7 +251,7 @@ namespace App.Dashboard2
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnPreviewClicked(object e, MouseEventArgs h)
 		{
-			StatPreviewItem preview = e as StatPreviewItem;
+			VirOJrgRXece3U9nHUf preview = e as VirOJrgRXece3U9nHUf;
 			if(preview.HasError || preview.Data.IsShowdownFiltered)
 			{
 				return;
@@ -260,9 +260,9 @@ namespace App.Dashboard2
 			this.selectedPreview = preview;
 			foreach(Control control in this.GridHost2.Controls)
 			{
-				if(control is StatPreviewItem)
+				if(control is VirOJrgRXece3U9nHUf)
 				{
-					StatPreviewItem otherPreview = control as StatPreviewItem;
+					VirOJrgRXece3U9nHUf otherPreview = control as VirOJrgRXece3U9nHUf;
 					if(otherPreview != e)
 					{
 						otherPreview.SetLightBackground();
@@ -434,7 +434,7 @@ namespace App.Dashboard2
 					this.ClearDetails();
 					this.GridHost2.Controls.Clear();
 					this.GridHost2.Controls.Clear();
-					StatsPreviewPanel.Instance.RefreshStatRows(new List<StatPreviewItem>());
+					StatsPreviewPanel.Instance.RefreshStatRows(new List<VirOJrgRXece3U9nHUf>());
 					this.RenderGauge(0);
 					this.StrongCountLabel.Text = "";
 					this.WeakCountLabel.Text = "";

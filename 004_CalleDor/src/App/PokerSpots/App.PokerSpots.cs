@@ -22,12 +22,12 @@ namespace App.PokerSpots
 			RaiseMessage(label);
 			preflopTag = StringTable.StringTable.GetString2(805728);
 			cbetTag = StringTable.StringTable.GetString2(805740);
-			preflopFinding = BuildFinding(new HandFilter(IsPreflopRaiseHand), stake, optionA, optionB, optionC, playerName, optionD, startDate, endDate, count);
+			preflopFinding = CollectMatchingHands(new HandFilter(IsPreflopRaiseHand), stake, optionA, optionB, optionC, playerName, optionD, startDate, endDate, count);
 			preflopFinding.Label = label;
 			AddTag(preflopFinding, preflopTag);
 			if (preflopFinding.Margin < 0.0)
 			{
-				cbetFinding = BuildFinding(new HandFilter(IsFlopContinuationBetMade), stake, optionA, optionB, optionC, playerName, optionD, startDate, endDate, count);
+				cbetFinding = CollectMatchingHands(new HandFilter(IsFlopContinuationBetMade), stake, optionA, optionB, optionC, playerName, optionD, startDate, endDate, count);
 				cbetFinding.Label = label;
 				AddTag(cbetFinding, cbetTag);
 				if (cbetFinding.Margin < 0.0)

@@ -187,12 +187,12 @@ namespace App.PokerSpots
 			string firstTag = StringTable.StringTable.GetString2(800788);
 			string secondTag = StringTable.StringTable.GetString2(800800);
 			CalleDor.@_.Logger.LogIfAdvanced(StringTable.StringTable.GetString2(800812));
-			LeakFinding firstFinding = iy2HUMN4pO4(new HandFilter(IsFourBetHand), stake, firstFlag, secondFlag, thirdFlag, text, fourthFlag, fromDate, toDate, count);
+			LeakFinding firstFinding = CollectMatchingHands(new HandFilter(IsFourBetHand), stake, firstFlag, secondFlag, thirdFlag, text, fourthFlag, fromDate, toDate, count);
 			firstFinding.Label = label;
 			firstFinding.Category = category;
 			AddTag(firstFinding, firstTag);
 			CalleDor.@_.Logger.LogIfAdvanced(StringTable.StringTable.GetString2(800842));
-			LeakFinding secondFinding = iy2HUMN4pO4(new HandFilter(MatchesFourBetSpot), stake, firstFlag, secondFlag, thirdFlag, text, fourthFlag, fromDate, toDate, count);
+			LeakFinding secondFinding = CollectMatchingHands(new HandFilter(MatchesFourBetSpot), stake, firstFlag, secondFlag, thirdFlag, text, fourthFlag, fromDate, toDate, count);
 			secondFinding.Label = label;
 			secondFinding.Category = category;
 			AddTag(secondFinding, secondTag);
@@ -220,7 +220,7 @@ namespace App.PokerSpots
 				StringTable.StringTable.GetString2(800962),
 				StringTable.StringTable.GetString2(800970),
 				StringTable.StringTable.GetString2(800978)
-			}) && (hand.CalledPreflopThreeBet && !Categories.HandResult.LbQgR5JiGo(hand));
+			}) && (hand.CalledPreflopThreeBet && !Categories.HandResult.IsExcluded(hand));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -234,7 +234,7 @@ namespace App.PokerSpots
 				StringTable.StringTable.GetString2(801010),
 				StringTable.StringTable.GetString2(801018),
 				StringTable.StringTable.GetString2(801026)
-			}) && (hand.CalledPreflopThreeBet && !Categories.HandResult.LbQgR5JiGo(hand) && HoldemHandFilters.PreflopHandFilters.MapActionsToCode(hand, 1) == 11) || (CollectionHelpers.WindowUtilities.ContainsObject(hand.HoleCardString, new string[]
+			}) && (hand.CalledPreflopThreeBet && !Categories.HandResult.IsExcluded(hand) && HoldemHandFilters.PreflopHandFilters.MapActionsToCode(hand, 1) == 11) || (CollectionHelpers.WindowUtilities.ContainsObject(hand.HoleCardString, new string[]
 			{
 				StringTable.StringTable.GetString2(801034),
 				StringTable.StringTable.GetString2(801042),
@@ -242,7 +242,7 @@ namespace App.PokerSpots
 				StringTable.StringTable.GetString2(801058),
 				StringTable.StringTable.GetString2(801066),
 				StringTable.StringTable.GetString2(801074)
-			}) && (hand.CalledPreflopThreeBet && !Categories.HandResult.LbQgR5JiGo(hand) && HoldemHandFilters.PreflopHandFilters.MapActionsToCode(hand, 1) == 11 && CollectionHelpers.WindowUtilities.ContainsObject((object)InvokeStreetMetric(hand, (StraightType)0, (StreetType)4), new object[]
+			}) && (hand.CalledPreflopThreeBet && !Categories.HandResult.IsExcluded(hand) && HoldemHandFilters.PreflopHandFilters.MapActionsToCode(hand, 1) == 11 && CollectionHelpers.WindowUtilities.ContainsObject((object)InvokeStreetMetric(hand, (StraightType)0, (StreetType)4), new object[]
 			{
 				0,
 				1,

@@ -57,23 +57,23 @@ namespace App.PokerSpots
             var heroName = StringTable.StringTable.GetString2(801448);
             RaiseMessage(heroName);
 
-            var result = AnalyzeHands(new HandFilter(MatchesCalledThreeBetSpot2), stake, option1, option2, option3, filter, option4, startDate, endDate, limit);
+            var result = CollectMatchingHands(new HandFilter(MatchesCalledThreeBetSpot2), stake, option1, option2, option3, filter, option4, startDate, endDate, limit);
             result.Label = heroName;
             AddTag(result, StringTable.StringTable.GetString2(801534));
 
             if (result.Margin < 0)
             {
-                var result2 = AnalyzeHands(new HandFilter(MatchesDrawingSpot), stake, option1, option2, option3, filter, option4, startDate, endDate, limit);
+                var result2 = CollectMatchingHands(new HandFilter(MatchesDrawingSpot), stake, option1, option2, option3, filter, option4, startDate, endDate, limit);
                 result2.Label = heroName;
                 AddTag(result2, StringTable.StringTable.GetString2(801546));
                 result2.Hands2 = new List<HandResult>(result.Hands2);
 
-                var result3 = AnalyzeHands(new HandFilter(IsDeepStackThreeBetCall), stake, option1, option2, option3, filter, option4, startDate, endDate, limit);
+                var result3 = CollectMatchingHands(new HandFilter(IsDeepStackThreeBetCall), stake, option1, option2, option3, filter, option4, startDate, endDate, limit);
                 result3.Label = heroName;
                 AddTag(result3, StringTable.StringTable.GetString2(801558));
                 result3.Hands2 = new List<HandResult>(result.Hands2);
 
-                var result4 = AnalyzeHands(new HandFilter(IsFoldedToThreeBetFromPosition), stake, option1, option2, option3, filter, option4, startDate, endDate, limit);
+                var result4 = CollectMatchingHands(new HandFilter(IsFoldedToThreeBetFromPosition), stake, option1, option2, option3, filter, option4, startDate, endDate, limit);
                 result4.Label = heroName;
                 AddTag(result4, StringTable.StringTable.GetString2(801570));
                 result4.Hands2 = new List<HandResult>(result.Hands2);

@@ -11,7 +11,7 @@ namespace App.PokerSpots
 		  {
 		  	return (100L * e.EffectiveStackSizeInCents) / (double) e.HandBigBlindSize >= 0.01d && (100L * e.EffectiveStackSizeInCents) / (double) e.HandBigBlindSize < 85.0d && CollectionHelpers.WindowUtilities.ContainsObject(e.HoleCardString, new string[] {
 		  		"AA", "KK", "QQ", "JJ", "TT", "99", "88", "77", "66", "55", "44", "33", "22", "AKs", "KQs", "AKo", "AKs", "KQs", "QJs", "AQs", "JTs", "ATs", "KJs", "QTs", "T9s", "A9s", "J9s", "K9s", "98s", "Q9s", "T8s", "A8s", "J8s", "K8s", "Q8s", "97s", "T7s", "A7s", "J7s", "K7s", "87s", "Q7s", "T6s", "A6s", "J6s", "96s", "K6s", "Q6s", "86s", "T5s", "A5s", "J5s", "95s", "K5s", "Q5s", "85s", "T4s", "J4s", "K4s", "94s", "Q4s", "T3s", "J3s", "93s", "K3s", "Q3s", "T2s", "J2s", "92s", "K2s", "Q2s"
-		  	}) && e.CalledPreflopThreeBet && !Categories.HandResult.IsExcludedHand(e);
+		  	}) && e.CalledPreflopThreeBet && !Categories.HandResult.IsExcluded(e);
 		  }
         [MethodImpl(MethodImplOptions.NoInlining)]
 		  internal static LeakFinding SelectPreflopLeak(Stake e, bool h, bool i, bool o, string p, bool s, DateTime t, DateTime x, int @as)
@@ -21,11 +21,11 @@ namespace App.PokerSpots
 		  	RaiseMessage(by);
 		  	string ho = "F4AE_1#PipHands";
 		  	string hp = "F4AE_1#PpHands";
-		  	LeakFinding hq = EvaluateFilter(new HandFilter(IsWideThreeBetCall), e, h, i, o, p, s, t, x, @as);
+		  	LeakFinding hq = CollectMatchingHands(new HandFilter(IsWideThreeBetCall), e, h, i, o, p, s, t, x, @as);
 		  	hq.Label = by;
 		  	hq.Category = @do;
 		  	AddTag(hq, ho);
-		  	LeakFinding hr = EvaluateFilter(new HandFilter(MatchesCalledThreeBetSpot), e, h, i, o, p, s, t, x, @as);
+		  	LeakFinding hr = CollectMatchingHands(new HandFilter(MatchesCalledThreeBetSpot), e, h, i, o, p, s, t, x, @as);
 		  	hr.Label = by;
 		  	hr.Category = @do;
 		  	AddTag(hr, hp);
@@ -75,13 +75,13 @@ namespace App.PokerSpots
 		  	RaiseMessage(by);
 		  	string ho = "E3PipCoHands";
 		  	string hp = "E3PpCoHands";
-		  	LeakFinding hq = EvaluateFilter(new HandFilter(MatchesOpenRaiseSpot), e, h, i, o, p, s, t, x, @as);
+		  	LeakFinding hq = CollectMatchingHands(new HandFilter(MatchesOpenRaiseSpot), e, h, i, o, p, s, t, x, @as);
 		  	hq.Label = by;
 		  	hq.Category = @do;
 		  	AddTag(hq, ho);
 		  	if (hq.Margin < 0.0)
 		  	{
-		  		LeakFinding hr = EvaluateFilter(new HandFilter(MatchesFlopContinuationSpot), e, h, i, o, p, s, t, x, @as);
+		  		LeakFinding hr = CollectMatchingHands(new HandFilter(MatchesFlopContinuationSpot), e, h, i, o, p, s, t, x, @as);
 		  		hr.Label = by;
 		  		hr.Category = @do;
 		  		AddTag(hr, hp);

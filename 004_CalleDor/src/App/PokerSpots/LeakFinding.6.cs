@@ -74,7 +74,7 @@ namespace App.PokerSpots
 			string by = StringTable.StringTable.GetString2(808646);
 			RaiseMessage(by);
 			string @do = StringTable.StringTable.GetString2(808848);
-			LeakFinding ho = CollectHands(new HandFilter(IsFlopCheckSpot), e, h, i, o, p, s, t, x, @as);
+			LeakFinding ho = CollectMatchingHands(new HandFilter(IsFlopCheckSpot), e, h, i, o, p, s, t, x, @as);
 			ho.Label = by;
 			AddTag(ho, @do);
 			bool flag = ho.Hands2.Count > 0;
@@ -111,7 +111,7 @@ namespace App.PokerSpots
 				4,
 				5,
 				6
-			}) && e.DidVPIP && !Categories.HandResult.IsExcludedHand(e) && HoldemHandFilters.PreflopHandFilters.MapActionsToCode(e, 1) == 11 && CollectionHelpers.WindowUtilities.ContainsObject(HoldemHandFilters.PreflopHandFilters.MapActionsToCode(e, 3), new object[]
+			}) && e.DidVPIP && !Categories.HandResult.IsExcluded(e) && HoldemHandFilters.PreflopHandFilters.MapActionsToCode(e, 1) == 11 && CollectionHelpers.WindowUtilities.ContainsObject(HoldemHandFilters.PreflopHandFilters.MapActionsToCode(e, 3), new object[]
 			{
 				21,
 				23,
@@ -143,7 +143,7 @@ namespace App.PokerSpots
 				4,
 				5,
 				6
-			}) && e.DidVPIP && !Categories.HandResult.IsExcludedHand(e) && HoldemHandFilters.PreflopHandFilters.MapActionsToCode(e, 1) == 11 && HoldemHandFilters.PreflopHandFilters.MapActionsToCode(e, 3) == 22;
+			}) && e.DidVPIP && !Categories.HandResult.IsExcluded(e) && HoldemHandFilters.PreflopHandFilters.MapActionsToCode(e, 1) == 11 && HoldemHandFilters.PreflopHandFilters.MapActionsToCode(e, 3) == 22;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -153,14 +153,14 @@ namespace App.PokerSpots
 			RaiseMessage(by);
 			string @do = StringTable.StringTable.GetString2(808936);
 			string ho = StringTable.StringTable.GetString2(808948);
-			LeakFinding hp = CollectHands(new HandFilter(IsRiverFlushDrawMissed), e, h, i, o, p, s, t, x, @as);
+			LeakFinding hp = CollectMatchingHands(new HandFilter(IsRiverFlushDrawMissed), e, h, i, o, p, s, t, x, @as);
 			hp.Label = by;
 			AddTag(hp, @do);
 			bool flag = hp.Margin < 0.0;
 			LeakFinding result;
 			if (flag)
 			{
-				LeakFinding hq = CollectHands(new HandFilter(IsRiverFlushDrawWithPair), e, h, i, o, p, s, t, x, @as);
+				LeakFinding hq = CollectMatchingHands(new HandFilter(IsRiverFlushDrawWithPair), e, h, i, o, p, s, t, x, @as);
 				hq.Label = by;
 				AddTag(hq, ho);
 				bool flag2 = hq.Hands2.Count <= 0.2 * (double)hp.Hands2.Count;

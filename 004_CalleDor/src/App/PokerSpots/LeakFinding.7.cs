@@ -17,15 +17,15 @@ namespace App.PokerSpots
             string flopTag = StringTable.StringTable.GetString2(810474);
             string turnTag = StringTable.StringTable.GetString2(810486);
             string rangeTag = StringTable.StringTable.GetString2(810498);
-            LeakFinding flopFinding = CreateFinding(new HandFilter(HasFlopFlushDrawOverCard), stake, iq, ip, ap, persona, all, startDate, endDate, hm2Level);
+            LeakFinding flopFinding = CollectMatchingHands(new HandFilter(HasFlopFlushDrawOverCard), stake, iq, ip, ap, persona, all, startDate, endDate, hm2Level);
             flopFinding.Label = description;
             AddTag(flopFinding, flopTag);
             if (flopFinding.Margin < 0.0)
             {
-                LeakFinding turnFinding = CreateFinding(new HandFilter(IsTurnFlushDrawCheck), stake, iq, ip, ap, persona, all, startDate, endDate, hm2Level);
+                LeakFinding turnFinding = CollectMatchingHands(new HandFilter(IsTurnFlushDrawCheck), stake, iq, ip, ap, persona, all, startDate, endDate, hm2Level);
                 turnFinding.Label = description;
                 AddTag(turnFinding, turnTag);
-                LeakFinding rangeFinding = CreateFinding(new HandFilter(IsInHoleCardRange2), stake, iq, ip, ap, persona, all, startDate, endDate, hm2Level);
+                LeakFinding rangeFinding = CollectMatchingHands(new HandFilter(IsInHoleCardRange2), stake, iq, ip, ap, persona, all, startDate, endDate, hm2Level);
                 rangeFinding.Label = description;
                 AddTag(rangeFinding, rangeTag);
                 if (turnFinding.Margin < 0.0 && rangeFinding.Margin < 0.0)
@@ -64,10 +64,10 @@ namespace App.PokerSpots
             RaiseMessage(description);
             string flushTag = StringTable.StringTable.GetString2(810586);
             string straightTag = StringTable.StringTable.GetString2(810598);
-            LeakFinding flushFinding = CreateFinding(new HandFilter(IsNutFlushDraw), stake, iq, ip, ap, persona, all, startDate, endDate, hm2Level);
+            LeakFinding flushFinding = CollectMatchingHands(new HandFilter(IsNutFlushDraw), stake, iq, ip, ap, persona, all, startDate, endDate, hm2Level);
             flushFinding.Label = description;
             AddTag(flushFinding, flushTag);
-            LeakFinding straightFinding = CreateFinding(new HandFilter(IsTurnStraightDraw), stake, iq, ip, ap, persona, all, startDate, endDate, hm2Level);
+            LeakFinding straightFinding = CollectMatchingHands(new HandFilter(IsTurnStraightDraw), stake, iq, ip, ap, persona, all, startDate, endDate, hm2Level);
             straightFinding.Label = description;
             AddTag(straightFinding, straightTag);
             if (flushFinding.Margin < 0.0 && straightFinding.Margin >= 0.0)
@@ -121,15 +121,15 @@ namespace App.PokerSpots
             string premiumTag = StringTable.StringTable.GetString2(810812);
             string comboTag = StringTable.StringTable.GetString2(810824);
             string kickerTag = StringTable.StringTable.GetString2(810836);
-            LeakFinding premiumFinding = CreateFinding(new HandFilter(HasPremiumHoleCards), stake, iq, ip, ap, persona, all, startDate, endDate, hm2Level);
+            LeakFinding premiumFinding = CollectMatchingHands(new HandFilter(HasPremiumHoleCards), stake, iq, ip, ap, persona, all, startDate, endDate, hm2Level);
             premiumFinding.Label = description;
             AddTag(premiumFinding, premiumTag);
             if (premiumFinding.Margin < 0.0)
             {
-                LeakFinding comboFinding = CreateFinding(new HandFilter(HasComboDraw), stake, iq, ip, ap, persona, all, startDate, endDate, hm2Level);
+                LeakFinding comboFinding = CollectMatchingHands(new HandFilter(HasComboDraw), stake, iq, ip, ap, persona, all, startDate, endDate, hm2Level);
                 comboFinding.Label = description;
                 AddTag(comboFinding, comboTag);
-                LeakFinding kickerFinding = CreateFinding(new HandFilter(HasAceKicker), stake, iq, ip, ap, persona, all, startDate, endDate, hm2Level);
+                LeakFinding kickerFinding = CollectMatchingHands(new HandFilter(HasAceKicker), stake, iq, ip, ap, persona, all, startDate, endDate, hm2Level);
                 kickerFinding.Label = description;
                 AddTag(kickerFinding, kickerTag);
                 if (comboFinding.Margin < 0.0 && kickerFinding.Margin < 0.0)

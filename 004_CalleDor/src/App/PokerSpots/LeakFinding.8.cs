@@ -42,10 +42,10 @@ namespace App.PokerSpots
             RaiseMessage(title);
             string threeBetTag = StringTable.StringTable.GetString2(814260);
             string callerTag = StringTable.StringTable.GetString2(814272);
-            LeakFinding threeBetFinding = BuildFinding(new HandFilter(IsThreeBetSpot), stake, optionOne, optionTwo, optionThree, playerFilter, dateFilterEnabled, startDate, endDate, sampleSize);
+            LeakFinding threeBetFinding = CollectMatchingHands(new HandFilter(IsThreeBetSpot), stake, optionOne, optionTwo, optionThree, playerFilter, dateFilterEnabled, startDate, endDate, sampleSize);
             AddTag(threeBetFinding, threeBetTag);
             threeBetFinding.Label = title;
-            LeakFinding callerFinding = BuildFinding(new HandFilter(IsCallerVersusThreeBet), stake, optionOne, optionTwo, optionThree, playerFilter, dateFilterEnabled, startDate, endDate, sampleSize);
+            LeakFinding callerFinding = CollectMatchingHands(new HandFilter(IsCallerVersusThreeBet), stake, optionOne, optionTwo, optionThree, playerFilter, dateFilterEnabled, startDate, endDate, sampleSize);
             AddTag(callerFinding, callerTag);
             callerFinding.Label = title;
             if ((threeBetFinding.Margin < 0.0))
@@ -92,15 +92,15 @@ namespace App.PokerSpots
             string pfrTag = StringTable.StringTable.GetString2(814386);
             string preflopActionTag = StringTable.StringTable.GetString2(814398);
             string straightTag = StringTable.StringTable.GetString2(814410);
-            LeakFinding vpipFinding = BuildFinding(new HandFilter(IsVpipFlopHand), stake, optionOne, optionTwo, optionThree, playerFilter, dateFilterEnabled, startDate, endDate, sampleSize);
+            LeakFinding vpipFinding = CollectMatchingHands(new HandFilter(IsVpipFlopHand), stake, optionOne, optionTwo, optionThree, playerFilter, dateFilterEnabled, startDate, endDate, sampleSize);
             AddTag(vpipFinding, vpipTag);
             vpipFinding.Label = title;
             if ((vpipFinding.Margin < 0.0))
             {
-                LeakFinding pfrFinding = BuildFinding(new HandFilter(IsPfrFlopHand), stake, optionOne, optionTwo, optionThree, playerFilter, dateFilterEnabled, startDate, endDate, sampleSize);
+                LeakFinding pfrFinding = CollectMatchingHands(new HandFilter(IsPfrFlopHand), stake, optionOne, optionTwo, optionThree, playerFilter, dateFilterEnabled, startDate, endDate, sampleSize);
                 AddTag(pfrFinding, pfrTag);
                 pfrFinding.Label = title;
-                LeakFinding preflopActionFinding = BuildFinding(new HandFilter(IsPreflopActionHand), stake, optionOne, optionTwo, optionThree, playerFilter, dateFilterEnabled, startDate, endDate, sampleSize);
+                LeakFinding preflopActionFinding = CollectMatchingHands(new HandFilter(IsPreflopActionHand), stake, optionOne, optionTwo, optionThree, playerFilter, dateFilterEnabled, startDate, endDate, sampleSize);
                 AddTag(preflopActionFinding, preflopActionTag);
                 preflopActionFinding.Label = title;
                 if (((pfrFinding.Margin < 0.0) && (preflopActionFinding.Margin < 0.0)))
@@ -113,7 +113,7 @@ namespace App.PokerSpots
                 }
                 if ((preflopActionFinding.Margin < 0.0))
                 {
-                    LeakFinding straightFinding = BuildFinding(new HandFilter(IsStraightPreflopHand), stake, optionOne, optionTwo, optionThree, playerFilter, dateFilterEnabled, startDate, endDate, sampleSize);
+                    LeakFinding straightFinding = CollectMatchingHands(new HandFilter(IsStraightPreflopHand), stake, optionOne, optionTwo, optionThree, playerFilter, dateFilterEnabled, startDate, endDate, sampleSize);
                     AddTag(straightFinding, straightTag);
                     straightFinding.Label = title;
                     return ((!(straightFinding.Margin < 0.0)) ? preflopActionFinding : straightFinding);
@@ -131,7 +131,7 @@ namespace App.PokerSpots
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsTwoPairFilteredHand(IHM2PlayerHand hand)
         {
-            return ((((hand.FlopMadeHandValueInt == 20) && hand.DidVPIP) && !HandResult.IsFiltered(hand)) && (WindowUtilities.ContainsObject(PreflopHandFilters.MapActionsToCode(hand, 1), new object[] { 28, 33 }) && WindowUtilities.ContainsObject(PreflopHandFilters.GetHighestFlopCardRank(hand), new object[] { 11, 10, 9, 8 })));
+            return ((((hand.FlopMadeHandValueInt == 20) && hand.DidVPIP) && !HandResult.IsExcluded(hand)) && (WindowUtilities.ContainsObject(PreflopHandFilters.MapActionsToCode(hand, 1), new object[] { 28, 33 }) && WindowUtilities.ContainsObject(PreflopHandFilters.GetHighestFlopCardRank(hand), new object[] { 11, 10, 9, 8 })));
         }
     }
 }

@@ -230,7 +230,7 @@ namespace App.PokerSpots
                     if (filter.Invoke(hand))
                     {
                         Categories.HandResult result = new Categories.HandResult();
-                        result.Hand = hand;
+                        result.PlayerHand = hand;
                         bigBlindsWon += (double)hand.NetBigBlindsWon;
                         finding.Margin += (double)hand.NetAmountWon;
                         if (!hand.EquityPCTWhenAllin.Equals((object)""))

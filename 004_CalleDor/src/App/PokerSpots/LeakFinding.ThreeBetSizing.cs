@@ -99,12 +99,12 @@ namespace App.PokerSpots
                    sizingLeakTag = LocalizationManager.TranslateWithFallback(">>> 3 Bet Sizing Leak"),
                    bluffTooSmallTag = LocalizationManager.TranslateWithFallback(">>> 3 Bet Bluff Too Small");
             var passiveFinding =
-                BuildFinding(new HandFilter(IsPassiveVpipHand), stake, optionA, optionB,
+                CollectMatchingHands(new HandFilter(IsPassiveVpipHand), stake, optionA, optionB,
                                  optionC, playerName, optionD,
                                  startDate, endDate, limit);
             passiveFinding.Label = label;
             var rangeFinding =
-                BuildFinding(new HandFilter(IsInHoleCardRange), stake, optionA, optionB,
+                CollectMatchingHands(new HandFilter(IsInHoleCardRange), stake, optionA, optionB,
                                  optionC, playerName, optionD,
                                  startDate, endDate, limit);
             rangeFinding.Label = label;

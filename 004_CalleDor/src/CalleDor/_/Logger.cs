@@ -3,6 +3,7 @@ using System.IO;
 
 namespace CalleDor._
 {
+    using StringTable;
     public class Logger
     {
         public static bool LogIsOn = true;

@@ -27,7 +27,7 @@ using App.Dashboard2;
 using App.Combinations;
 using App.Remote;
 using LicenseDialogs;
-using BrowserWindows;
+using BrowserDialogs;
 using SupportForms;
 using Dialogs4;
 using Diagnostics2;
@@ -465,6 +465,26 @@ namespace CalleDor._
             this.ScaleFontsForDpi();
         }
 
+        // The late start, once the host has handed over the player (LeakBusterControl.InitializeLeakBuster, Launcher.MainForm):
+        // the licence first (the views read it), the step 7 grid, then step 1 (settings or the settings wizard, all views,
+        // the leak list) and the first-run dialog.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void InitializeLeakBuster()
+        {
+            CheckLicence(true);
+            this.step7Panel.BuildStatsGrid();
+            UCStep1New.Instance.Init();
+            ShowFirstRunIfNeeded(false);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void CheckLicence(bool silent)
+        {
+            string validationError = null, mail = null, serial = null;
+            this.license1 = null;
+            SessionState.SetLicence(RegisterFix(ref validationError, ref mail, ref serial, silent, true), this.license1);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void InitializePlayer(string PlayerIDQueryString, bool IsAnOptimizedPlayer)
         {
@@ -496,7 +516,7 @@ namespace CalleDor._
                 }
 
                 // validate the license
-                DeployLX.Licensing.v5.SecureLicense license1 = DeployLX.Licensing.v5.SecureLicenseManager.Validate(this.InfoDialog, null, licRequestInfo);
+                license1 = DeployLX.Licensing.v5.SecureLicenseManager.Validate(this.InfoDialog, null, licRequestInfo);
 
                 try
                 {
@@ -743,7 +763,7 @@ namespace CalleDor._
                 text = StringTable.GetString2(617102) + url;
                 Mainf.browserForm = new BrowserForm();
                 Mainf.browserForm.Show();
-                Mainf.browserForm.ShowContent(url, null, true);
+                Mainf.browserForm.LoadContent(url);
             }
             else
             {
@@ -751,7 +771,7 @@ namespace CalleDor._
                 if (showDirect)
                 {
                     browserForm = new BrowserForm();
-                    browserForm.Navigate(text);
+                    browserForm.LoadContent(text);
                     browserForm.Show();
                     return;
                 }
@@ -760,13 +780,13 @@ namespace CalleDor._
                     browserForm = new BrowserForm();
                     browserForm.WindowState = FormWindowState.Maximized;
                     browserForm.Show();
-                    browserForm.Navigate(text);
+                    browserForm.LoadContent(text);
                 }
                 else
                 {
                     browserForm = new BrowserForm();
                     browserForm.WindowState = FormWindowState.Maximized;
-                    browserForm.Navigate(text);
+                    browserForm.LoadContent(text);
                     browserForm.Show();
                 }
             }
@@ -1120,7 +1140,7 @@ namespace CalleDor._
             messageForm.Location = new System.Drawing.Point(left / 2, top / 2);
             messageForm.TopMost = true;
             messageForm.Show();
-            messageForm.ShowContent(this.mailSubject, this.mailBody, false);
+            messageForm.LoadContent(this.mailSubject);
             SetStatusText(this.mailBody, this.mailSubject, 0, 0);
             messageForm.TopMost = false;
         }
@@ -1186,7 +1206,7 @@ namespace CalleDor._
             string str2 = KeyFetcher.FetchSaltedHash(str);
             browserForm = new BrowserForm();
             browserForm.Size = new System.Drawing.Size(848, 523);
-            browserForm.Navigate(StringTable.GetString2(618352) + PlayerPayReg + StringTable.GetString2(618474) + str + StringTable.GetString2(618494) + str2);
+            browserForm.LoadContent(StringTable.GetString2(618352) + PlayerPayReg + StringTable.GetString2(618474) + str + StringTable.GetString2(618494) + str2);
             browserForm.Show();
         }
 

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Localization;
 using CalleDor._5.Properties;
+using CustomRadioButtons;
 
 namespace CalleDor._5 {
     public class FrmDefaultSettings : Form {

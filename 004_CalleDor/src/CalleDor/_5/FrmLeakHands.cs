@@ -8,9 +8,7 @@ using HoldemManager.Infrastructure.Interfaces.Services;
 using HoldemManager.Infrastructure.Interfaces.Services.Poker;
 using LBEquityCalculator;
 using CalleDor._5;
-using LeakBusterModule;
 using ColumnHeader = System.Windows.Forms.ColumnHeader;
-using HoldemManager.Infrastructure.Utilities.Services.Poker;
 using HMClass;
 using App.Grids;
 using App.Combinations;
@@ -281,7 +279,7 @@ namespace CalleDor._5
 
                 //Raw hand history
                 var ipnrHoldemManager = (dataGridView1.Rows[dataGridView1.SelectedRows[0].Index].Tag as IHM2PlayerHand);
-                string sRawHandIPNR = LeakBusterModule.ModuleContext.DatabaseContext.getRawHandHistoryFromGameIDAndSiteID(ipnrHoldemManager.GameNumber.ToString(), ipnrHoldemManager.PokerSite.ToString());
+                string sRawHandIPNR = LeakBusterModule.Instance.DatabaseContext.getRawHandHistoryFromGameIDAndSiteID(ipnrHoldemManager.GameNumber.ToString(), ipnrHoldemManager.PokerSite.ToString());
                 //Convert to LeakBusterFormat HandHistory
                 sRawHandIPNR = Hand.GetStandardizedHandString(sRawHandIPNR, string.Empty);
 
@@ -303,7 +301,7 @@ namespace CalleDor._5
 
                 //Raw hand history
                 var info = (dataGridView1.Rows[dataGridView1.SelectedRows[0].Index].Tag as IHM2PlayerHand);
-                string sRawHandIPNR = LeakBusterModule.ModuleContext.DatabaseContext.getRawHandHistoryFromGameIDAndSiteID(info.GameNumber.ToString(), info.PokerSite.ToString());
+                string sRawHandIPNR = LeakBusterModule.Instance.DatabaseContext.getRawHandHistoryFromGameIDAndSiteID(info.GameNumber.ToString(), info.PokerSite.ToString());
                 //Convert to LeakBusterFormat HandHistory
                 sRawHandIPNR = Hand.GetStandardizedHandString(sRawHandIPNR, string.Empty);
 

@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 
 namespace CalleDor._5
 {
+    using StringTable;
    public class InfoMessage_NewLicenseServer : Form
    {
       private System.ComponentModel.IContainer components;

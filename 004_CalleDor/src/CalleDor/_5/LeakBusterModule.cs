@@ -2,27 +2,20 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using HoldemManager.Infrastructure.Interfaces.UI.HMMainMenu;
 using Microsoft.Practices.Composite.Presentation.Regions;
 using Microsoft.Practices.Composite.Regions;
 using Microsoft.Practices.Unity;
 using HoldemManager.Infrastructure.Interfaces.Services.Poker;
-using HoldemManager.Infrastructure.Interfaces.Services.Localization;
 using Microsoft.Practices.Composite.Modularity;
-using HoldemManager.Infrastructure.Interfaces.Services.Analytics;
 using HoldemManager.Infrastructure.Interfaces.Services.Configuration;
 using System.Reflection;
 
 using CalleDor._5;
-using CalleDor;
 using CalleDor._;
 using ExceptionReporting;
 using RequestSigning;
-using HoldemManager.Infrastructure.UI.Interfaces.HMMainMenu;
 using System.Windows.Threading;
-using HoldemManager.Infrastructure.Enums;
 using HoldemManager.Infrastructure.Interfaces.UI.HMApps;
-using HoldemManager.Infrastructure.Interfaces.Services.Gui;
 
 namespace CalleDor._5
 {
@@ -39,6 +32,10 @@ namespace CalleDor._5
         internal static IDatabase PokerDatabase;
         internal static IPokerManager Manager;
         internal static IReportManager ReportManager;
+
+        // The host's poker service is the plug-in's context: the current player, that player's hands, the database.
+        internal static IPokerManager Instance { get { return Manager; } }
+        internal const string ModuleKey = "LeakBusterModule";
 
 
         #region Test Functions for Unit Tests

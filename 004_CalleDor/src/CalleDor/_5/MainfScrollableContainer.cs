@@ -5,6 +5,7 @@ using System.Runtime.CompilerServices;
 
 namespace CalleDor._5
 {
+    using StringTable;
    public class MainfScrollableContainer : LBUC
    {
       private CalleDor.@_.Mainf mainForm;

@@ -22,7 +22,7 @@ namespace CalleDor._5
 
         internal DateRangeForm Header;
 
-        internal List<leak> Leaks = new List<leak>();
+        internal List<Leak> Leaks = new List<Leak>();
 
         internal static string ReadValue(bool isHero, Stake stake)
         {
@@ -90,14 +90,14 @@ namespace CalleDor._5
 
         }
 
-        internal static List<leak> LoadLeaks(bool isHero, Stake stake)
+        internal static List<Leak> LoadLeaks(bool isHero, Stake stake)
         {
             try
             {
                 var document = XmlStore.LoadDocument();
                 var root = stake == null ? (XmlElement)document.GetElementsByTagName(isHero ? "Hero" : "Villain")[0] : XmlStore.FindStakeElement(document, stake);
                 XmlElement leaksElement = (XmlElement)root.GetElementsByTagName("leaks")[0];
-                var result = new List<leak>();
+                var result = new List<Leak>();
                 foreach (XmlElement section in leaksElement.GetElementsByTagName("section"))
                 {
                     foreach (XmlElement leakElement in section.GetElementsByTagName("leak"))
@@ -111,7 +111,7 @@ namespace CalleDor._5
                         result.AddRange(XmlStore.ReadLeaks(leakElement, info));
                     }
                 }
-                foreach (leak item in result)
+                foreach (Leak item in result)
                 {
                     item.Category = 4;//advice of step 4.
                 }
@@ -120,13 +120,13 @@ namespace CalleDor._5
             catch (Exception)
             {
             }
-            return new List<leak>();
+            return new List<Leak>();
         }
 
-        internal static void ApplyLeakRates(List<leak> allLeaks, bool isHero, Stake stake, XmlDocument document, XmlElement parent)
+        internal static void ApplyLeakRates(List<Leak> allLeaks, bool isHero, Stake stake, XmlDocument document, XmlElement parent)
         {
             var step4Leaks = Step4Infos.LoadLeaks(isHero, stake);
-            foreach (leak allLeak in allLeaks)
+            foreach (Leak allLeak in allLeaks)
             {
                 var match = XmlStore.FindLeakByName(allLeak.GetKey(), step4Leaks);
                 if (match != null)

@@ -6,7 +6,7 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using CustomButtons;
 using EmbeddedProcessHost;
-using BrowserWindows;
+using BrowserDialogs;
 using LicenseDialogs;
 using Registration;
 using PlayerSession;
@@ -99,7 +99,7 @@ namespace CalleDor._5
             GTO.Location = new System.Drawing.Point(left/2, top/2);
             GTO.TopMost = true;
             GTO.Show();
-            GTO.ReadFile(filename, wellrunname, false);
+            GTO.LoadContent(filename);
             SetPage(wellrunname, filename, 0, 0);
             GTO.TopMost = false;
         }

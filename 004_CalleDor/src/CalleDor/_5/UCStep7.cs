@@ -7,7 +7,6 @@ using DevComponents.DotNetBar;
 using System.Collections.Concurrent;
 using System.Drawing;
 using HoldemManager.Infrastructure.Interfaces.Services.Poker;
-using HoldemManager.Infrastructure.Interfaces.Entities;
 using CustomButtons;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
@@ -441,7 +440,7 @@ namespace CalleDor._5
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static List<IHM2PlayerHand> FetchHands(AnalysisRequest e)
+        internal static List<IHM2PlayerHand> FetchHands(Leak e)
         {
             Offer dct = e.Context as Offer;
             CalleDor._.Logger.Log("StepGetData3 - H3Tgxwiykp - " + dct.Id.ToString() + " " + e.isMarked.ToString() + " " + dct.Detail.IncludeSuffix + " " + dct.Detail.IsUnbounded + " " + dct.Detail.CustomAmount + " " + dct.Detail.RangeStart + " " + dct.Detail.RangeEnd + " " + dct.Detail.SelectedPreset);
@@ -553,7 +552,7 @@ namespace CalleDor._5
         {
             if (cbStep7DataType.Text.ToLower().Equals("tournament"))
             {
-                StakePickerForm dlgStakeList = new StakePickerForm(HoldemManager.Infrastructure.Interfaces.Entities.Stake.GetAllStakes(true, DateTime.MinValue, DateTime.Now, "ALL STAKES", -1, false));
+                StakePickerForm dlgStakeList = new StakePickerForm(Stake.GetAllStakes(true, DateTime.MinValue, DateTime.Now, "ALL STAKES", -1, false));
 
                 if (dlgStakeList.IsDisposed || dlgStakeList.ShowDialog() != DialogResult.OK)
                 {

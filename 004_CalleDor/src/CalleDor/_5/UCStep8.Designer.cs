@@ -1,3 +1,5 @@
+using CustomRadioButtons;
+
 namespace CalleDor._5
 {
     partial class UCStep8

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using HoldemManager.Infrastructure.Interfaces.Services.Poker;
-using Translations;
+using static CalleDor._5.Translations;
 using Replayer;
 using App.PokerSpots;
 using Categories;
@@ -691,7 +691,7 @@ namespace CalleDor._5
         #endregion
 
         #region Filtered hands lookup:
-        internal static List<IHM2PlayerHand> GetMatchingHands(vCjFvA34XscsvHesKk1.LeakQuery query)
+        internal static List<IHM2PlayerHand> GetMatchingHands(vCjFvA34XscsvHesKk1.Leak query)
         {
             ReportExporter exporter = query.Context as ReportExporter;
             List<HandResult> list3 = new List<HandResult>();

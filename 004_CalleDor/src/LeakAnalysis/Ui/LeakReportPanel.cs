@@ -18,7 +18,7 @@ namespace LeakAnalysis.Ui
     using ExceptionReporting;
     using DesignSupport;
     using PlayerSession;
-    using oWryCONaLbadRSpvgrh;
+    using LocaleSupport;
     using static StringTable.StringTable;
     using static Localization.LocalizationManager;
     using SeatPosition = Categories.HandResult.SeatPosition;
@@ -180,7 +180,7 @@ namespace LeakAnalysis.Ui
             }
         }
         internal void RefreshCurrentView() => LoadAnalysis(false, selectedStake, Filter.SelectedPreset, Filter.IsUnbounded, Filter.CustomAmount, ModeComboBox.SelectedIndex == 0, Filter.IncludeSuffix, Filter.RangeStart, Filter.RangeEnd, factorTypes[factorComboBox.SelectedIndex]);
-        internal static List<IHM2PlayerHand> GetLosingPlayerHands(cpHPVI3lutqunrEHiGn team)
+        internal static List<IHM2PlayerHand> GetLosingPlayerHands(Leak team)
         {
             var list = new List<IHM2PlayerHand>();
             if (team.Advice.Count == 0) return list;
@@ -197,13 +197,13 @@ namespace LeakAnalysis.Ui
             string m_s2 = GetString2(7444);
             count = leaks.Count;
             CalleDor._.Logger.Log(m_s2 + count);
-            foreach (cpHPVI3lutqunrEHiGn leak in leaks)
+            foreach (Leak leak in leaks)
             {
                 foreach (string advice in leak.Advice)
                     CalleDor._.Logger.Log(leak.GetKey() + GetString2(7488) + leak.Advice[0]);
             }
             List<string> stringList = new List<string>();
-            foreach (cpHPVI3lutqunrEHiGn leak in leaks)
+            foreach (Leak leak in leaks)
             {
                 if( leak.Advice[0].Equals( team.Advice[0] ) )
                 {
@@ -227,7 +227,7 @@ namespace LeakAnalysis.Ui
         }
         private void LoadAnalysis(bool forExport, Stake stake, string team, bool isHero, int playerId, bool all_time, bool is_hu, DateTime date1, DateTime date2, string factorType)
         {
-            new List<cpHPVI3lutqunrEHiGn>();
+            new List<Leak>();
             try
             {
                 if (!DesignModeFilters.IsDesignMode(this))
@@ -262,7 +262,7 @@ namespace LeakAnalysis.Ui
                         step4InfosList.Add(step4Infos);
                         if (leaks.Count > 0)
                         {
-                            foreach (cpHPVI3lutqunrEHiGn leak in leaks)
+                            foreach (Leak leak in leaks)
                             {
                                 objectList.Add(new object[2] { UCHeader.ShowBB100 ? handPanels[idx].GetAverageRatio() : handPanels[idx].evolxoDPIC(), leak.Advice.Count > 0 ? leak.Advice[0] : "" });
                             }
@@ -397,10 +397,10 @@ namespace LeakAnalysis.Ui
                 num1 += hand.jSuELhsX93;
             return num1;
         }
-        private static List<cpHPVI3lutqunrEHiGn> FindLeaks(SeatPosition pi, string factorType, List<HandResult> allHands, bool is_hero)
+        private static List<Leak> FindLeaks(SeatPosition pi, string factorType, List<HandResult> allHands, bool is_hero)
         {
             var shades = new List<HandResult>();
-            var leaks = new List<cpHPVI3lutqunrEHiGn>();
+            var leaks = new List<Leak>();
             if (factorType.Equals(GetString2(7596)))
             {
                 if (pi.Equals(SeatPosition.Button))
@@ -408,7 +408,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(7622), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(7752), GetString2(7832),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -416,7 +416,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(7844), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(7876), GetString2(7928),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -424,7 +424,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(7940), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(7990), GetString2(8066),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -432,7 +432,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(8078), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(8144), GetString2(8200),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -440,7 +440,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(8212), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(8264), GetString2(8340),
                           HandResult.VeTgidexIM(shades), SumCounts(shades),
                           is_hero, shades, 4));
@@ -451,7 +451,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(8352), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(8482), GetString2(8558),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -459,7 +459,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(8570), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(8602), GetString2(8654),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -467,7 +467,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(8666), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(8716), GetString2(8792),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -475,7 +475,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(8804), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(8870), GetString2(8926),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -483,7 +483,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(8938), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(8990), GetString2(9066),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -496,7 +496,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(9078), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(9210), GetString2(9286),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -504,7 +504,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(9298), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(9330), GetString2(9382),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -512,7 +512,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(9394), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(9446), GetString2(9522),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -520,7 +520,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(9534), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(9600), GetString2(9656),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -528,7 +528,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(9668), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(9720), GetString2(9796),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -540,7 +540,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(9808), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(9940), GetString2(10018),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -548,7 +548,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(10030), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(10062), GetString2(10116),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -556,7 +556,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(10128), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(10180), GetString2(10258),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -564,7 +564,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(10270), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(10336), GetString2(10394),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -572,7 +572,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(10406), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(10458), GetString2(10536),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -584,7 +584,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(10548), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(10680), GetString2(10756),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -592,7 +592,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(10768), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(10800), GetString2(10852),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -600,7 +600,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(10864), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(10916), GetString2(10992),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -608,7 +608,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(11004), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(11070), GetString2(11126),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -616,7 +616,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(11138), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(11190), GetString2(11266),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -630,7 +630,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(11300), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(11432), GetString2(11504),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -638,7 +638,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(11516), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(11548), GetString2(11596),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -646,7 +646,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(11608), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(11658), GetString2(11730),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -654,7 +654,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(11742), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(11808), GetString2(11860),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -662,7 +662,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(11872), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(11924), GetString2(11996),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -674,7 +674,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(12008), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(12140), GetString2(12212),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -682,7 +682,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(12224), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(12292), GetString2(12364),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -690,7 +690,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(12376), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(12442), GetString2(12494),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -698,7 +698,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(12506), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(12558), GetString2(12630),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -710,7 +710,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(12642), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(12774), GetString2(12848),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -718,7 +718,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(12860), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(12912), GetString2(12986),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -726,7 +726,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(12998), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(13064), GetString2(13118),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -734,7 +734,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(13130), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(13182), GetString2(13256),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -746,7 +746,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(13268), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(13400), GetString2(13472),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -754,7 +754,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(13484), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(13516), GetString2(13564),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -762,7 +762,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(13576), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(13628), GetString2(13700),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -770,7 +770,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(13712), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(13844), GetString2(13916),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -778,7 +778,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(13928), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(13980), GetString2(14052),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -791,7 +791,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(14064), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(14196), GetString2(14268),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -799,7 +799,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(14280), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(14312), GetString2(14360),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -807,7 +807,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(14372), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(14424), GetString2(14496),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -815,7 +815,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(14508), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(14640), GetString2(14712),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -823,7 +823,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(14724), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(14776), GetString2(14848),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -837,7 +837,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(14876), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(15008), GetString2(15074),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -845,7 +845,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(15086), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(15118), GetString2(15160),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -853,7 +853,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(15172), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(15224), GetString2(15290),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -861,7 +861,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(15302), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(15368), GetString2(15414),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -869,7 +869,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(15426), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(15478), GetString2(15544),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -880,7 +880,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(15556), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(15688), GetString2(15754),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -888,7 +888,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(15766), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(15798), GetString2(15840),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -896,7 +896,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(15852), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(15904), GetString2(15970),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -904,7 +904,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(15982), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(16048), GetString2(16094),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -912,7 +912,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(16106), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(16158), GetString2(16224),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -924,7 +924,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(16236), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(16368), GetString2(16434),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -932,7 +932,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(16446), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(16478), GetString2(16520),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -940,7 +940,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(16532), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(16584), GetString2(16650),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -948,7 +948,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(16662), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(16728), GetString2(16774),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -956,7 +956,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(16786), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(16838), GetString2(16904),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -968,7 +968,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(16916), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(17048), GetString2(17116),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -976,7 +976,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(17128), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(17160), GetString2(17204),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -984,7 +984,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(17216), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(17268), GetString2(17336),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -992,7 +992,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(17348), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(17414), GetString2(17462),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1000,7 +1000,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(17474), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(17526), GetString2(17594),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1012,7 +1012,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(17606), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(17738), GetString2(17804),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1020,7 +1020,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(17816), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(17882), GetString2(17948),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1028,7 +1028,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(17960), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(18012), GetString2(18078),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1043,7 +1043,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(18108), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(18240), GetString2(18268),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1051,7 +1051,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(18280), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(18312), GetString2(18356),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1059,7 +1059,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(18368), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(18420), GetString2(18488),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1067,7 +1067,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(18500), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(18566), GetString2(18614),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1075,7 +1075,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(18626), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(18678), GetString2(18746),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1087,7 +1087,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(18758), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(18890), GetString2(18958),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1095,7 +1095,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(18970), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(19002), GetString2(19046),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1103,7 +1103,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(19058), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(19110), GetString2(19180),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1111,7 +1111,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(19192), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(19258), GetString2(19306),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1119,7 +1119,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(19318), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(19370), GetString2(19438),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1131,7 +1131,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(19450), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(19582), GetString2(19652),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1139,7 +1139,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(19664), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(19696), GetString2(19742),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1147,7 +1147,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(19754), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(19806), GetString2(19876),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1155,7 +1155,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(19888), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(19954), GetString2(20004),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1163,7 +1163,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(20016), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(20068), GetString2(20138),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1175,7 +1175,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(20150), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(20282), GetString2(20350),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1183,7 +1183,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(20362), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(20394), GetString2(20438),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1191,7 +1191,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(20450), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(20502), GetString2(20570),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1199,7 +1199,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(20582), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(20648), GetString2(20696),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1207,7 +1207,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(20708), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(20760), GetString2(20828),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1219,7 +1219,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(20840), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(20972), GetString2(21040),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1227,7 +1227,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(21052), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(21084), GetString2(21128),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1236,7 +1236,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(21340), true) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(21392), GetString2(21460),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1244,7 +1244,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(21472), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(21538), GetString2(21586),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1252,7 +1252,7 @@ namespace LeakAnalysis.Ui
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(21598), false) >= 2)
                     {
-                        leaks.Add(new cpHPVI3lutqunrEHiGn(
+                        leaks.Add(new Leak(
                           GetString2(21650), GetString2(21718),
                           HandResult.VeTgidexIM(shades), SumCounts(shades)
                           , is_hero, shades, 4));
@@ -1261,7 +1261,7 @@ namespace LeakAnalysis.Ui
             }
             return leaks;
         }
-        private List<cpHPVI3lutqunrEHiGn> ShowLeaks(bool forExport, SeatPosition pokerItem, string factorType, bool is_hero = true)
+        private List<Leak> ShowLeaks(bool forExport, SeatPosition pokerItem, string factorType, bool is_hero = true)
         {
             var i = pokerItem;
             if (i == 0)
@@ -1295,7 +1295,7 @@ namespace LeakAnalysis.Ui
             }
             else
             {
-                foreach (cpHPVI3lutqunrEHiGn leak in leaks)
+                foreach (Leak leak in leaks)
                 {
                     if (leak.Advice.Count > 0)
                         empty = empty + TranslateWithFallback(leak.Advice[0]) + "\r\n" + "\r\n";

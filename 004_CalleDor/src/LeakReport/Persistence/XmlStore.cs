@@ -103,7 +103,7 @@ namespace LeakReport.Persistence
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SaveLeaks(List<cpHPVI3lutqunrEHiGn> allLeaks, bool heroLeakCache, CalleDor._5.Stake newStake)
+        internal static void SaveLeaks(List<Leak> allLeaks, bool heroLeakCache, CalleDor._5.Stake newStake)
         {
             try
             {
@@ -117,7 +117,7 @@ namespace LeakReport.Persistence
 
                 XmlElement maintenantLeak = GetOrCreateElement(document, mainelement, StringTable.StringTable.GetString2(735206), true);
 
-                foreach (cpHPVI3lutqunrEHiGn li in allLeaks)
+                foreach (Leak li in allLeaks)
                 {
                     XmlElement leaknode = AddChildElement(document, maintenantLeak, StringTable.StringTable.GetString2(735250));
                     AddAttribute(document, leaknode, StringTable.StringTable.GetString2(735262), li.GetKey());
@@ -248,9 +248,9 @@ namespace LeakReport.Persistence
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static cpHPVI3lutqunrEHiGn FindLeakByName(string line, List<cpHPVI3lutqunrEHiGn> leaks)
+        internal static Leak FindLeakByName(string line, List<Leak> leaks)
         {
-            foreach (cpHPVI3lutqunrEHiGn leak in leaks)
+            foreach (Leak leak in leaks)
             {
                 if (leak.GetKey().Equals(line))
                 {
@@ -261,7 +261,7 @@ namespace LeakReport.Persistence
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void WriteLeakEntries(List<cpHPVI3lutqunrEHiGn> allLeaks, XmlDocument document, XmlElement parent)
+        internal static void WriteLeakEntries(List<Leak> allLeaks, XmlDocument document, XmlElement parent)
         {
             try
             {
@@ -278,7 +278,7 @@ namespace LeakReport.Persistence
                     parent.AppendChild(leaks_parent);
                 }
 
-                foreach (cpHPVI3lutqunrEHiGn leak in allLeaks)
+                foreach (Leak leak in allLeaks)
                 {
                     XmlElement leak_node = document.CreateElement(StringTable.StringTable.GetString2(735472));
 
@@ -318,9 +318,9 @@ namespace LeakReport.Persistence
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static List<cpHPVI3lutqunrEHiGn> ReadLeaks(XmlElement mainelement, object originator = null)
+        internal static List<Leak> ReadLeaks(XmlElement mainelement, object originator = null)
         {
-            List<cpHPVI3lutqunrEHiGn> retVal = new List<cpHPVI3lutqunrEHiGn>();
+            List<Leak> retVal = new List<Leak>();
 
             XmlNodeList XMLLeaks = mainelement.GetElementsByTagName(StringTable.StringTable.GetString2(735582));
             if (XMLLeaks.Count == 0)
@@ -331,7 +331,7 @@ namespace LeakReport.Persistence
             {
                 foreach (XmlNode leacknode in leaks_part.ChildNodes)
                 {
-                    cpHPVI3lutqunrEHiGn newleak = new cpHPVI3lutqunrEHiGn(true);
+                    Leak newleak = new Leak(true);
                     newleak.Advice = new List<string>(leacknode.Attributes[StringTable.StringTable.GetString2(735616)].Value.Split(','));
                     newleak.BaseEv = double.Parse(leacknode.Attributes[StringTable.StringTable.GetString2(735632)].Value);
 

@@ -53,7 +53,7 @@ namespace Ticker.Controls
                 AdviceRecord record = AdviceRecord.DP5TLUD70U(i, useFilter, stake);
                 valuePanels[i - 1].Text = record == null
                     ? ""
-                    : UCStep1.ShowResultView
+                    : UCHeader.ShowBB100
                         ? (record.Price.ToString().Equals(StringTable.StringTable.GetString2(841130)) ? StringTable.StringTable.GetString2(841140) : record.Price.ToString()) + StringTable.StringTable.GetString2(841146)
                         : record.Weight.ToString(StringTable.StringTable.GetString2(841116));
                 if (record != null)

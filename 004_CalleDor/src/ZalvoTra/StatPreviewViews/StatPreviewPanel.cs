@@ -27,7 +27,7 @@ namespace ZalvoTra.StatPreviewViews
     using ExceptionReporting;
     using PlayerSession;
     using Splash;
-    using BrowserWindows;
+    using BrowserDialogs;
     using Dialogs4;
     using cNdIBDgbbCrxOxTNhBn;
     using Strings = global::StringTable.StringTable;
@@ -346,7 +346,7 @@ namespace ZalvoTra.StatPreviewViews
             this.Cursor = flag ? Cursors.Hand : Cursors.Default;
         }
 
-        static internal bool IsTrackedStat(vCjFvA34XscsvHesKk1.cpHPVI3lutqunrEHiGn e)
+        static internal bool IsTrackedStat(vCjFvA34XscsvHesKk1.Leak e)
         {
             if (e.Weight <= 0f)
             {
@@ -369,7 +369,7 @@ namespace ZalvoTra.StatPreviewViews
             return false;
         }
 
-        static internal List<IHM2PlayerHand> GetMatchingHands(vCjFvA34XscsvHesKk1.cpHPVI3lutqunrEHiGn e)
+        static internal List<IHM2PlayerHand> GetMatchingHands(vCjFvA34XscsvHesKk1.Leak e)
         {
             var ret = new List<IHM2PlayerHand>();
             SaveSnapshot hudFromCoord = (SaveSnapshot)e.Context;
@@ -538,7 +538,7 @@ namespace ZalvoTra.StatPreviewViews
             {
                 BrowserForm browser = new BrowserForm();
                 browser.Show();
-                browser.xxPekhym17(Strings.GetString2(623694), Strings.GetString2(623790), false);
+                browser.LoadContent(Strings.GetString2(623694));
             }
             else
             {

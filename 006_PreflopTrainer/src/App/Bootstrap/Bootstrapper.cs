@@ -266,7 +266,7 @@ namespace App.Bootstrap
         {
             string path = Resources2.StringTable.GetString(4738);
             StreamWriter writer = new StreamWriter(path);
-            Hashtable table = LoadTable();
+            Hashtable table = LoadFullMatrixTable();
             string output = Resources2.StringTable.GetString(4798);
             bool firstGroup = true;
             int currentGroup = -1;
@@ -384,7 +384,7 @@ namespace App.Bootstrap
         {
             string path = Resources2.StringTable.GetString(4738);
             StreamWriter writer = new StreamWriter(path);
-            Hashtable table = LoadTable();
+            Hashtable table = LoadFullMatrixTable();
             string output = Resources2.StringTable.GetString(4798);
             bool firstGroup = true;
             int currentGroup = -1;

@@ -9,7 +9,7 @@ namespace Poker.Seating
     {
         public System.Drawing.Rectangle NameBounds;
         public System.Drawing.Rectangle StackBounds;
-        public System.Drawing.Rectangle BetBounds;
+        public System.Drawing.Rectangle FirstCardBounds;
         public System.Drawing.Rectangle CardBounds;
         public System.Drawing.Rectangle ButtonBounds;
         public System.Drawing.Rectangle ActionBounds;

@@ -1,4 +1,3 @@
-using NordeVio.CoachesModule.Services;
 using DbConnector;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ using System.Text;
 using DbConnector;
 using System.ServiceModel;
 using System.Windows.Forms;
-using SharedRoutines;
 
 namespace NordeVio.CoachesModule.Logic
 {

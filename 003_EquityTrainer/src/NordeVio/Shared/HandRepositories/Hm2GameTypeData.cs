@@ -1,9 +1,6 @@
-using NordeVio.DataAccess.PokerTrackerDTOs.Hm2;
 using NordeVio.Shared.Enums;
-using NordeVio.BusinessLogic.TwoPlusTwoOuts;
 using System.Windows.Forms;
 using PokerDrillBridge;
-using NordeVio.Shared.Exceptions;
 using EquityTrainer;
 using System.Security.Policy;
 

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using CalleDor._5.Utils;
-using Bucket = vCjFvA34XscsvHesKk1.cpHPVI3lutqunrEHiGn.Bucket;
+using Bucket = vCjFvA34XscsvHesKk1.Leak.Bucket;
 
 namespace CalleDor._5.Step_1 {
 	public partial class LeakStatusPanel {
@@ -35,7 +35,7 @@ namespace CalleDor._5.Step_1 {
 					this.big_recent_pot_button, this.caller_leaks_button, this.inefficient_button,
 					this.bb_defense_button, this.BigLeaksPanel, this.small_raise_button, this.nolose_button
 				};
-			rF9E1HgHi0yL4UfFClv.LayoutHelper.ScaleControls(CalleDor._.Mainf.GetDpiScale(), controls);
+			LayoutHelper.ScaleControls(CalleDor._.Mainf.GetDpiScale(), controls);
 		}
 
 		private void InitLabels() {

@@ -6,6 +6,7 @@ using Fonts;
 
 namespace CalleDor._5.Step_1
 {
+    using StringTable;
     public class Step1FirstRunNew : Form
     {
 

@@ -144,7 +144,7 @@ namespace CalleDor._5.Step_1
                 {
                     IHandStorage handStorage = new HandIdRegistry();
                     handStorage.SaveHand(playerHand.HM2PlayerHand);
-                    Process.Start(WebLinks.GetLauncherPath(), arguments);
+                    Process.Start(WebLinks.AppOOExePath(), arguments);
                 }
             }
             catch (LicenseRequiredException exc)
@@ -187,7 +187,7 @@ namespace CalleDor._5.Step_1
 
         private static string GetStandardizedHH(PlayerHand hand)
         {
-            var rawText = LeakBusterModule.AppModel.DatabaseContext.getRawHandHistoryFromGameIDAndSiteID(hand.GameNumber.ToString(), hand.PokerSite.ToString());
+            var rawText = LeakBusterModule.Instance.DatabaseContext.getRawHandHistoryFromGameIDAndSiteID(hand.GameNumber.ToString(), hand.PokerSite.ToString());
 
             return HMClass.Hand.GetStandardizedHandString(rawText, String.Empty);
         }

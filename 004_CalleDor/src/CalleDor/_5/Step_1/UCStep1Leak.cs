@@ -18,7 +18,7 @@ using PlayerSession;
 using DesignSupport;
 using Localization;
 using Fonts;
-using UiLayout;
+using CalleDor._5.Utils;
 using StatsPreview;
 using ZalvoTra.StatPreviewViews;
 using Foundation;
@@ -34,7 +34,7 @@ namespace CalleDor._5.Step_1
         public int NbLeak;
 
         internal HandHistoryData CurrentSection;
-        internal LBLeak2 CurrentLeak;
+        internal Leak CurrentLeak;
         internal bool ShowNotApplicable;
         internal bool HasAdvice;
         internal bool IsSectionLoaded;
@@ -82,7 +82,7 @@ namespace CalleDor._5.Step_1
 
         internal UCStep1Leak(int nbLeak,
                              HandHistoryData configSection,
-                             LBLeak2 leak)
+                             Leak leak)
         {
             InitializeComponent();
 
@@ -141,7 +141,7 @@ namespace CalleDor._5.Step_1
             return CurrentSection != null;
         }
 
-        internal void ApplyLeak(HandHistoryData e, LBLeak2 h)
+        internal void ApplyLeak(HandHistoryData e, Leak h)
         {
             if (e == null)
             {
@@ -380,7 +380,7 @@ namespace CalleDor._5.Step_1
             Mainf.OpenLink(CurrentLeak.Notes);
         }
 
-        private void HysHandsHands(LBLeak2 e)
+        private void HysHandsHands(Leak e)
         {
             try
             {

@@ -15,9 +15,6 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels
     using DbConnector;
     using Microsoft.Win32;
 
-    using CoachArticlesViewModel = NordeVio.CoachesModule.Presentation.ViewModels.CoachArticlesViewModel;
-    using CoachVideosViewModel = NordeVio.CoachesModule.Presentation.ViewModels.CoachVideosViewModel;
-
 
     /// <summary>
     /// Represents data context for coach's full data detailes page

@@ -1,21 +1,14 @@
 using System;
 using System.Collections.Generic;
-using NordeVio.Utils;
-using NordeVio.CoachesModule.Exceptions;
 using NordeVio.CoachesModule.Logic;
 using System.Windows.Media.Imaging;
 using DbConnector;
-using DbConnector.Exceptions;
-using DbConnector.Logic.General;
-using ProducerConsumerQueue;
 using System.Windows;
-using NordeVio.DbProducerConsumer;
 using System.ServiceModel;
 using NordeVio.CoachesModule.Base;
 using NordeVio.CoachesModule.Presentation.ViewModels.SmallViewModels;
 using System.Windows.Input;
 using NordeVio.CoachesModule.Utils;
-using DbConnector.Entities;
 
 namespace NordeVio.CoachesModule.Presentation.ViewModels
 {

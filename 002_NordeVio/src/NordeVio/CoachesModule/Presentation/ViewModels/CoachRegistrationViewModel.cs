@@ -7,7 +7,6 @@ using NordeVio.CoachesModule.Base;
 using NordeVio.CoachesModule.Logic;
 using NordeVio.CoachesModule.Presentation.DataTypes;
 using NordeVio.CoachesModule.Presentation.ViewModels.SmallViewModels;
-using NordeVio.CoachesModule.Presentation.ViewModels.SubViewModels;
 using NordeVio.CoachesModule.Presentation.Views;
 using DbConnector;
 using Microsoft.Win32;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using NordeVio.CoachesModule.Base;
-using NordeVio.CoachesModule.Controls;
 using NordeVio.CoachesModule.Presentation.ViewModels.SmallViewModels;
 using DbConnector;
 using NordeVio.CoachesModule.Logic;

@@ -1,19 +1,12 @@
 using System;
-using NordeVio.Utils;
 using System.Collections.ObjectModel;
-using NordeVio.CoachesModule.Exceptions;
 using NordeVio.CoachesModule.Logic;
 using System.Windows.Input;
 using System.Windows;
 using NordeVio.CoachesModule.Base;
-using NordeVio.DbProducerConsumer;
 using System.ServiceModel;
-using NordeVio.CoachesModule.States;
 using NordeVio.CoachesModule.Presentation.Views;
 using DbConnector;
-using ProducerConsumerQueue;
-using DbConnector.Exceptions;
-using DbConnector.Logic.General;
 using NordeVio.CoachesModule.Utils;
 
 namespace NordeVio.CoachesModule.Presentation.ViewModels

@@ -16,11 +16,12 @@ using vCjFvA34XscsvHesKk1;
 
 namespace CalleDor._5.Step_1.UCStep1Leak_Sections
 {
+    using StringTable;
   public partial class UCStep1Leak_Advice : LBUC
   {
     #region Globals
 
-    internal LeakReport CurrentReport;
+    internal Leak CurrentReport;
    
     private int TopOffset;
 
@@ -41,7 +42,7 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal void DisplayReport(LeakReport e)
+    internal void DisplayReport(Leak e)
     {
       try
       {

@@ -10,7 +10,7 @@ using System.ServiceModel;
 using System.Windows.Forms;
 using App.Combinations;
 using App.Grids;
-using AppManagement;
+using Prompts;
 using Categories;
 using DevComponents.DotNetBar;
 using ExceptionReporting;
@@ -20,16 +20,14 @@ using HandHistoryStore;
 using HoldemManager.Infrastructure.Enums.Services.Poker;
 using HoldemManager.Infrastructure.Interfaces.Services.Poker;
 using LBEquityCalculator;
-using LBNLHM2_X;
 using HMClass;
 using LeakAnalysis.Ui;
 using ZalvoTra.GTORangeBuilder.Services;
 using ZalvoTra.StatPreviewViews;
-using LeakBusterModule;
 using LicenseExceptions;
 using Licensing2;
 using Links;
-using ProviderFactories;
+using ServiceAccess;
 using ServerExceptions;
 using StatDefinitions;
 using StatProviding;
@@ -225,7 +223,7 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
 
         static internal string GetRawHandHistory(IHM2PlayerHand hand)
         {
-            return ModuleServices.DatabaseContext.getRawHandHistoryFromGameIDAndSiteID(hand.GameNumber.ToString(), hand.PokerSite.ToString());
+            return LeakBusterModule.Instance.DatabaseContext.getRawHandHistoryFromGameIDAndSiteID(hand.GameNumber.ToString(), hand.PokerSite.ToString());
         }
 
         static internal string GetForumHandHistory(IHM2PlayerHand hand)
@@ -254,7 +252,7 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
             {
                 if (_dgvHandsReview.SelectedRows.Count == 0) return;
 
-                string rawHand = Hand.GetStandardizedHandString(ModuleServices.DatabaseContext.getRawHandHistoryFromGameIDAndSiteID(((IHM2PlayerHand)_dgvHandsReview.Rows[_dgvHandsReview.SelectedRows[0].Index].Tag).GameNumber.ToString(), ((IHM2PlayerHand)_dgvHandsReview.Rows[_dgvHandsReview.SelectedRows[0].Index].Tag).PokerSite.ToString()), string.Empty);
+                string rawHand = Hand.GetStandardizedHandString(LeakBusterModule.Instance.DatabaseContext.getRawHandHistoryFromGameIDAndSiteID(((IHM2PlayerHand)_dgvHandsReview.Rows[_dgvHandsReview.SelectedRows[0].Index].Tag).GameNumber.ToString(), ((IHM2PlayerHand)_dgvHandsReview.Rows[_dgvHandsReview.SelectedRows[0].Index].Tag).PokerSite.ToString()), string.Empty);
 
                 LBSettings lbSettings = LBSettings.Load();
                 FrmMain frm = new FrmMain(rawHand, lbSettings.AutoCalculateOpponentsHandRangeInEquityCalc);
@@ -285,20 +283,20 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
                     return;
                 }
 
-                IStatProvider statProvider = StatProviderFactory.GetProvider();
+                IStatProvider statProvider = StatProviderLocator.GetStatProvider();
                 var lstHandIds = statProvider.GetStats(ihm2PlayerHand).ToList();
 
                 if (lstHandIds.Count < 2)
                 {
                     if (lstHandIds.Count == 1)
                     {
-                        ApplicationManager.ShowUpgradingSingleHand();
+                        OpeningSpotPrompts.ShowSingleStatNotice();
                     }
                     return;
                 }
 
                 bool isHandFirstPlayer;
-                StatDefinition targetHand = ApplicationManager.FindUpgradingAnalyzeViewHand(lstHandIds,
+                StatDefinition targetHand = OpeningSpotPrompts.SelectStat(lstHandIds,
                     out isHandFirstPlayer);
 
                 var urlToOpen = statProvider.FormatStatLine(ihm2PlayerHand, targetHand, isHandFirstPlayer);
@@ -314,7 +312,7 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
             catch (LicenseRequiredException exc)
             {
                 var isUpgraded = false;
-                ApplicationManager.ShowUpgradeRequired(() =>
+                OpeningSpotPrompts.ShowUpgradePrompt(() =>
                 {
                     if (exc.GetUpgradeAction() != null && exc.GetUpgradeAction().Invoke())
                     {
@@ -331,20 +329,20 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
             catch (FaultException<CountingServiceFault> cex)
             {
                 CalleDor._.Logger.Log(string.Format("Fault exception thrown talking to server!! {0} ", cex.Detail.Id));
-                ApplicationManager.ShowServerFaultMessage(cex.Detail.Id, cex.Detail.Timestamp);
+                OpeningSpotPrompts.ShowServiceError(cex.Detail.Id, cex.Detail.Timestamp);
             }
             catch (RegistrationCancelledException)
             {
-                ApplicationManager.ShowMessageForPleaseReEnterCredentials();
+                OpeningSpotPrompts.ShowRegistrationCancelled();
             }
             catch (ServerNotConnectedException)
             {
-                ApplicationManager.ShowMessageServerIsNotConnected();
+                OpeningSpotPrompts.ShowMessageServerIsNotConnected();
             }
             catch (Exception ex)
             {
                 CalleDor._.Logger.Log(string.Format("Exception thrown talking to server!! {0} ", ex));
-                ApplicationManager.ShowServerFaultMessage(null, null);
+                OpeningSpotPrompts.ShowServiceError(null, null);
             }
         }
 
@@ -359,7 +357,7 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
                 return;
             }
 
-            var allHandUpgradeRecords = StatProviderFactory.GetProvider().GetStats(ihm2PlayerHand).ToList();
+            var allHandUpgradeRecords = StatProviderLocator.GetStatProvider().GetStats(ihm2PlayerHand).ToList();
 
             _menuItemUpgradeToTrainingSite.Enabled = allHandUpgradeRecords.Count > 0;
         }

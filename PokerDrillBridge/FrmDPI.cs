@@ -1,4 +1,4 @@
-namespace CalleDor._5.Step_1
+namespace PokerDrillBridge
 {
     using System;
     using System.Collections;

@@ -1,0 +1,21 @@
+// The registry of the plug-in's modules that are active in this session (missing from the first commit).
+using System.Collections.Generic;
+
+namespace ModuleHost
+{
+    internal class ModuleRegistry
+    {
+        private static readonly ModuleRegistry defaultRegistry = new ModuleRegistry();
+        private readonly HashSet<string> activeModules = new HashSet<string>();
+
+        internal static ModuleRegistry GetDefault()
+        {
+            return defaultRegistry;
+        }
+
+        internal void Activate(string moduleKey)
+        {
+            activeModules.Add(moduleKey);
+        }
+    }
+}

@@ -1,0 +1,31 @@
+// A session on the Hold'em Manager 2 PostgreSQL database (missing from the first commit), opened with Npgsql from
+// the connection settings in SessionState.
+using Npgsql;
+using PlayerSession;
+
+namespace Persistence2
+{
+    internal class DataSession
+    {
+        internal static bool AbortRequested;
+        internal static NpgsqlCommand ActiveCommand;
+        private readonly NpgsqlConnection connection;
+
+        internal DataSession()
+        {
+            connection = new NpgsqlConnection(SessionState.DatabaseConnection);
+            connection.Open();
+        }
+
+        internal NpgsqlDataReader ExecuteReader(string sql)
+        {
+            ActiveCommand = new NpgsqlCommand(sql, connection);
+            return ActiveCommand.ExecuteReader();
+        }
+
+        internal void Close()
+        {
+            connection.Close();
+        }
+    }
+}

@@ -1,0 +1,16 @@
+// Gives the stat provider of the "opening spot" hand menus (missing from the first commit; the first commit also
+// calls it StatProviderFactory.GetProvider).
+using StatProviding;
+
+namespace ServiceAccess
+{
+    internal static class StatProviderLocator
+    {
+        private static readonly IStatProvider provider = new OpeningSpotStatProvider();
+
+        internal static IStatProvider GetStatProvider()
+        {
+            return provider;
+        }
+    }
+}
