@@ -27,6 +27,15 @@ namespace PokerDrillBridge
         public DealMethod OddsAndOuts_DealMethod = DealMethod.One_Problem_At_A_Time;
         public bool OddsAndOuts_QuizStyleFormat_On = true;
         public int OddsAndOuts_NumberOfQuestionsInQuiz = 20;
+        // 003 EquityTrainer: drill type (0 preflop villain unknown, 1 preflop villain known, 2 flop, 3 turn, 4 river),
+        // table size, automatic deal, quiz length, fold-equity question, replay auto-play, saving quiz scores.
+        public int EquityTrainer_DrillType;
+        public bool EquityTrainer_Is6Max = true;
+        public bool EquityTrainer_AutomaticDeal;
+        public int EquityTrainer_NumberOfQuestionsInQuiz = 20;
+        public bool EquityTrainer_FoldEquity = true;
+        public bool EquityTrainer_AutoPlay = true;
+        public bool EquityTrainer_SaveScores = true;
         public bool ListenerOff;
         public List<Score> Scores = new List<Score>();
 

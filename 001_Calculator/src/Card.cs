@@ -22,13 +22,14 @@ namespace Calculator
             AllCardsList = new List<string>(AllCards);
             CardValues = new Hashtable();
             for (int i = 0; i < AllCards.Length; i++) CardValues[AllCards[i]] = i;
-            CardName = "";
-            CardSuit = "";
+            string names = "", suits = "";
             foreach (char suit in "hdcs")
             {
-                CardName += string.Join("", AllCards);
-                CardSuit += new string(suit, 13);
+                names += string.Join("", AllCards);
+                suits += new string(suit, 13);
             }
+            CardName = names;
+            CardSuit = suits;
         }
     }
 }

@@ -863,8 +863,8 @@ namespace Calculator
 
                                                         if (card_1[0].Equals(topBoardCard[0]) || card_2[0].Equals(topBoardCard[0]))
                                                         {
-                                                            if ((card_1[0].Equals(handHistory.CommunityCards[(int)BoardCardsIndexes.HoleCard][0]) || card_1[0].Equals(handHistory.CommunityCards[(int)BoardCardsIndexes.HoleCard][2])
-                                                                || card_1[0].Equals(handHistory.CommunityCards[(int)BoardCardsIndexes.HoleCard][4])) || (card_2[0].Equals(handHistory.CommunityCards[(int)BoardCardsIndexes.HoleCard][0]) || card_2[0].Equals(handHistory.CommunityCards[(int)BoardCardsIndexes.HoleCard][2]) || card_2[0].Equals(handHistory.CommunityCards[(int)BoardCardsIndexes.HoleCard][4])))
+                                                            if ((card_1[0].Equals(handHistory.CommunityCards[(int)BoardCardsIndexes.Flop][0]) || card_1[0].Equals(handHistory.CommunityCards[(int)BoardCardsIndexes.Flop][2])
+                                                                || card_1[0].Equals(handHistory.CommunityCards[(int)BoardCardsIndexes.Flop][4])) || (card_2[0].Equals(handHistory.CommunityCards[(int)BoardCardsIndexes.Flop][0]) || card_2[0].Equals(handHistory.CommunityCards[(int)BoardCardsIndexes.Flop][2]) || card_2[0].Equals(handHistory.CommunityCards[(int)BoardCardsIndexes.Flop][4])))
                                                             {
                                                                 attckedOtherStreet = true;
                                                             }

@@ -46,8 +46,7 @@ namespace Calculator
             List<string> groups = new List<string>();
             Dictionary<string, double[]> equity = new Dictionary<string, double[]>();
             int[] deck = new int[52];
-            Random random = new Random(1);
-            const int deals = 600;
+            const int deals = 2000;
             for (int hi = 12; hi >= 0; hi--)
                 for (int lo = hi; lo >= 0; lo--)
                     foreach (bool suited in hi == lo ? new[] { false } : new[] { true, false })
@@ -55,6 +54,8 @@ namespace Calculator
                         string group = Ranks[hi].ToString() + Ranks[lo] + (hi == lo ? "" : suited ? "s" : "o");
                         groups.Add(group);
                         double[] won = new double[3];
+                        // the same deals for every group, so their order does not hang on luck
+                        Random random = new Random(1);
                         FastEvaluator.init_deck(deck);
                         Swap(deck, 0, FastEvaluator.find_card(hi, 0x8000, deck));
                         Swap(deck, 1, FastEvaluator.find_card(lo, suited ? 0x8000 : 0x4000, deck));

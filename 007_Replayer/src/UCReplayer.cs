@@ -1,6 +1,7 @@
 namespace Replayer
 {
     using DevComponents.DotNetBar;
+    using PokerDrillBridge;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -32,6 +33,8 @@ namespace Replayer
         private LinkLabel lkShowHideOpponentsCards;
         private PictureBox pictureBox2;
         private bool showOpponentsCards = true;
+        // Which program hosts the replayer (004's step 8 sets 1).
+        public static int ApplicationID;
 
         protected override void Dispose(bool disposing)
         {

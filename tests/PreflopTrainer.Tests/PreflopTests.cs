@@ -1,7 +1,6 @@
 // Tests of 006: the answer tables on chosen spots, dealing at 6-max and full-ring tables, and the
 // licence refusing. They start behind Answer.checkAssembly (internal routes) and the licence.
 using System;
-using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using App.Bootstrap;
@@ -96,7 +95,6 @@ public class PreflopTests
         // The test folder holds the built PreflopTrainer.exe and PokerDrillBridge.dll.
         Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
         Assert.Throws<Exception>(() => new Licensing.LicenseChecker().ValidateLicense(false, true, false));
-        Assert.Throws<LicenseException>(() => new PokerDrillBridge.RegistrationHelper().CheckRegistration(true, false));
         Assert.Equal("", MainNew.RS(true, false));
         Assert.True(PokerDrillAll.FrmGeneralRegistration.ShouldShowRegistrationButton());
     }

@@ -8,18 +8,21 @@ namespace EquityTrainer
     /// <summary>
     /// The strongest opponent's hand range as the 13 x 13 grid of hand classes (pairs on the diagonal, suited
     /// above it, offsuit below). While the question is open the classes can be switched on and off, and Apply
-    /// recomputes the answers for the range set.
+    /// recomputes the answers for the range set. Filling it also lists the range beside the main window
+    /// (FrmListHands).
     /// </summary>
     internal class FrmOHR : PokerDrillBridge.FrmDPI
     {
         const string Ranks = "AKQJT98765432";
         readonly MainNew main;
+        readonly FrmListHands listHands;
         readonly CheckBox[,] boxes = new CheckBox[13, 13];
         readonly Button btApply = new Button();
 
-        public FrmOHR(MainNew main)
+        public FrmOHR(MainNew main, FrmListHands listHands)
         {
             this.main = main;
+            this.listHands = listHands;
             Text = "Opponent Hand Range";
             FormBorderStyle = FormBorderStyle.FixedToolWindow;
             StartPosition = FormStartPosition.CenterParent;
@@ -56,7 +59,7 @@ namespace EquityTrainer
                 box.Enabled = editable;
             }
             btApply.Enabled = editable;
-            if (!Visible) Show(main);
+            listHands.FillHands(hands);
         }
 
         private void btApply_Click(object sender, EventArgs e)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using PokerDrillBridge;
+using PreflopTrainer;
 using EquityTrainer.Properties;
 
 namespace EquityTrainer
@@ -32,7 +33,7 @@ namespace EquityTrainer
                 return;
             }
             this.Cursor = Cursors.WaitCursor;
-            Debugger.Clear();
+            Debugger.ClearLog();
             try
             {
                 questioningOnFoldEquity = false;
@@ -503,13 +504,13 @@ namespace EquityTrainer
         private void MainNew_VisibleChanged(object sender, EventArgs e)
         {
             frmOHR.Hide();
-            Debugger.instance.Hide();
+            Debugger.Instance.Hide();
             if (firstVisible && Visible)
             {
                 Show();
                 Application.DoEvents();
                 firstVisible = false;
-                if (FrmFirstRunPopup.ShouldShowFirstMessage())
+                if (FrmFirstRunPopup.IsFirstRun())
                 {
                     FrmFirstRunPopup firstMessage = new FrmFirstRunPopup();
                     firstMessage.ShowDialog(this);

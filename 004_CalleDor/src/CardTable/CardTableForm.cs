@@ -226,7 +226,7 @@ namespace CardTable
                 valuePanel.Width = namePanel.Width;
             }
             this.historyLines = new List<string>();
-            object[][] combinations = Offer.FindCombinations(mode, stake);
+            object[][] combinations = Offer.FindCombinations(mode, stake).ToArray();
             for (int m = 0; m < combinations.Length; m++)
             {
                 object[] combination = combinations[m];

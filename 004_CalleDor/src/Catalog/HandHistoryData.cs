@@ -60,6 +60,7 @@ namespace Catalog
         public bool IsHandFilterEnabled;
         public bool IsActionFilterEnabled;
         public bool IsSecondaryFilterActive;
+        public bool ApplyBE2;
         public string EncodedTableFilter;
         public string EncodedGameFilter;
         public string EncodedSessionFilter;

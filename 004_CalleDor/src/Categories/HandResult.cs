@@ -15,7 +15,7 @@ using HoldemManager.Infrastructure.Interfaces.Services.Poker;
 
 namespace Categories
 {
-    internal class HandResult
+    internal partial class HandResult
     {
         internal enum SeatPosition
         {

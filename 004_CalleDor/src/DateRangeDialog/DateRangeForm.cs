@@ -261,7 +261,7 @@ namespace DateRangeDialog
 			dayInput.Value = MaintenanceTasks.NextRunTime;
 			sinceInput.Value = MaintenanceTasks.LastCleanTime;
 			untilInput.Value = MaintenanceTasks.StartTime;
-			betweenStartInput.Value = MaintenanceTasks.CreatedTime;
+			betweenStartInput.Value = MaintenanceTasks.EndTime;
 			betweenEndInput.Value = MaintenanceTasks.ModifiedTime;
 			lastAmountInput.Value = MaintenanceTasks.RetryCount;
 			lastUnitCombo.SelectedIndex = MaintenanceTasks.MaxRetries;
@@ -295,7 +295,7 @@ namespace DateRangeDialog
 			MaintenanceTasks.NextRunTime = dayInput.Value;
 			MaintenanceTasks.LastCleanTime = sinceInput.Value;
 			MaintenanceTasks.StartTime = untilInput.Value;
-			MaintenanceTasks.CreatedTime = betweenStartInput.Value;
+			MaintenanceTasks.EndTime = betweenStartInput.Value;
 			MaintenanceTasks.ModifiedTime = betweenEndInput.Value;
 			MaintenanceTasks.RetryCount = (int)lastAmountInput.Value;
 			MaintenanceTasks.MaxRetries = lastUnitCombo.SelectedIndex;
@@ -503,7 +503,7 @@ namespace DateRangeDialog
 		{
 			SaveRequested = false;
 			ComputeRange();
-			UCHeader.Instance.RefreshHeader();
+			UCHeader.Instance.UpdateRangeLabel();
 		}
 
 		private void SaveButton_Click(object sender, EventArgs e)
@@ -512,7 +512,7 @@ namespace DateRangeDialog
 			ComputeRange();
 			SaveSettings();
 			MaintenanceTasks.RunAllSteps();
-			UCHeader.Instance.RefreshHeader();
+			UCHeader.Instance.UpdateRangeLabel();
 		}
 
 		private void DateRangeForm_VisibleChanged(object sender, EventArgs e)

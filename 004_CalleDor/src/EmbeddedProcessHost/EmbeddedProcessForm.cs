@@ -52,7 +52,7 @@ namespace EmbeddedProcessHost
             string logArgument = null;
             if (VerboseLogging)
             {
-                logArgument = path.Trim().Replace(StringTable.StringTable.GetString2(662754), StringTable.StringTable.GetString2(662766) + Localization.LocalizationManager.CurrentLanguage + StringTable.StringTable.GetString2(662772));
+                logArgument = path.Trim().Replace(StringTable.StringTable.GetString2(662754), StringTable.StringTable.GetString2(662766) + Localization.LocalizationManager.CurrentLanguageCode + StringTable.StringTable.GetString2(662772));
                 logArgument = logArgument.Substring(logArgument.LastIndexOf(StringTable.StringTable.GetString2(662784)) + 1);
                 logArgument = StringTable.StringTable.GetString2(662790) + logArgument;
             }

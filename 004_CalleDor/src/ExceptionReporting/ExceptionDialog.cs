@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using CalleDor._5.Properties;
 using DeployLX.Licensing.v5;
 using System.Diagnostics;
+using LocaleSupport;
 
 namespace ExceptionReporting
 {

@@ -96,7 +96,7 @@ namespace FilterExport
                         String handIds = "";
                         foreach (HandResult hd in el.Hands2)
                         {
-                            handIds += hd.PokerHand_ID + ",";
+                            handIds += hd.PlayerHand.GameNumber + ",";
                         }
                         if (handIds.EndsWith(","))
                             handIds = handIds.Substring(0, handIds.Length - 1);
@@ -150,7 +150,7 @@ namespace FilterExport
                             leak.Notes = finding.Category.Equals("") ? null : finding.Category;
                             leak.Label = null;
                             leak.BaseEv = finding.AverageBigBlindsWon;
-                            leak.BaselineValue = finding.BaselineValue;
+                            leak.BaseEv = finding.BaselineValue;
                             leak.HandCount = finding.Hands.Count;
                             leak.Category = 8;
                             leaks.Add(leak);

@@ -196,7 +196,7 @@ namespace HandAnalysis
                     XmlElement evElement = (XmlElement)groupElement.GetElementsByTagName(StringTable.StringTable.GetString2(748762))[0];
                     leak.BaseEv = Double.Parse(evElement.GetAttribute(StringTable.StringTable.GetString2(748778)));
                     leak.StakeLevel = stake;
-                    leak.CompareEv = Double.Parse(evElement.GetAttribute(StringTable.StringTable.GetString2(748792)));
+                    leak.TargetEv = Double.Parse(evElement.GetAttribute(StringTable.StringTable.GetString2(748792)));
                     leak.isMarked = leak.isMarked = stake == null ? is6Max : stake.Is6Max;
                     Step5Info context = new Step5Info();
                     context.Table = LeakReport.Persistence.XmlStore.ReadRunRecord(reportElement);

@@ -29,6 +29,10 @@ namespace HandAnalysis2
 {
     internal partial class HandAnalysisForm : LBUC
     {
+        // The four hand ranges and the five seat groups of the analysis grid (missing from the first commit).
+        internal enum RowGroup { First = 1, Second, Third, Fourth }
+        internal enum SeatGroup { EarlyPosition, MiddlePosition, Cutoff, Button, Blinds }
+
         private static string[] rowLabels;
         private static string[] rowActions;
         internal static HandAnalysisForm Current;
@@ -363,7 +367,7 @@ namespace HandAnalysis2
                             if (step1Hands.Count <= step1Index)
                                 continue;
                             HandResult step1Hand = step1Hands[step1Index];
-                            bb100 = step1Hand.Edge;
+                            bb100 = step1Hand.EvAmountWon;
                             netAmountWon = step1Hand.NetAmountWon;
                         }
                         step1Index++;
@@ -422,7 +426,7 @@ namespace HandAnalysis2
 
                             HandResult reportHand = new HandResult();
                             reportHand.NetAmountWon = (float)netAmountWon;
-                            reportHand.Edge = (float)bb100;
+                            reportHand.EvAmountWon = (float)bb100;
                             reportHands.Add(reportHand);
                         }
 

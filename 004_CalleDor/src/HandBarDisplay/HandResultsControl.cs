@@ -76,7 +76,7 @@ namespace HandBarDisplay
 				DatabaseQuery item = new DatabaseQuery(this.hands[i].HandName)
 				{
 					Ratio = Math.Round((double)this.hands[i].NetAmountWon, 2),
-					HandsPlayed = this.hands[i].HandsPlayed,
+					Count = this.hands[i].HandsPlayed,
 					Offset = Math.Round(this.hands[i].BigBlindsWon, 1)
 				};
 				list.Add(item);

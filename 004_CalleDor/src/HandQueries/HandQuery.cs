@@ -84,7 +84,7 @@ namespace HandQueries
                     continue;
                 if (hand.NumberOfPlayers < 5 || hand.NumberOfPlayers > 10)
                     continue;
-                if (handActions != Categories.HandResult.SeatPosition.None && Categories.HandResult.GetHandAction(hand) != handActions)
+                if (handActions != Categories.HandResult.SeatPosition.None && Categories.HandResult.GetPlayerAction(hand) != handActions)
                     continue;
                 if (!hand.IsTourney && gameTypes.Contains(hand.HandPokerGame))
                 {
@@ -103,6 +103,8 @@ namespace HandQueries
 
         private partial class HandTimestampComparer : IComparer<IHM2PlayerHand>
         {
+            internal enum SortOrder { Asc, Desc }
+
             private SortOrder sortOrder;
 
             public HandTimestampComparer(SortOrder sortOrder)

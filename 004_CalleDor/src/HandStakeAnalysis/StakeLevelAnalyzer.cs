@@ -12,7 +12,13 @@ namespace HandStakeAnalysis
         public enum StakeLevel
         {
             GTO2500,
-            GTO5000
+            GTO5000,
+            Preflop, Postflop, Low, Medium, High, Modules, Finished, Standard, SettingsString, Cash, MTT, SNG
+        }
+
+        // Called before a complete analysis; this version of the analyzer keeps no state between analyses.
+        internal static void Reset()
+        {
         }
 
         private static Dictionary<StakeLevel, int> hands_dealt_per_level = new Dictionary<StakeLevel, int> { { StakeLevel.GTO2500, 25 }, { StakeLevel.GTO5000, 50 } };
@@ -45,7 +51,7 @@ namespace HandStakeAnalysis
 
         public static StakeLevel GetDominantLevelFiltered(BlockingCollection<IHM2PlayerHand> filteredHands, bool istourney, bool isfpp, bool iscashgame, bool IsTableTypeUnknown, DateTime dtStart, DateTime dtEnd, string sPlayerName, CalleDor._5.Stake stake, int TourneyID)
         {
-            BlockingCollection<IHM2PlayerHand> filtered_by_time_hands = (filteredHands != null) ? filteredHands : HandQueries.HandQuery.FilterHandsFromList(istourney, isfpp, iscashgame, IsTableTypeUnknown, dtStart, dtEnd, sPlayerName, stake, TourneyID, ZalvoTraModule.eYarTelstL.SelectedPlayerHands.ToList());
+            BlockingCollection<IHM2PlayerHand> filtered_by_time_hands = (filteredHands != null) ? filteredHands : HandQueries.HandQuery.FilterHandsFromList(istourney, isfpp, iscashgame, IsTableTypeUnknown, dtStart, dtEnd, sPlayerName, stake, TourneyID, CalleDor._5.LeakBusterModule.Instance.SelectedPlayerHands.ToList());
 
             Dictionary<StakeLevel, int> bb_type_count = new Dictionary<StakeLevel, int>();
 

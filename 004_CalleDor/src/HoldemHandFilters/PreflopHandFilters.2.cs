@@ -474,7 +474,7 @@ namespace HoldemHandFilters
         }
         public static BlockingCollection<IHM2PlayerHand> FilterHandsByCriteria(int filterId, bool optionA, bool optionB, bool optionC, int amount, DateTime startDate, DateTime endDate, string filterText, Stake stake)
         {
-            BlockingCollection<IHM2PlayerHand> selectedPlayerHands = LeakBusterModule.eYarTelstL.SelectedPlayerHands;
+            BlockingCollection<IHM2PlayerHand> selectedPlayerHands = LeakBusterModule.Instance.SelectedPlayerHands;
             List<IHM2PlayerHand> list = (from hand in HandQuery.FilterHandsFromList(optionA, optionB, !optionA, optionC, startDate, endDate, filterText, stake, amount, selectedPlayerHands.ToList()).ToArray()
                                          orderby hand.NetAmountWon
                                          select hand).ToList();

@@ -280,7 +280,7 @@ namespace HoldemHandFilters
 		internal static List<PreflopHandFilters> BuildPlayerRows(bool e, bool h, bool i, DateTime o, DateTime p, string s, int t, Stake x, out HandStakeAnalysis.StakeLevelAnalyzer.StakeLevel @as)
 		{
 			IReport ic = CreateReport();
-			var by = HandQueries.HandQuery.FilterHandsFromList(e, h, !e, i, o, p, s, x, t, LeakBusterModule.eYarTelstL.SelectedPlayerHands.ToList());
+			var by = HandQueries.HandQuery.FilterHandsFromList(e, h, !e, i, o, p, s, x, t, LeakBusterModule.Instance.SelectedPlayerHands.ToList());
 			@as = HandStakeAnalysis.StakeLevelAnalyzer.GetDominantLevel(by);
 			ic.ProcessPlayerHands(by);
 			Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
@@ -413,7 +413,7 @@ namespace HoldemHandFilters
 		{
 			var by = new PreflopHandFilters();
 			IReport hs = CreateStatsReport();
-			var @do = HandQueries.HandQuery.FilterHandsFromList(e, h, !e, i, o, p, s, x, t, LeakBusterModule.eYarTelstL.SelectedPlayerHands.ToList());
+			var @do = HandQueries.HandQuery.FilterHandsFromList(e, h, !e, i, o, p, s, x, t, LeakBusterModule.Instance.SelectedPlayerHands.ToList());
 			@as = HandStakeAnalysis.StakeLevelAnalyzer.GetDominantLevel(@do);
 			hs.ProcessPlayerHands(@do);
 			Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;

@@ -396,7 +396,7 @@ namespace Localization
                             {
                                 try
                                 {
-                                    entry.FilteredHandBlocksB.Add(new double[] { double.Parse(str5.Split('_')[0]), double.Parse(str5.Split('_')[1]) });
+                                    entry.SecondaryHandBlocksA.Add(new double[] { double.Parse(str5.Split('_')[0]), double.Parse(str5.Split('_')[1]) });
                                 }
                                 catch (Exception exc) { Logger.Log(exc.Message + " - [" + str5); }
                             }

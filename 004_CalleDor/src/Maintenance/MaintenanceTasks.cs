@@ -47,7 +47,7 @@ namespace Maintenance
             LeakAnalysis.Ui.LeakReportPanel.Instance.ResetFilter();
             HandAnalysis2.HandAnalysisForm.Current.ResetFilterOptions();
             App.Combinations.CombinationForm.Instance.ApplyDateFilter();
-            CalleDor._5.UCStep7.Instance.ClearFilters();
+            CalleDor._5.UCStep7.Instance.ResetFilters();
             CalleDor._5.UCStep8.Current.ClearFilterDialogState();
             PokerHandViews.HandHistoryView.Instance.ResetFilters();
         }

@@ -266,11 +266,11 @@ namespace PokerHandViews
                 LocaleOverride.ApplyInvariantLocale();
                 foreach (IHM2PlayerHand hand in opponent.Hands)
                 {
-                    Image image = HandResult.GetCardImage(new string[] { hand.HoleCardsAsIntArray[0].ToString(), hand.HoleCardsAsIntArray[1].ToString() });
-                    Image image2 = HandResult.GetCardImage((hand.WinningHoleCards != null) && (((int) hand.WinningHoleCards.Length) == 2) ? new string[] { hand.WinningHoleCards[0].ToString(), hand.WinningHoleCards[1].ToString() } : new string[0]);
-                    Image image3 = HandResult.GetCardImage((hand.FlopCardsAsIntArray != null) && (((int) hand.FlopCardsAsIntArray.Length) == 3) ? new string[] { hand.FlopCardsAsIntArray[0].ToString(), hand.FlopCardsAsIntArray[1].ToString(), hand.FlopCardsAsIntArray[2].ToString() } : new string[0]);
-                    Image image4 = HandResult.GetCardImage(new string[] { hand.RiverCard.ToString() });
-                    Image image5 = HandResult.GetCardImage(new string[] { hand.TurnCard.ToString() });
+                    Image image = HandResult.GetCardsImage(new string[] { hand.HoleCardsAsIntArray[0].ToString(), hand.HoleCardsAsIntArray[1].ToString() });
+                    Image image2 = HandResult.GetCardsImage((hand.WinningHoleCards != null) && (((int) hand.WinningHoleCards.Length) == 2) ? new string[] { hand.WinningHoleCards[0].ToString(), hand.WinningHoleCards[1].ToString() } : new string[0]);
+                    Image image3 = HandResult.GetCardsImage((hand.FlopCardsAsIntArray != null) && (((int) hand.FlopCardsAsIntArray.Length) == 3) ? new string[] { hand.FlopCardsAsIntArray[0].ToString(), hand.FlopCardsAsIntArray[1].ToString(), hand.FlopCardsAsIntArray[2].ToString() } : new string[0]);
+                    Image image4 = HandResult.GetCardsImage(new string[] { hand.RiverCard.ToString() });
+                    Image image5 = HandResult.GetCardsImage(new string[] { hand.TurnCard.ToString() });
                     string str = "";
                     switch (hand.PreflopActionFacingPlayer)
                     {
@@ -422,8 +422,8 @@ namespace PokerHandViews
             this.colWinCount = new DataGridViewTextBoxColumn();
             this.colMinAmountWon = new DataGridViewTextBoxColumn();
             this.colTotalAmountWon = new DataGridViewTextBoxColumn();
-            this.handsGrid.BeginInit();
-            this.opponentsGrid.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.handsGrid).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.opponentsGrid).BeginInit();
             base.SuspendLayout();
             this.infoLabel.BackColor = Color.Transparent;
             this.infoLabel.Dock = DockStyle.Bottom;
@@ -617,8 +617,8 @@ namespace PokerHandViews
             base.Controls.Add(this.opponentsGrid);
             base.Name = StringTable.GetString2(785142);
             base.Size = new Size(0x3a5, 0x297);
-            this.handsGrid.EndInit();
-            this.opponentsGrid.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.handsGrid).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.opponentsGrid).EndInit();
             base.ResumeLayout(false);
         }
 

@@ -412,7 +412,7 @@ namespace StatSaves
             {
                 if (info.MinValue >= 8d) continue;
 
-                bool visible = isSession ? DashboardPanel.IsTracked(info.Title)
+                bool visible = isSession ? DashboardPanel.IsUnlocked(info.Title)
                                          : FilterPanel.IsAlreadyRegistered(info.Title);
 
                 Leak line = new Leak(visible);
@@ -542,7 +542,7 @@ namespace StatSaves
                             {
                                 bool wantsDefault = reference.ToUpper().EndsWith(Text(733572));
                                 if (!item.IsRequired && !item.IsHidden || item.IsDefault != wantsDefault ||
-                                    !SessionState.Registered && !DashboardPanel.IsTracked(statName))
+                                    !SessionState.Registered && !DashboardPanel.IsUnlocked(statName))
                                     break;
                                 found = true;
                                 weight += item.MinValue;

@@ -68,7 +68,7 @@ namespace StatsPreview
         {
             List<IHM2PlayerHand> toR = new List<IHM2PlayerHand>();
             var snapshot = (StatSaves.SaveSnapshot)e.Context;
-            var x = HandQueries.HandQuery.FilterHandsFromCollection(e.isMarked, snapshot.Info.wgMV81e7wD, !e.isMarked, snapshot.Info.PNjVV0kBKR, snapshot.Info.p25VwA94EE, snapshot.Info.LfIVC1UHtQ, snapshot.Info.ubMVa3NF0D, e.StakeLevel, snapshot.Info.MgJVsccGlp, default(Categories.HandResult.SeatPosition), CalleDor._5.LeakBusterModule.eYarTelstL.SelectedPlayerHands);
+            var x = HandQueries.HandQuery.FilterHandsFromCollection(e.isMarked, snapshot.Info.IncludeSuffix, !e.isMarked, snapshot.Info.IsUnbounded, snapshot.Info.RangeStart, snapshot.Info.RangeEnd, snapshot.Info.SelectedPreset, e.StakeLevel, snapshot.Info.CustomAmount, default(Categories.HandResult.SeatPosition), CalleDor._5.LeakBusterModule.Instance.SelectedPlayerHands);
             var s = CalleDor._.HEMDataHelper.GetStatEnumByName(e.GetKey());
             foreach (IHM2PlayerHand ph in x)
             {
@@ -90,7 +90,7 @@ namespace StatsPreview
                 else if (s == CalleDor._.Stat.FlopVsRaiseFold)
                     included = ph.FlopFacingRaiseFold;
                 else if (s == CalleDor._.Stat.ContinuationBetOOP)
-                    included = ph.FlopContinuationBetMade && Categories.HandResult.LbQgR5JiGo(ph);
+                    included = ph.FlopContinuationBetMade && Categories.HandResult.IsExcluded(ph);
                 else if (s == CalleDor._.Stat.OverBetTurn)
                     included = false;
                 else if (s == CalleDor._.Stat.OverBetRiver)
@@ -210,7 +210,7 @@ namespace StatsPreview
                 {
                     rowIndex = dataGridView1.Rows.Add(new object[] { preview.FilterDescription, Math.Round(preview.MinimumEquity, 2), preview.GetActiveMaximumEquity()
                     + StringTable.StringTable.GetString2(678548) + preview.GetActiveMinimumEquity(), 
-                    img, preview.EquityStep, preview.agtryEfofd ? global::CalleDor._5.Properties.Resources.drop : preview.IsActionFilterEnabled ? global::CalleDor._5.Properties.Resources.smallDrop : new Bitmap(1, 1)});
+                    img, preview.EquityStep, preview.IsHandFilterEnabled ? global::CalleDor._5.Properties.Resources.drop : preview.IsActionFilterEnabled ? global::CalleDor._5.Properties.Resources.smallDrop : new Bitmap(1, 1)});
                     dataGridView1.Rows[rowIndex].Frozen = false;
                 }
                 dataGridView1.Rows[rowIndex].Tag = a;

@@ -15,7 +15,7 @@ namespace WaterDropWidgets
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DropCounter()
 		{
-			Bootstrap.StartupPlaceholder.EnsureInitialized();
+			Bootstrap.StartupPlaceholder.Prepare();
 			normalSize = new System.Drawing.Size(26, 38);
 			hoverSize = new System.Drawing.Size(32, 42);
 			normalLocation = System.Drawing.Point.Empty;

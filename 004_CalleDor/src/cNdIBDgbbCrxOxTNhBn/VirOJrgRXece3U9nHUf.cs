@@ -216,7 +216,7 @@ namespace cNdIBDgbbCrxOxTNhBn
 			LayoutBar(true);
 			Zoom(false, true);
 			Zoom(true, true);
-			if (Data.IsLeakDetected)
+			if (Data.IsHandFilterEnabled)
 			{
 				leakPicture.Show();
 			}
@@ -341,7 +341,7 @@ namespace cNdIBDgbbCrxOxTNhBn
 			num3 -= (double)(secondTickLabel.Width / 2);
 			secondValueLabel.Location = new Point((int)num4, secondValueLabel.Location.Y);
 			secondTickLabel.Location = new Point((int)num3, secondTickLabel.Location.Y);
-			if (Data.IsLeakDetected)
+			if (Data.IsHandFilterEnabled)
 			{
 				dropMarker.Location = new Point((int)(Data.MinimumEquity * ((double)progressBar.Width / (double)scaleMax) - (double)(dropMarker.Width / 2)), dropMarker.Location.Y);
 				dropValueLabel.Text = Math.Round(Data.MinimumEquity, 2).ToString();
@@ -432,7 +432,7 @@ namespace cNdIBDgbbCrxOxTNhBn
 			try
 			{
 				Graphics graphics = h.Graphics;
-				List<double[]> list = (Data.IsSecondaryFilterActive ? Data.FilteredHandBlocksB : Data.RawHandBlocksA);
+				List<double[]> list = (Data.IsSecondaryFilterActive ? Data.SecondaryHandBlocksA : Data.RawHandBlocksA);
 				List<double> list2 = (Data.IsSecondaryFilterActive ? Data.FilteredStackValues : Data.RawStackValues);
 				if (list.Count == 3 && list2.Count == 3)
 				{

@@ -4,6 +4,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using CalleDor._5;
+using Categories;
 using HandStakeAnalysis;
 using LeakReport.Persistence;
 
@@ -38,10 +39,23 @@ namespace vCjFvA34XscsvHesKk1
         internal double YpRHteveSB5;
         internal List<string> Advice = new List<string>();
         internal List<KeyValuePair<string, string[]>> MessageLines;
+        internal List<HandResult> TaggedHands;
 
         internal Leak(bool isEnabled)
         {
             IsEnabled = isEnabled;
+        }
+
+        // A leak of step 4: the losing hands of a spot, with their share and count.
+        internal Leak(string key, string advice, double baseEv, int handCount, bool isMarked, List<HandResult> taggedHands, int category) : this(true)
+        {
+            SetKey(key);
+            Advice.Add(advice);
+            BaseEv = baseEv;
+            HandCount = handCount;
+            this.isMarked = isMarked;
+            TaggedHands = taggedHands;
+            Category = category;
         }
 
         internal string GetKey()

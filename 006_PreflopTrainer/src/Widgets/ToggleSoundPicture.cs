@@ -44,7 +44,7 @@ namespace Widgets
         {
             // Only the exact Tag Table selects Table.wav, and any other Tag plays Card.wav, with
             // the path taken relative to the working directory.
-            Main.SoundPlayer.SoundLocation = "Data\\Sounds\\" +(this.Tag.Equals("Table")?"Table":"Card")+".wav";
+            Main.SoundPlayer.SoundLocation = System.IO.Path.Combine("Data", "Sounds", (this.Tag.Equals("Table")?"Table":"Card")+".wav");
             Main.SoundPlayer.Play();
         }
         #region Events

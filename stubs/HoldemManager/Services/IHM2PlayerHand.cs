@@ -44,6 +44,7 @@ namespace HoldemManager.Infrastructure.Interfaces.Services.Poker
         string RiverActionsString { get; }
         string preflop_action_string();
         PreflopActionFacingPlayerType PreflopActionFacingPlayer { get; }
+        short PositionType { get; }
         short FirstRaiserPositionType { get; }
         int FirstThreebetPositionType { get; }
         StreetType MaxStreetSeen { get; }
@@ -83,6 +84,8 @@ namespace HoldemManager.Infrastructure.Interfaces.Services.Poker
         bool RiverContinuationBetPossible { get; }
         bool RiverContinuationBetMade { get; }
         bool FacingFlopContinuationBet { get; }
+        bool CheckRaiseFlop { get; }
+        bool CallRiver { get; }
         bool CalledFlopContinuationBet { get; }
         bool FlopFacingRaise { get; }
         bool FlopFacingRaiseFold { get; }

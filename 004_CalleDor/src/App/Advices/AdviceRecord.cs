@@ -34,7 +34,7 @@ namespace App.Advices
                 XmlElement Node;
                 if (stake == null)
                 {
-                    Node = (XmlElement)Doc.GetElementsByTagName(_6max ? "Flop6max" : "Flop")[0];
+                    Node = (XmlElement)Doc.GetElementsByTagName(_6max ? "RiverAdvices6max" : "RiverAdvices")[0];
                 }
                 else
                 {
@@ -174,13 +174,13 @@ BestHandsParent.GetElementsByTagName("BestHands"))
                     XmlElement Node;
                     if (stack == null)
                     {
-                        Node = (XmlElement)xmlDoc.GetElementsByTagName(_6max ? "River6max" : "River")[0];
+                        Node = (XmlElement)xmlDoc.GetElementsByTagName(_6max ? "RiverAdvices6max" : "RiverAdvices")[0];
                     }
                     else
                     {
                         Node = XmlStore.FindStakeElement(xmlDoc, stack);
                     }
-                    XmlElement River = (XmlElement)Node.GetElementsByTagName("Stakes")[0];
+                    XmlElement River = (XmlElement)Node.GetElementsByTagName("Advices")[0];
                     XmlElement XmlNewNode = null;
                     foreach (XmlNode XmlNode in River.ChildNodes)
                     {
@@ -193,7 +193,7 @@ BestHandsParent.GetElementsByTagName("BestHands"))
                     if (XmlNewNode == null)
                     {
 
-                        XmlNewNode = xmlDoc.CreateElement("Option");
+                        XmlNewNode = xmlDoc.CreateElement("Advice");
 
                         XmlAttribute AdviceNumber = xmlDoc.CreateAttribute("AdviceNumber");
                         AdviceNumber.Value = record.Id.ToString();

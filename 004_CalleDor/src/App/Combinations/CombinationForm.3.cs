@@ -269,6 +269,15 @@ namespace App.Combinations
         {
         }
 
+        private void OnNoOpClick(object sender, EventArgs e)
+        {
+        }
+
+        private void ShowStartupForm(object sender, EventArgs e)
+        {
+            new CalleDor._5.Step_1.Step1FirstRunNew().ShowDialog(this);
+        }
+
         private void OnCardMouseUp(object sender, MouseEventArgs e)
         {
         }

@@ -104,7 +104,7 @@ namespace App.Combinations
         private TooltipButton dateRangeLabel;
         private TooltipButton betLabel;
         private DataGridViewTextBoxColumn rankColumn;
-        private DataGridViewTextBoxColumn secondaryColumn;
+        private DataGridViewTextBoxColumn keyColumn;
         private DataGridViewImageColumn iconColumn;
         private DataGridViewTextBoxColumn nameColumn;
         private DataGridViewImageColumn flagColumn;
@@ -119,7 +119,7 @@ namespace App.Combinations
         private DataGridViewTextBoxColumn profitColumn;
         private DataGridViewTextBoxColumn rateColumn;
         private DataGridViewTextBoxColumn weightColumn;
-        private DataGridViewTextBoxColumn extraColumn;
+        private DataGridViewTextBoxColumn ratioColumn;
         private DataGridViewTextBoxColumn codeColumn;
         private DataGridViewTextBoxColumn notesColumn;
         private DataGridViewImageColumn badgeColumn;
@@ -139,6 +139,7 @@ namespace App.Combinations
 
 
             levelComboBox.SelectedIndexChanged -= new System.EventHandler(OnStakeSelectionChanged);
+            BuildTiles();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -137,9 +137,9 @@ namespace App.Dashboard
                     previewList.Controls.Clear();
                     educationLabel.Text = "";
                     emailValueLabel.Text = "";
-                    tCrih88R9n.Text = "";
+                    statsValueLabel.Text = "";
                     ageLabel.Text = "";
-                    REGizy84YQ.Image = null;
+                    summaryImage.Image = null;
                     bbPer100Label.Text = "";
                     bigBlindsLabel.Text = "";
                     genderLabel.Text = "";
@@ -248,12 +248,12 @@ namespace App.Dashboard
 
                 previewList.BorderStyle = BorderStyle.None;
 
-                lBIi6wXafe.Visible = genderPanel.Visible = g2DidaZfmp.Visible = true;
+                videoButton.Visible = genderPanel.Visible = exportButton.Visible = true;
                 isAlternate = sixMax;
                 headerText = cashGame ? description : Strings.GetString2(681246);
-                hintLabel.Visible = infoLabel2.Visible = Paf0Ungo45.Visible = true;
-                lBIi6wXafe.Show();
-                g2DidaZfmp.Show();
+                hintLabel.Visible = infoLabel2.Visible = headerLabel.Visible = true;
+                videoButton.Show();
+                exportButton.Show();
                 detailsExpander.Show();
 
                 previewList.Controls.Clear();
@@ -293,7 +293,7 @@ namespace App.Dashboard
                             EvaluateRecord(data, sixMax);
                             if (playerHands == 0)
                             {
-                                data.agtryEfofd = false;
+                                data.IsHandFilterEnabled = false;
                                 data.IsActionFilterEnabled = false;
                                 data.EquityStep = 0d;
                             }
@@ -307,7 +307,7 @@ namespace App.Dashboard
                                     totEVLost += data.EquityStep;
                                     hands++;
                                 }
-                                if (data.agtryEfofd)
+                                if (data.IsHandFilterEnabled)
                                     lowTurnR++;
                                 else if (data.IsActionFilterEnabled)
                                     highTurnR++;
@@ -322,7 +322,7 @@ namespace App.Dashboard
                         {
                             if (item.HasError)
                                 locked.Add(item);
-                            else if (item.Data.agtryEfofd)
+                            else if (item.Data.IsHandFilterEnabled)
                                 wins.Add(item);
                             else if (item.Data.IsActionFilterEnabled)
                                 losses.Add(item);
@@ -401,10 +401,10 @@ namespace App.Dashboard
                 RenderGauge(totHands);
                 educationLabel.Text = lowTurnR.ToString();
                 emailValueLabel.Text = highTurnR.ToString();
-                tCrih88R9n.Text = ((int)Math.Round(totEVLost)).ToString();
+                statsValueLabel.Text = ((int)Math.Round(totEVLost)).ToString();
                 string avgLoss = Math.Round((double)((float)totEVLost / hands), 2).ToString();
                 ageLabel.Text = avgLoss;
-                REGizy84YQ.Image = GetGradeImage(totEVLost, activePlayersOnly);
+                summaryImage.Image = GetGradeImage(totEVLost, activePlayersOnly);
                 WindowUtilities.FitLabelFont(Math.Round((double)grade, 2).ToString(), 27f, bbPer100Label);
                 WindowUtilities.FitLabelFont(totalLoss.ToString(), 21f, bigBlindsLabel);
                 WindowUtilities.FitLabelFont(totHands.ToString(), 21f, genderLabel);

@@ -81,7 +81,7 @@ namespace App.Dashboard
             graphics.DrawString("Type de jeu :", boldFont, new SolidBrush(Color.FromArgb(139, 0, 0)), new PointF(left + 20, top + 60));
             graphics.DrawString(emailValueLabel.Text, boldFont, Brushes.Black, new PointF(left + 195, top + 60));
             graphics.DrawString("Format :", boldFont, new SolidBrush(Color.FromArgb(139, 0, 0)), new PointF(left + 20, top + 85));
-            graphics.DrawString(tCrih88R9n.Text, boldFont, Brushes.Black, new PointF(left + 195, top + 85));
+            graphics.DrawString(statsValueLabel.Text, boldFont, Brushes.Black, new PointF(left + 195, top + 85));
             graphics.DrawString("Taille de joueurs :", boldFont, new SolidBrush(Color.FromArgb(139, 0, 0)), new PointF(left + 20, top + 110));
             graphics.DrawString(ageLabel.Text, boldFont, Brushes.Black, new PointF(left + 195, top + 110));
 
@@ -138,7 +138,7 @@ namespace App.Dashboard
 
                 foreach (cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf player in group)
                 {
-                    kI0QX6NZ8SnEslfX5X2.HandHistoryData stats = player.Data;
+                    Catalog.HandHistoryData stats = player.Data;
                     xA = x;
 
                     String name = stats.IsSecondaryFilterActive ? stats.CBetPercentRaw + " (max " + stats.CBetPercentFiltered : stats.WtsdPercentRaw + " (face " + stats.WtsdPercentFiltered;
@@ -176,10 +176,10 @@ namespace App.Dashboard
                             graphics.DrawString(val, boldFont, Brushes.Black, new PointF(xA + (lengths[c] / 2 - size.Width / 2), last));
                         else
                         {
-                            Bitmap dropImage = stats.agtryEfofd ? CalleDor._5.Properties.Resources.drop : CalleDor._5.Properties.Resources.smallDrop;
+                            Bitmap dropImage = stats.IsHandFilterEnabled ? CalleDor._5.Properties.Resources.drop : CalleDor._5.Properties.Resources.smallDrop;
                             int wi = 13;
                             int he = 13;
-                            if (stats.agtryEfofd) { wi = 16; he = 15; }
+                            if (stats.IsHandFilterEnabled) { wi = 16; he = 15; }
                             graphics.DrawImage(dropImage, xA + ((lengths[c] / 2) - wi / 2), last - 5 + 11 - he / 2, wi, he);
                         }
                         xA = xA + lengths[c] + 10;
@@ -276,8 +276,8 @@ namespace App.Dashboard
                 result.Add(new List<cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf>());
                 foreach (cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf player in group)
                 {   
-                    kI0QX6NZ8SnEslfX5X2.HandHistoryData stats = player.Data;
-                    if (!stats.agtryEfofd && !stats.IsActionFilterEnabled) break;
+                    Catalog.HandHistoryData stats = player.Data;
+                    if (!stats.IsHandFilterEnabled && !stats.IsActionFilterEnabled) break;
 
                     result[result.Count - 1].Add(player);
                 }

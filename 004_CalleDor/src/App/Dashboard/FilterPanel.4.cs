@@ -9,6 +9,8 @@ using CalleDor._5;
 
 namespace App.Dashboard
 {
+  using StringTable;
+
   internal partial class FilterPanel : CalleDor._5.LBUC
   {
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -128,7 +128,7 @@ namespace App.Dashboard
                     if ((!x_.IsSecondaryFilterActive) || x_.CBetPercentRaw != x_.CBetPercentFiltered || x_.CBetPercentFiltered != 0)
                     {
                         var t = new AdviceItem();
-                        t.IsRequired = x_.agtryEfofd;
+                        t.IsRequired = x_.IsHandFilterEnabled;
                         t.IsHidden = x_.IsActionFilterEnabled;
                         t.MinValue = x_.EquityStep;
                         t.Title = x_.FilterDescription;
@@ -159,12 +159,12 @@ namespace App.Dashboard
             zipVarX.EquityStep = nRankX;
 
             if (zipVarX.MaximumEquity < 8 && zipVarX.EquityStep < 8.5) zipVarX.IsActionFilterEnabled = true;
-            if (zipVarX.MaximumEquity < 8 && zipVarX.EquityStep < 7.0) zipVarX.agtryEfofd = true;
+            if (zipVarX.MaximumEquity < 8 && zipVarX.EquityStep < 7.0) zipVarX.IsHandFilterEnabled = true;
             if (zipVarX.MaximumEquity >= 8 && zipVarX.EquityStep < 7.0) zipVarX.IsActionFilterEnabled = true;
-            if (zipVarX.MaximumEquity >= 8 && zipVarX.EquityStep < 5.0) zipVarX.agtryEfofd = true;
-            if (zipVarX.IsActionFilterEnabled && zipVarX.agtryEfofd) zipVarX.IsActionFilterEnabled = false;
+            if (zipVarX.MaximumEquity >= 8 && zipVarX.EquityStep < 5.0) zipVarX.IsHandFilterEnabled = true;
+            if (zipVarX.IsActionFilterEnabled && zipVarX.IsHandFilterEnabled) zipVarX.IsActionFilterEnabled = false;
 
-            if (zipVarX.agtryEfofd || zipVarX.IsActionFilterEnabled)
+            if (zipVarX.IsHandFilterEnabled || zipVarX.IsActionFilterEnabled)
             {
                 double half = min + (max - min) / 2;
                 zipVarX.IsSecondSetActive = zipVarX.MinimumEquity > half;
@@ -185,13 +185,13 @@ namespace App.Dashboard
         private float ComputeScore(HandHistoryData info)
         {
             try {
-                if (info.COWLzon6yv.Count < 3)
+                if (info.SecondaryHandBlocksA.Count < 3)
                 {
-	                info.COWLzon6yv = new List<double[]>();
+	                info.SecondaryHandBlocksA = new List<double[]>();
 	                info.FilteredStackValues = new List<double>();
 	                for (int i = 0; i < 3; i++)
 	                {
-		                info.COWLzon6yv.Add(new[] { 0d, 0d });
+		                info.SecondaryHandBlocksA.Add(new[] { 0d, 0d });
 		                info.FilteredStackValues.Add(0d);
 	                }
                 }
@@ -336,7 +336,7 @@ namespace App.Dashboard
             }
             Point pointX = new Point(326, 102);
             Point pointX2 = new Point(326, 88);
-            int yHeight1X = g2DidaZfmp.Height;
+            int yHeight1X = exportButton.Height;
             int yHeight2X = agePanel.Height;
             infoLabel.Text = e.GetEncodedTableFilter();
             agePanel.Hide();
@@ -344,7 +344,7 @@ namespace App.Dashboard
             genderPanel.Location = pointX;
             genderPanel.Height = yHeight1X;
 
-            if (!CFBitoJEoc)
+            if (!isVideoMode)
             {
                 if (e.IsSecondSetActive)
                 {
@@ -418,8 +418,8 @@ namespace App.Dashboard
             genderPanel.Location = new Point(centerX - genderPanel.Width / 2, genderPanel.Location.Y);
             agePanel.Location = new Point(centerX - agePanel.Width / 2, agePanel.Location.Y);
             var controlX = agePanel.Width > genderPanel.Width && agePanel.Visible ? agePanel : genderPanel;
-            lBIi6wXafe.Location = new Point(controlX.Left - (lBIi6wXafe.Width + 6), lBIi6wXafe.Location.Y);
-            g2DidaZfmp.Location = new Point(controlX.Right + 6, g2DidaZfmp.Location.Y);
+            videoButton.Location = new Point(controlX.Left - (videoButton.Width + 6), videoButton.Location.Y);
+            exportButton.Location = new Point(controlX.Right + 6, exportButton.Location.Y);
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
         private void FitFontToWidth(PanelEx p)
@@ -460,9 +460,9 @@ namespace App.Dashboard
         private void OnOptionsClicked(object sender, EventArgs e)
         {
             int yScroll = previewList.VerticalScroll.Value;
-            var fmX = new ModuleSelectorForm(true, CFBitoJEoc, isAlternate);
+            var fmX = new ModuleSelectorForm(true, isVideoMode, isAlternate);
             fmX.ShowDialog();
-            CFBitoJEoc = fmX.isVideoMode;
+            isVideoMode = fmX.isVideoMode;
             if (currentRecord != null)
                 ShowRecord(currentRecord);
             previewList.Refresh();

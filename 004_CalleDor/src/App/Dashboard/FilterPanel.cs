@@ -35,6 +35,7 @@ namespace App.Dashboard {
         private string headerText;
         private HandHistoryData currentRecord;
         private bool isBusy;
+        private bool isVideoMode;
 
         private IContainer components;
         private Splitter headerSplitter;
@@ -42,9 +43,9 @@ namespace App.Dashboard {
         private DevComponents.DotNetBar.PanelEx summaryPanel;
         private Splitter summarySplitter;
         private Label summaryLabel;
-        private Label detailCaptionLabel;
+        private Label ratingTitleLabel;
         private Splitter ratingSplitter;
-        private DevComponents.DotNetBar.PanelEx trendPanel;
+        private DevComponents.DotNetBar.PanelEx ratingPanel;
         private Splitter trendSplitter;
         private Label trendLabel;
         private DevComponents.DotNetBar.PanelEx detailPanel;
@@ -54,7 +55,7 @@ namespace App.Dashboard {
         private DevComponents.DotNetBar.PanelEx commentPanel;
         private Label infoLabel;
         private DevComponents.DotNetBar.PanelEx previewPanel;
-        private Splitter scoreSplitter;
+        private Splitter previewSplitter;
         private Label scoreLabel;
         private GroupPanel filterGroup;
         private DevComponents.DotNetBar.PanelEx filterPanel;
@@ -62,27 +63,27 @@ namespace App.Dashboard {
         private Label titleCaptionLabel;
         private DevComponents.DotNetBar.PanelEx expandHeaderPanel;
         private DevComponents.DotNetBar.PanelEx expandBodyPanel;
-        private TooltipButton infoButton;
+        private TooltipButton exportButton;
         private DevComponents.DotNetBar.ExpandablePanel detailsExpander;
         private DevComponents.DotNetBar.PanelEx chartPanel;
         private Label ageLabel;
         private Label genderLabel;
         private Label bigBlindsLabel;
-        private Label statValueLabel;
+        private Label statsValueLabel;
         private Label bbPer100Label;
         private Label emailValueLabel;
         private Label educationLabel;
         private Panel previewList;
         private ListBox itemListBox;
-        private TooltipButton infoButton2;
+        private TooltipButton videoButton;
         private PictureBox expandArrow;
         private Button refreshButton;
         private DevComponents.DotNetBar.PanelEx agePanel;
         private DevComponents.DotNetBar.PanelEx genderPanel;
-        private PictureBox iconPictureBox;
+        private PictureBox summaryImage;
         private Label hintLabel;
         private Label infoLabel2;
-        private Label previewsLabel;
+        private Label headerLabel;
         private ZedGraph.ZedGraphControl mainChart;
         private ComboBoxEx periodComboBox;
         private Label sortLabel;
@@ -106,6 +107,7 @@ namespace App.Dashboard {
             infoLabel.Text = "";
 
             System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
+            ReportHost.Grid.ColumnCount = 28; // the run columns of RefreshStats' history row, before its stats
             foreach (String stat in LocalizationManager.GetEntryNames(true, false))
             {
                 ReportHost.Grid.Columns.Add(stat, stat);
@@ -126,11 +128,11 @@ namespace App.Dashboard {
             toolTip.SetToolTip(genderPanel, LocalizationManager.TranslateWithFallback("HISTOGRAM_PERSPECTIVES"));
             toolTip.SetToolTip(agePanel, LocalizationManager.TranslateWithFallback("HEALTH_METER"));
             toolTip.SetToolTip(gaugeHostPanel, LocalizationManager.TranslateWithFallback("CONSOLIDATED_STAT_SUMMARY"));
-            infoButton.SetTooltipText(WindowUtilities.WrapText(LocalizationManager.TranslateWithFallback("SHOW_STATS")));
-            infoButton2.SetTooltipText(WindowUtilities.WrapText(LocalizationManager.TranslateWithFallback("HISTOGRAM_PERSPECTIVES")));
+            exportButton.SetTooltipText(WindowUtilities.WrapText(LocalizationManager.TranslateWithFallback("SHOW_STATS")));
+            videoButton.SetTooltipText(WindowUtilities.WrapText(LocalizationManager.TranslateWithFallback("HISTOGRAM_PERSPECTIVES")));
             toolTip.SetToolTip(gaugeImage, WindowUtilities.WrapText(LocalizationManager.TranslateWithFallback("HEALTH_METER")));
             toolTip.SetToolTip(infoLabel2, WindowUtilities.WrapText(LocalizationManager.TranslateWithFallback("STAT_HEALTH_TITLE")));
-            toolTip.SetToolTip(previewsLabel, WindowUtilities.WrapText(LocalizationManager.TranslateWithFallback("HERO_PLACEMENTS")));
+            toolTip.SetToolTip(headerLabel, WindowUtilities.WrapText(LocalizationManager.TranslateWithFallback("HERO_PLACEMENTS")));
             toolTip.SetToolTip(hintLabel, WindowUtilities.WrapText(LocalizationManager.TranslateWithFallback("CONSOLIDATED_STAT_SUMMARY")));
             toolTip.SetToolTip(expandArrow, WindowUtilities.WrapText(LocalizationManager.TranslateWithFallback(StringTable.StringTable.GetString2(680688))));
         }
@@ -235,14 +237,14 @@ namespace App.Dashboard {
             scoreLabel.Text = LocalizationManager.TranslateWithFallback("ALL_NEW_PREVIEWS").ToUpper();
             averageLabel.Text = LocalizationManager.TranslateWithFallback("ALL_NO_PREVIEWS").ToUpper();
             summaryLabel.Text = LocalizationManager.TranslateWithFallback("ALL_OLD_PREVIEWS").ToUpper();
-            detailCaptionLabel.Text = LocalizationManager.TranslateWithFallback(StringTable.StringTable.GetString2(680834)).ToUpper();
+            ratingTitleLabel.Text = LocalizationManager.TranslateWithFallback(StringTable.StringTable.GetString2(680834)).ToUpper();
             helpLink.Text = LocalizationManager.TranslateWithFallback("FILTER_PREVIEWS");
             filterGroup.Text = LocalizationManager.TranslateWithFallback("LEAKBUSTER_TAB");
             chartPanel.Text = LocalizationManager.TranslateWithFallback("LEAKBUSTER_TAB");
             detailsExpander.TitleText = LocalizationManager.TranslateWithFallback("LEAKBUSTER_TAB");
             gaugeHostPanel.Text = LocalizationManager.TranslateWithFallback("LEAKBUSTER_TAB");
             infoLabel2.Text = LocalizationManager.TranslateWithFallback("ALL_NO_HERO_SEAT");
-            previewsLabel.Text = LocalizationManager.TranslateWithFallback("ALL_NEW_PREVIEWS");
+            headerLabel.Text = LocalizationManager.TranslateWithFallback("ALL_NEW_PREVIEWS");
             hintLabel.Text = LocalizationManager.TranslateWithFallback("ALL_OLD_PREVIEWS");
             StatPreviewPanel.Instance.LocalizeLabels();
         }
@@ -341,7 +343,7 @@ namespace App.Dashboard {
             ReportHost.ShowDialog();
         }
 
-        private void FilterPreviewsClick(object sender, EventArgs e)
+        private void OnDetailsClicked(object sender, EventArgs e)
         {
             ShowColumnPicker();
         }

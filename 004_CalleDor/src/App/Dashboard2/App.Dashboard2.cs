@@ -265,7 +265,7 @@ namespace App.Dashboard2
             {
                 HandHistoryData stat = preview.Data;
                 AdviceModels.AdviceItem row = new AdviceModels.AdviceItem();
-                row.IsRequired = stat.IsSevere;
+                row.IsRequired = stat.IsHandFilterEnabled;
                 row.IsHidden = stat.IsActionFilterEnabled;
                 row.MinValue = stat.EquityStep;
                 row.Title = stat.FilterDescription;
@@ -299,7 +299,7 @@ namespace App.Dashboard2
             }
             if (stat.MaximumEquity < 8.0 && stat.EquityStep < 7.0)
             {
-                stat.IsSevere = true;
+                stat.IsHandFilterEnabled = true;
             }
             if (stat.MaximumEquity >= 8.0 && stat.EquityStep < 7.0)
             {
@@ -307,13 +307,13 @@ namespace App.Dashboard2
             }
             if (stat.MaximumEquity >= 8.0 && stat.EquityStep < 5.0)
             {
-                stat.IsSevere = true;
+                stat.IsHandFilterEnabled = true;
             }
-            if (stat.IsActionFilterEnabled && stat.IsSevere)
+            if (stat.IsActionFilterEnabled && stat.IsHandFilterEnabled)
             {
                 stat.IsActionFilterEnabled = false;
             }
-            if (stat.IsSevere || stat.IsActionFilterEnabled)
+            if (stat.IsHandFilterEnabled || stat.IsActionFilterEnabled)
             {
                 double midpoint = rangeLow + (rangeHigh - rangeLow) / 2.0;
                 stat.IsSecondSetActive = stat.MinimumEquity > midpoint;

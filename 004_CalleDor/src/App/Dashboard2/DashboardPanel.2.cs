@@ -137,7 +137,7 @@ namespace App.Dashboard2
                     if (useAlternateGrading && name.Equals(GetString2(754108)))
                     {
                         entry.EquityStep = 0;
-                        entry.agtryEfofd = entry.IsActionFilterEnabled = false;
+                        entry.IsHandFilterEnabled = entry.IsActionFilterEnabled = false;
                         entry.IsShowdownFiltered = true;
                     }
                     VirOJrgRXece3U9nHUf item = new VirOJrgRXece3U9nHUf(entry);
@@ -148,7 +148,7 @@ namespace App.Dashboard2
                         total += entry.EquityStep;
                         ratedCount++;
                     }
-                    if (entry.agtryEfofd)
+                    if (entry.IsHandFilterEnabled)
                     {
                         strongCount++;
                     }
@@ -195,7 +195,7 @@ namespace App.Dashboard2
                     {
                         lockedHands.Add(handItem);
                     }
-                    else if (handItem.Data.agtryEfofd)
+                    else if (handItem.Data.IsHandFilterEnabled)
                     {
                         this.ForcedHands.Add(handItem);
                     }

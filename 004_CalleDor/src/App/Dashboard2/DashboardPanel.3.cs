@@ -300,12 +300,12 @@ namespace App.Dashboard2
 						graphics.DrawString(cellText, boldFont, Brushes.Black,
 							new PointF((float)x + ((float)(columnWidths[column] / 2) - cellTextSize.Width / 2f), (float)y));
 					} else {
-						Image dropImage = statistics.agtryEfofd
+						Image dropImage = statistics.IsHandFilterEnabled
 							? Resources.drop
 							: Resources.smallDrop;
 						int dropWidth = 13;
 						int dropHeight = 13;
-						if (statistics.agtryEfofd) {
+						if (statistics.IsHandFilterEnabled) {
 							dropWidth = 16;
 							dropHeight = 15;
 						}

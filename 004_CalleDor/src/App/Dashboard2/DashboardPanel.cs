@@ -143,6 +143,7 @@ namespace App.Dashboard2
 				return;
 			}
 			System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
+			this.GridHost.Grid.ColumnCount = 11; // the run columns of LoadReport's history row, before its stats
 			foreach (string text in LocalizationManager.GetEntryNames(false, false))
 			{
 				this.GridHost.Grid.Columns.Add(text, text);

@@ -47,7 +47,7 @@ namespace App.Dialogs2
 				this.stakeComboBox.SelectedIndex = 0;
 				return;
 			}
-			About.AboutDialog.DisplayModal();
+			global::About.AboutDialog.DisplayModal();
 			this.Close();
 		}
 

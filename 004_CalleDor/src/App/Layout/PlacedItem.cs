@@ -3,17 +3,17 @@ namespace App.Layout
 {
 	internal class PlacedItem
 	{
-		public PlacedItem(double width, double height, double delay, Point origin, double opacity)
+		public PlacedItem(double rangeStart, double rangeEnd, double delay, Point origin, double opacity)
 		{
-			Width = width;
-			Height = height;
+			RangeStart = rangeStart;
+			RangeEnd = rangeEnd;
 			Delay = delay;
 			Origin = origin;
 			Opacity = opacity;
 		}
 
-		public double Width;
-		public double Height;
+		public double RangeStart;
+		public double RangeEnd;
 		public double Delay;
 		public Point Origin;
 		public double Opacity;

@@ -131,13 +131,13 @@ namespace App.PokerStatistics
 				}
 
 				reader.Close();
-				session.CloseConnection();
+				session.Close();
 
 				if (SessionState.DebugLogging) {
 					CalleDor.@_.Logger.Log(StringTable.GetString2(708798));
 				}
-			} catch (Npgsql.NpgsqlException ex) {
-				if (ex.Code != StringTable.GetString2(708840)) {
+			} catch (Npgsql.PostgresException ex) {
+				if (ex.SqlState != StringTable.GetString2(708840)) {
 					throw ex;
 				}
 			}
@@ -160,8 +160,8 @@ namespace App.PokerStatistics
 						CalleDor.@_.Logger.Log(StringTable.GetString2(708986));
 					}
 				}
-			} catch (Npgsql.NpgsqlException ex) {
-				if (ex.Code != StringTable.GetString2(708998)) {
+			} catch (Npgsql.PostgresException ex) {
+				if (ex.SqlState != StringTable.GetString2(708998)) {
 					throw ex;
 				}
 			} catch (Exception ex) {

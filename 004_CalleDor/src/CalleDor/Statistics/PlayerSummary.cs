@@ -36,7 +36,7 @@ namespace CalleDor.Statistics
                                                           ,dataReader[StringTable.StringTable.GetString2(674804)].ToString()));
             }
             dataReader.Close();
-            dbService.CloseConnection();
+            dbService.Close();
 
             foreach (PlayerSummary request in statsForOption)
             {
@@ -92,7 +92,7 @@ namespace CalleDor.Statistics
                 }
             }
             dataReader.Close();
-            dbService.CloseConnection();
+            dbService.Close();
 
             return stats;
         }

@@ -378,7 +378,7 @@ namespace CalleDor._
             {
                 Step1FirstRunNew step1FirstRunNew = new Step1FirstRunNew();
                 step1FirstRunNew.ShowDialog(this);
-                if (step1FirstRunNew.Accepted)
+                if (step1FirstRunNew.connectToForum)
                 {
                     MarkFirstRunDone();
                 }

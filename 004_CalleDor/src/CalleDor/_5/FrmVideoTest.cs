@@ -21,14 +21,14 @@ namespace CalleDor._5
         {
             string dirName = @"C:\Users\user\Documents\Leak_Buster_Training\Index\samplecoach_100K\sample_player";
             string fileName = @"F4Only_DB_medium_100.htm";
-            CurrentHtmlReport.ShowReportOnBrowser(dirName, fileName, false);
+            CurrentHtmlReport.StartAndEmbed(dirName, fileName, false);
         }
 
         private void button1_Click(object sender, EventArgs e)
         {
             string dirName = @"C:\Users\user\Documents\Leak_Buster_Training\Index\samplecoach_100K\sample_player";
             string fileName = @"F4Only_DB_medium_100.htm";
-            CurrentHtmlReport.ShowReportOnBrowser(dirName, fileName, false);
+            CurrentHtmlReport.StartAndEmbed(dirName, fileName, false);
         }
 
         protected override void Dispose(bool disposing)

@@ -88,7 +88,7 @@ namespace CalleDor._5
             Initialize();
             Control[] colorTabsPanels = { pnlLeaksTitle, pnlGradeTitle, pnlPotLeaksTitle, pnlSampleSizeTitle };
             Control[] buttonPanels = { pnlAnalysis, pnlCoaches, pnlFilter, pnlAbout, pnlSupport, pnlSettings, pnlModules, pnlResults };
-            FontHelper.ApplyFont(colorTabsPanels, StringTable.StringTable.GetString2(709084));
+            FontHelper.ApplyFontFamily(colorTabsPanels, StringTable.StringTable.GetString2(709084));
             LayoutHelper.ScaleControls(Mainf.GetDpiScale(), colorTabsPanels.Concat(buttonPanels));
         }
 
@@ -301,7 +301,13 @@ namespace CalleDor._5
 
         internal void UpdateRangeLabel()
         {
-            DateRangeForm range = (new DateRangeForm[]
+            lbRange.Text = CurrentRangeForm().RangeText;
+        }
+
+        // The date range dialog of the step shown.
+        private DateRangeForm CurrentRangeForm()
+        {
+            return (new DateRangeForm[]
             {
                 dateRange,
                 DashboardPanel.Controller,
@@ -309,13 +315,16 @@ namespace CalleDor._5
                 LeakReportPanel.Filter,
                 HandAnalysisForm.FilterOptions,
                 CombinationForm.Options,
-                UCStep7.FilterOptions,
-                UCStep8.FilterOptions,
+                UCStep7.dlgNLHMIntroWizard4,
+                UCStep8.dateRangeForm,
                 HandHistoryView.FilterOptions,
                 dateRange
             })[cboStep.SelectedIndex];
+        }
 
-            lbRange.Text = range.RangeText;
+        private void pnlFilter_Click(object sender, EventArgs e)
+        {
+            CurrentRangeForm().ShowDialog();
         }
 
         #endregion
@@ -485,7 +494,7 @@ namespace CalleDor._5
 
                     System.Windows.Forms.Application.DoEvents();
 
-                    XmlStore.SaveAnalysisParameters(s, location, isUnbounded, minHands, _6max, includeSuffix, start, end);
+                    XmlStore.SaveRunRecord(s, location, isUnbounded, minHands, _6max, includeSuffix, start, end);
 
                     this.ReportCompleteAnalysisProgress(StringTable.StringTable.GetString2(709952));
                     DashboardPanel.Instance.LoadReport(true, isUnbounded, pickStake, _6max, includeSuffix, start, end, location, minHands, s, null, null, false);

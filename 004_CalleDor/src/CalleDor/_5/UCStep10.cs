@@ -125,7 +125,7 @@ namespace CalleDor._5
             filename = fileName;
             wellrunname = pageText;
             hostPanel.CloseHostProcess();
-            hostPanel.ShowPage(fileName, pageText, false);
+            hostPanel.StartAndEmbed(fileName, pageText, false);
             return true;
         }
         protected override void Dispose(bool disposing)

@@ -92,6 +92,11 @@ namespace CalleDor._5
             this.Initialize();
         }
 
+        // The step's set-up runs in Initialize, from the constructor.
+        private void UCStep1New_Load(object sender, EventArgs e)
+        {
+        }
+
         public UCStep1NewMode Mode
         {
             get
@@ -118,7 +123,7 @@ namespace CalleDor._5
 					lblLeaksFound,
                     lblLeakCount,
 					lblLeaksTotal
-				}, FontHelper.FontVariant.Bold);
+				}, FontHelper.FontVariant.DINCond);
             this.DoubleBuffered = true;
 
             SetStyle(ControlStyles.AllPaintingInWmPaint |
@@ -218,7 +223,7 @@ namespace CalleDor._5
             {
                 int neTotalLeaks;
                 int neTotalPotLeaks;
-                _leakCursor.GetLeaksInPots(out neTotalLeaks, out neTotalPotLeaks);
+                _leakCursor.CountBySide(out neTotalLeaks, out neTotalPotLeaks);
 
                 UCHeader.Instance.LbLeaksCount.Text = neTotalLeaks.ToString();
                 UCHeader.Instance.LbPotLeaksCount.Text = neTotalPotLeaks.ToString();
@@ -497,7 +502,7 @@ namespace CalleDor._5
 
             EmbeddedProcessForm.VerboseLogging = settings.SubtitlesOn;
             LocalizationManager.SetCurrentLanguage(settings.Language);
-            UCHeader.Instance.FR6MaxSwitch1.SetValue(settings.GameType6Max);
+            UCHeader.Instance.FR6MaxSwitch1.SetIsOn(settings.GameType6Max);
             UCHeader.Instance.FR6MaxSwitch1.SwitchChanged += new EventHandler(UCHeader.Instance.fR6MaxSwitch1_SwitchChanged);
             UCHeader.Instance.Is6Max = settings.GameType6Max;
             UCStep1New.ShowTooltips = settings.ShowTooltips;
@@ -521,7 +526,7 @@ namespace CalleDor._5
 
         internal void ApplyActiveState(bool active)
         {
-            UCHeader.Instance.FR6MaxSwitch1.SetTooltipsActive(active);
+            UCHeader.Instance.FR6MaxSwitch1.SetTooltipsEnabled(active);
             tooltipProvider.Active = active;
             StatsPreviewPanel.Instance.SetTooltipActive(active);
             DashboardPanel.Instance.SetTooltipsActive(active);
@@ -563,7 +568,7 @@ namespace CalleDor._5
                 leaks.AddRange(Step4Infos.LoadLeaks(gameType, stake));
                 leaks.AddRange(Step5Info.LoadStep5Infos(gameType, stake));
                 leaks.AddRange(AdviceRecord.LoadRecords(gameType, stake));
-                leaks.AddRange(Offer.LoadLeaks(gameType, stake));
+                leaks.AddRange(Offer.BuildLeaks(gameType, stake));
                 leaks.AddRange(ReportExporter.LoadLeaks(gameType, stake));
             }
 

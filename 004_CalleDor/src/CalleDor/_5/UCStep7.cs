@@ -185,7 +185,7 @@ namespace CalleDor._5
             DefaultTitle = sQuote;
             DefaultText = sValue;
             webBrowserReport.CloseHostProcess();
-            webBrowserReport.LoadReport(sQuote, sValue, false);
+            webBrowserReport.StartAndEmbed(sQuote, sValue, false);
             return true;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]

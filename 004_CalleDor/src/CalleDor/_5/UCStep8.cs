@@ -642,7 +642,7 @@ namespace CalleDor._5
 
                 if (!forceRerun)
                 {
-                    ReportExporter.SaveFilterGroups(results, doCheckNew, useNewEvWeight, useNew, stake, doCheckMany1, hands_max, startDate, endDate, unnamed);
+                    ReportExporter.Export(results, doCheckNew, useNewEvWeight, useNew, stake, doCheckMany1, hands_max, startDate, endDate, unnamed);
                     UCHeader.Instance.RefreshStep(false, 8, false);
                 }
                 stageComboBox.SelectedIndex = -1;
@@ -704,7 +704,7 @@ namespace CalleDor._5
                         bool findplayer = false;
                         foreach (KeyValuePair<string, string[]> generalPlayerData in finding.MessageLines)
                         {
-                            foreach (KeyValuePair<string, string[]> selectedPlayerData in query.SelectedPlayers)
+                            foreach (KeyValuePair<string, string[]> selectedPlayerData in query.MessageLines)
                             {
                                 if (selectedPlayerData.Key.Equals(generalPlayerData.Key))
                                 {

@@ -264,7 +264,7 @@ namespace LeakAnalysis.Ui
                         {
                             foreach (Leak leak in leaks)
                             {
-                                objectList.Add(new object[2] { UCHeader.ShowBB100 ? handPanels[idx].GetAverageRatio() : handPanels[idx].evolxoDPIC(), leak.Advice.Count > 0 ? leak.Advice[0] : "" });
+                                objectList.Add(new object[2] { UCHeader.ShowBB100 ? handPanels[idx].GetAverageRatio() : handPanels[idx].GetLastNetAmountWon(), leak.Advice.Count > 0 ? leak.Advice[0] : "" });
                             }
                         }
                         if (forExport)
@@ -287,7 +287,7 @@ namespace LeakAnalysis.Ui
                     }
                     ShowLeaks(forExport, 0, factorTypes[factorComboBox.SelectedIndex]);
                 }
-                Step4Infos.u6ST8fejdT(step4InfosList, objectList, stake, team, isHero, playerId, all_time, is_hu, date1, date2);
+                Step4Infos.InterpreteResult(step4InfosList, objectList, stake, team, isHero, playerId, all_time, is_hu, date1, date2);
                 UCHeader.Instance.RefreshStep(false, 4, false);
             }
             catch (Exception ex) { ExceptionDialog.ReportWithSource(ex, GetString2(7496)); }

@@ -357,7 +357,7 @@ namespace LeakReport.Persistence
             if (!System.IO.Directory.Exists(StringTable.StringTable.GetString2(735702)))
                 System.IO.Directory.CreateDirectory(StringTable.StringTable.GetString2(735718));
 
-            Localization.LocalizationManager.jF8cbaASGR(StringTable.StringTable.GetString2(735734) + FileName, xml);
+            Localization.LocalizationManager.WriteEncryptedFile(StringTable.StringTable.GetString2(735734) + FileName, xml);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -50,7 +50,7 @@ namespace Ticker.Controls
         {
             for (int i = 1; i <= 12; i++)
             {
-                AdviceRecord record = AdviceRecord.DP5TLUD70U(i, useFilter, stake);
+                AdviceRecord record = AdviceRecord.FindRecord(i, useFilter, stake);
                 valuePanels[i - 1].Text = record == null
                     ? ""
                     : UCHeader.ShowBB100

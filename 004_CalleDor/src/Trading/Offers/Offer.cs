@@ -34,9 +34,9 @@ namespace Trading.Offers
             {
                 XmlDocument document = LeakReport.Persistence.XmlStore.LoadDocument();
                 XmlElement root;
-                if (stake == null) { root = (XmlElement)document.GetElementsByTagName(isSixMax ? Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747284) : Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747276))[0]; }
+                if (stake == null) { root = (XmlElement)document.GetElementsByTagName(isSixMax ? StringTable.StringTable.GetString2(747284) : StringTable.StringTable.GetString2(747276))[0]; }
                 else { root = LeakReport.Persistence.XmlStore.FindStakeElement(document, stake); }
-                foreach (XmlNode node in ((XmlElement)root.GetElementsByTagName(Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747298))[0]).ChildNodes)
+                foreach (XmlNode node in ((XmlElement)root.GetElementsByTagName(StringTable.StringTable.GetString2(747298))[0]).ChildNodes)
                 {
                     string[] values = node.Attributes[1].Value.ToString().Split(new char[] { ',' });
                     double price = System.Math.Round(double.Parse(values[0]), 2);
@@ -60,21 +60,21 @@ namespace Trading.Offers
                 XmlDocument document = LeakReport.Persistence.XmlStore.LoadDocument();
                 XmlElement root;
                 if (stake == null)
-                { root = (XmlElement)document.GetElementsByTagName(isSixMax ? Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747320) : Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747312))[0]; }
+                { root = (XmlElement)document.GetElementsByTagName(isSixMax ? StringTable.StringTable.GetString2(747320) : StringTable.StringTable.GetString2(747312))[0]; }
                 else
                 { root = LeakReport.Persistence.XmlStore.FindStakeElement(document, stake); }
-                foreach (XmlNode node in ((XmlElement)root.GetElementsByTagName(Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747334))[0]).ChildNodes)
+                foreach (XmlNode node in ((XmlElement)root.GetElementsByTagName(StringTable.StringTable.GetString2(747334))[0]).ChildNodes)
                 {
-                    int level = int.Parse(node.Attributes[Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747348)].Value);
+                    int level = int.Parse(node.Attributes[StringTable.StringTable.GetString2(747348)].Value);
                     DateRangeDialog.DateRangeForm detail = LeakReport.Persistence.XmlStore.ReadRunRecord((XmlElement)node);
                     Offer offer = new Offer(level, 0d, 0d, 0d, 0d, null);
                     offer.Detail = detail;
                     vCjFvA34XscsvHesKk1.Leak leak = new vCjFvA34XscsvHesKk1.Leak(PlayerSession.SessionState.Registered);
-                    leak.SetKey(Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747356));
+                    leak.SetKey(StringTable.StringTable.GetString2(747356));
                     leak.SetKey(CalleDor._5.UCStep7.Instance.GetRangeNames()[level - 1]);
                     leak.StakeLevel = stake;
                     leak.isMarked = stake == null ? isSixMax : stake.Is6Max;
-                    leak.HandCount = int.Parse(node.Attributes[Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747378)].Value);
+                    leak.HandCount = int.Parse(node.Attributes[StringTable.StringTable.GetString2(747378)].Value);
                     double baseEv;
                     double otherEv;
                     foreach (object[] group in groups) {
@@ -101,11 +101,11 @@ namespace Trading.Offers
             try
             {
                 List<object[]> groups = new List<object[]>();
-                string content = Localization.LocalizationManager.ReadEncryptedFile(PlayerSession.SessionState.DataFolder + Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747402), Localization.LocalizationManager.EncryptionKey);
+                string content = Localization.LocalizationManager.ReadEncryptedFile(PlayerSession.SessionState.DataFolder + StringTable.StringTable.GetString2(747402), Localization.LocalizationManager.EncryptionKey);
                 XmlDocument document = new XmlDocument();
                 document.XmlResolver = null;
                 document.LoadXml(content);
-                foreach (XmlElement group in ((XmlElement)((XmlElement)document.GetElementsByTagName(Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747428))[0]).GetElementsByTagName(Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747446))[0]).ChildNodes)
+                foreach (XmlElement group in ((XmlElement)((XmlElement)document.GetElementsByTagName(StringTable.StringTable.GetString2(747428))[0]).GetElementsByTagName(StringTable.StringTable.GetString2(747446))[0]).ChildNodes)
                 {
                     string[] ids = group.Attributes[0].Value.Split(new char[] { ',' });
                     double total = 0d;
@@ -113,10 +113,10 @@ namespace Trading.Offers
                     List<int> levels = new List<int>();
                     string name;
                     foreach (string id in ids) {
-                        label += Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747474) + id + Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747492);
+                        label += StringTable.StringTable.GetString2(747474) + id + StringTable.StringTable.GetString2(747492);
                         levels.Add(int.Parse(id));
                     }
-                    name = group.Attributes[Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747500)].Value;
+                    name = group.Attributes[StringTable.StringTable.GetString2(747500)].Value;
                     groups.Add(new object[] { total, name, label, levels });
                 }
                 return groups;
@@ -130,11 +130,11 @@ namespace Trading.Offers
             try
             {
                 List<object[]> combinations = new List<object[]>();
-                string content = Localization.LocalizationManager.ReadEncryptedFile(PlayerSession.SessionState.DataFolder + Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747516), Localization.LocalizationManager.EncryptionKey);
+                string content = Localization.LocalizationManager.ReadEncryptedFile(PlayerSession.SessionState.DataFolder + StringTable.StringTable.GetString2(747516), Localization.LocalizationManager.EncryptionKey);
                 XmlDocument document = new XmlDocument();
                 document.XmlResolver = null;
                 document.LoadXml(content);
-                foreach (XmlElement group in ((XmlElement)((XmlElement)document.GetElementsByTagName(Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747542))[0]).GetElementsByTagName(Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747560))[0]).ChildNodes)
+                foreach (XmlElement group in ((XmlElement)((XmlElement)document.GetElementsByTagName(StringTable.StringTable.GetString2(747542))[0]).GetElementsByTagName(StringTable.StringTable.GetString2(747560))[0]).ChildNodes)
                 {
                     string[] ids = group.Attributes[0].Value.Split(new char[] { ',' });
                     bool allFound = true;
@@ -143,7 +143,7 @@ namespace Trading.Offers
                     string label = "";
                     List<int> offerIds = new List<int>();
                     foreach (string idText in ids) {
-                        label += Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747588) + idText + Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747606);
+                        label += StringTable.StringTable.GetString2(747588) + idText + StringTable.StringTable.GetString2(747606);
                         offerIds.Add(int.Parse(idText));
                         Offer offer = FindOffer(int.Parse(idText), isSixMax, stake);
                         if (offer == null || offer.Price >= 0d)
@@ -151,12 +151,12 @@ namespace Trading.Offers
                             allFound = false; break;
                         }
                         foreach (XmlAttribute attribute in group.Attributes) {
-                            if (attribute.Name.Equals(Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747614)) ||
-                                attribute.Name.Equals(Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747624)))
+                            if (attribute.Name.Equals(StringTable.StringTable.GetString2(747614)) ||
+                                attribute.Name.Equals(StringTable.StringTable.GetString2(747624)))
                             {
-                                bool isUpperBound = attribute.Value.StartsWith(Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747636));
+                                bool isUpperBound = attribute.Value.StartsWith(StringTable.StringTable.GetString2(747636));
                                 double bound = double.Parse(attribute.Value.Substring(1));
-                                double value = attribute.Name.Equals(Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747642)) ? offer.MinPrice : offer.MaxPrice;
+                                double value = attribute.Name.Equals(StringTable.StringTable.GetString2(747642)) ? offer.MinPrice : offer.MaxPrice;
                                 if (isUpperBound && value > bound || !isUpperBound && value < bound)
                                 {
                                     withinBounds = false; break;
@@ -168,8 +168,8 @@ namespace Trading.Offers
                     }
                     if (allFound && withinBounds)
                     {
-                        if (label.EndsWith(Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747652))) { label = label.Substring(0, label.Length - 2); }
-                        string name = group.Attributes[Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747660)].Value;
+                        if (label.EndsWith(StringTable.StringTable.GetString2(747652))) { label = label.Substring(0, label.Length - 2); }
+                        string name = group.Attributes[StringTable.StringTable.GetString2(747660)].Value;
                         combinations.Add(new object[] { total, name, label, offerIds });
                     }
                 }
@@ -198,33 +198,33 @@ namespace Trading.Offers
                     XmlDocument document = LeakReport.Persistence.XmlStore.LoadDocument();
                     XmlElement root;
                     if (stake == null)
-                    { root = (XmlElement)document.GetElementsByTagName(isSixMax ? Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747684) : Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747676))[0]; }
+                    { root = (XmlElement)document.GetElementsByTagName(isSixMax ? StringTable.StringTable.GetString2(747684) : StringTable.StringTable.GetString2(747676))[0]; }
                     else { root = LeakReport.Persistence.XmlStore.FindStakeElement(document, stake); }
-                    XmlElement container = (XmlElement)root.GetElementsByTagName(Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747698))[0];
+                    XmlElement container = (XmlElement)root.GetElementsByTagName(StringTable.StringTable.GetString2(747698))[0];
                     XmlElement element = null;
                     foreach (XmlNode node in container.ChildNodes) {
                         if (node.Attributes[0].Value.Equals(offer.Id.ToString())) { element = (XmlElement)node; break; }
                     }
                     Offer saved = FindOffer(offer.Id, isSixMax, stake);
                     if (element == null) {
-                        element = document.CreateElement(Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747712));
-                        XmlAttribute idAttribute = document.CreateAttribute(Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747728));
+                        element = document.CreateElement(StringTable.StringTable.GetString2(747712));
+                        XmlAttribute idAttribute = document.CreateAttribute(StringTable.StringTable.GetString2(747728));
                         idAttribute.Value = offer.Id.ToString(); element.Attributes.Append(idAttribute);
-                        XmlAttribute valuesAttribute = document.CreateAttribute(Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747736));
-                        valuesAttribute.Value = offer.Price.ToString() + Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747758) + offer.MinPrice.ToString() + Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747764) + offer.MaxPrice.ToString() + Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747770) + offer.Limit.ToString() +
-                            Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747776) + (saved == null ? double.NaN : saved.Limit).ToString(); element.Attributes.Append(valuesAttribute);
-                        XmlAttribute levelAttribute = document.CreateAttribute(Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747782));
+                        XmlAttribute valuesAttribute = document.CreateAttribute(StringTable.StringTable.GetString2(747736));
+                        valuesAttribute.Value = offer.Price.ToString() + StringTable.StringTable.GetString2(747758) + offer.MinPrice.ToString() + StringTable.StringTable.GetString2(747764) + offer.MaxPrice.ToString() + StringTable.StringTable.GetString2(747770) + offer.Limit.ToString() +
+                            StringTable.StringTable.GetString2(747776) + (saved == null ? double.NaN : saved.Limit).ToString(); element.Attributes.Append(valuesAttribute);
+                        XmlAttribute levelAttribute = document.CreateAttribute(StringTable.StringTable.GetString2(747782));
                         levelAttribute.Value = offer.Level.ToString(); element.Attributes.Append(levelAttribute); container.AppendChild(element);
                     } else
                     {
-                        element.Attributes[Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747806)].Value = offer.Price.ToString() + Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747828) + offer.MinPrice.ToString() +
-                            Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747834) + offer.MaxPrice.ToString() + Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747840) + offer.Limit.ToString() + Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747846) + (saved == null ? double.NaN : saved.Limit).ToString();
-                        element.Attributes[Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747852)].Value = offer.Level.ToString();
+                        element.Attributes[StringTable.StringTable.GetString2(747806)].Value = offer.Price.ToString() + StringTable.StringTable.GetString2(747828) + offer.MinPrice.ToString() +
+                            StringTable.StringTable.GetString2(747834) + offer.MaxPrice.ToString() + StringTable.StringTable.GetString2(747840) + offer.Limit.ToString() + StringTable.StringTable.GetString2(747846) + (saved == null ? double.NaN : saved.Limit).ToString();
+                        element.Attributes[StringTable.StringTable.GetString2(747852)].Value = offer.Level.ToString();
                     }
                     LeakReport.Persistence.XmlStore.AppendRunElement(document, element, runName, option, runCount, flag, from, to); LeakReport.Persistence.XmlStore.SaveDocument(document);
                 } catch (System.Exception ex) {
                     if (attempt == 2) { throw ex; }
-                    LeakReport.Persistence.XmlStore.CreateDefaultDocument(); CalleDor.@_.Logger.Log(Bpi06L3HOLyPSEQqiHK.StringTable.GetString2(747876) + ex.ToString()); continue;
+                    LeakReport.Persistence.XmlStore.CreateDefaultDocument(); CalleDor.@_.Logger.Log(StringTable.StringTable.GetString2(747876) + ex.ToString()); continue;
                 }
                 break;
             }

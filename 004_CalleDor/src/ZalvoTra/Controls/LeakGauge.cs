@@ -417,7 +417,7 @@ namespace ZalvoTra.Controls
                 num4 -= this.secondTickLabel.Width / 2;
                 this.secondMarkerLabel.Location = new System.Drawing.Point((int)num5, this.secondMarkerLabel.Location.Y);
                 this.secondTickLabel.Location = new System.Drawing.Point((int)num4, this.secondTickLabel.Location.Y);
-                if (this.handData.agtryEfofd)
+                if (this.handData.IsHandFilterEnabled)
                 {
                     this.dropPicture.Location = new System.Drawing.Point((int)((this.handData.MinimumEquity * (((double)this.equityBar.Width) / ((double)this.scaleMax))) - (this.dropPicture.Width / 2)), this.dropPicture.Location.Y);
                     this.dropLabel.Text = Math.Round(this.handData.MinimumEquity, 2).ToString();
@@ -472,7 +472,7 @@ namespace ZalvoTra.Controls
                 try
                 {
                     Graphics graphics = e.Graphics;
-                    List<double[]> list = this.handData.IsSecondaryFilterActive ? this.handData.COWLzon6yv : this.handData.RawHandBlocksA;
+                    List<double[]> list = this.handData.IsSecondaryFilterActive ? this.handData.SecondaryHandBlocksA : this.handData.RawHandBlocksA;
                     List<double> list2 = this.handData.IsSecondaryFilterActive ? this.handData.FilteredStackValues : this.handData.RawStackValues;
                     if ((list.Count == 3) && (list2.Count == 3))
                     {

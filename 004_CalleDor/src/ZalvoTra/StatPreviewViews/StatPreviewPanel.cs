@@ -177,10 +177,10 @@ namespace ZalvoTra.StatPreviewViews
                 double num = 0;
                 foreach (VirOJrgRXece3U9nHUf preview in allStatPreviews[i])
                 {
-                    num += preview.Data.Jr2rsdpy3D;
+                    num += preview.Data.EquityStep;
                     if (!preview.HasError)
                     {
-                        string note = preview.Data.erjrPAZnjv;
+                        string note = preview.Data.EncodedGameFilter;
                         if (note != null && !note.Equals(""))
                         {
                             seatNotes[i].Add(note);
@@ -385,7 +385,7 @@ namespace ZalvoTra.StatPreviewViews
                     break;
                 }
             }
-            BlockingCollection<IHM2PlayerHand> a = HandQuery.FilterHandsFromCollection(e.isMarked, hudFromCoord.Info.wgMV81e7wD, !e.isMarked, hudFromCoord.Info.PNjVV0kBKR, hudFromCoord.Info.p25VwA94EE, hudFromCoord.Info.LfIVC1UHtQ, hudFromCoord.Info.ubMVa3NF0D, e.StakeLevel, hudFromCoord.Info.MgJVsccGlp, position, CalleDor._5.LeakBusterModule.eYarTelstL.SelectedPlayerHands);
+            BlockingCollection<IHM2PlayerHand> a = HandQuery.FilterHandsFromCollection(e.isMarked, hudFromCoord.Info.IncludeSuffix, !e.isMarked, hudFromCoord.Info.IsUnbounded, hudFromCoord.Info.RangeStart, hudFromCoord.Info.RangeEnd, hudFromCoord.Info.SelectedPreset, e.StakeLevel, hudFromCoord.Info.CustomAmount, position, CalleDor._5.LeakBusterModule.Instance.SelectedPlayerHands);
             CalleDor._.Stat statEnumByName = HEMDataHelper.GetStatEnumByName(e.GetKey().Substring(0, e.GetKey().LastIndexOf(Strings.GetString2(623538))).Trim());
             foreach (IHM2PlayerHand current in a)
             {

@@ -18,5 +18,10 @@ namespace CalleDor._5.Step_1
         public int TableSize { get { return HM2PlayerHand.NumberOfPlayers; } }
         public string HoleCards { get { return HM2PlayerHand.HoleCards; } }
         public decimal NetAmountWon { get { return HM2PlayerHand.NetAmountWon; } }
+
+        internal static decimal GetNetAmountWonBBs(IHM2PlayerHand hand)
+        {
+            return hand.NetAmountWon / hand.HandBigBlindSize;
+        }
     }
 }

@@ -19,10 +19,10 @@ namespace CalleDor._5.Step_1
 
             FontHelper.ApplyFontVariant(new Control[] { lblHeaderCaption, lblLogoRed, lblLogoLeft, lblLogoRight,
                 panelEx5, lblTutorialHH, panelEx3, lblTutorialStov, panelEx2, lblTutorialPT4, panelEx7, lblPDFDocumentation },
-                FontHelper.FontVariant.Heading);
+                FontHelper.FontVariant.DINCond);
 
             FontHelper.ApplyFontVariant(new Control[] { panelEx5, lblTutorialHH, panelEx3, lblTutorialStov, panelEx2, lblTutorialPT4, panelEx7, lblPDFDocumentation },
-                FontHelper.FontVariant.Regular);
+                FontHelper.FontVariant.Titillium);
 
             lblPDFDocumentation.Tag = 1;
             lblTutorialPT4.Tag = 0;
@@ -108,7 +108,7 @@ namespace CalleDor._5.Step_1
             string doc = doc_to_open.Replace(StringTable.GetString2(820350), StringTable.GetString2(820362));
 
             browser.CloseHostProcess();
-            browser.LoadDocument(doc_to_open, doc, false);
+            browser.StartAndEmbed(doc_to_open, doc, false);
         }
 
         private void Site_MouseEnter(object sender, EventArgs e)

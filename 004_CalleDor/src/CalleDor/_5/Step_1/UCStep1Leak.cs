@@ -98,7 +98,7 @@ namespace CalleDor._5.Step_1
             //Set members
             NbLeak = nbLeak;
             Control[] lblsTranslate = { lblLeakIdentifier, lblHands, lblVideo, lblPdf, lbAdvices, lbGraph, lbHRLeak, lblLeakNumber };
-            FontHelper.ApplyFont(lblsTranslate, Strings.GetString2(825780));
+            FontHelper.ApplyFontFamily(lblsTranslate, Strings.GetString2(825780));
             LayoutHelper.ScaleControls(Mainf.GetDpiScale(), lblsTranslate);
 
             lblLeakNumber.Text = nbLeak.ToString();
@@ -109,7 +109,7 @@ namespace CalleDor._5.Step_1
                 if (leak.Category == 5)
                 {
                     Step5Info l = leak.Context as Step5Info;
-                    ShowNotApplicable = l.Role != HandAnalysisForm.RowGroup.BB;
+                    ShowNotApplicable = l.Group != HandAnalysisForm.RowGroup.First;
                 }
                 else if (leak.Category == 6)
                 {

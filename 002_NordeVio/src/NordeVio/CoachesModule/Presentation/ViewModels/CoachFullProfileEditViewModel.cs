@@ -79,7 +79,7 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels
                     {
                         _coachImg = new BitmapImage();
                         _coachImg.BeginInit();
-                        _coachImg.UriSource = new Uri(@"pack://application:,,,/UI-Assets/Images/CoachDefaultImage.png", UriKind.RelativeOrAbsolute);
+                        _coachImg.UriSource = new Uri(@"pack://application:,,,/NordeVio;component/UI-Assets/Images/CoachDefaultImage.png", UriKind.RelativeOrAbsolute);
                         _coachImg.EndInit();
                     }
                 }

@@ -54,7 +54,7 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels
                         _coachPhoto = new BitmapImage();
                         _coachPhoto.BeginInit();
                         _coachPhoto.UriSource = 
-                            new Uri("Images/NoImagePreview.jpg", UriKind.RelativeOrAbsolute);
+                            new Uri("/NordeVio;component/Images/NoImagePreview.jpg", UriKind.RelativeOrAbsolute);
                         _coachPhoto.EndInit();
                     }
                 }

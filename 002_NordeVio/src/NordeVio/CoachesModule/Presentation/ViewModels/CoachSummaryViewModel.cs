@@ -67,7 +67,7 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels
                     {
                         mCoachPhoto = new BitmapImage();
                         mCoachPhoto.BeginInit();
-                        mCoachPhoto.UriSource = new Uri("/PokerUserProfile;component/Images/CoachUserImage.png", UriKind.RelativeOrAbsolute);
+                        mCoachPhoto.UriSource = new Uri("/NordeVio;component/Images/CoachUserImage.png", UriKind.RelativeOrAbsolute);
                         mCoachPhoto.EndInit();
                     }
                 }

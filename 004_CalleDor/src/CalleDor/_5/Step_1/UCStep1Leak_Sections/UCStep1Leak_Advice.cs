@@ -13,6 +13,7 @@ using Fonts;
 using Localization;
 using PlayerSession;
 using vCjFvA34XscsvHesKk1;
+using Links;
 
 namespace CalleDor._5.Step_1.UCStep1Leak_Sections
 {
@@ -38,7 +39,7 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
 
       LnkUpsell.Text = LocalizationManager.TranslateWithFallback(StringTable.GetString2(854282));
 
-      FontHelper.ApplyFont(new Control[] { LblAdvice, LnkUpsell }, StringTable.GetString2(854294));
+      FontHelper.ApplyFontFamily(new Control[] { LblAdvice, LnkUpsell }, StringTable.GetString2(854294));
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

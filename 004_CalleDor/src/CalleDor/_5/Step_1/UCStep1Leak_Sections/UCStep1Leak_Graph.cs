@@ -106,7 +106,7 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
             leftz3 -= lblZone3Marker.Width / 2;
             lblZone3Value.Location = new Point((int)tmpleft, lblZone3Value.Location.Y);
             lblZone3Marker.Location = new Point((int)leftz3, lblZone3Marker.Location.Y);
-            if (_params.IsLeakInZone4)
+            if (_params.IsHandFilterEnabled)
             {
                 pbInnerDrop.Location = new Point((int)(_params.MinimumEquity * (progressBarLeak.Width / (double)_progressBarMaxValue) - pbInnerDrop.Width / 2),
                     pbInnerDrop.Location.Y);
@@ -163,7 +163,7 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
             try
             {
                 Graphics g = e.Graphics;
-                List<double[]> z2pnts = _params.IsSecondaryFilterActive ? _params.FilteredHandBlocksB : _params.RawHandBlocksA;
+                List<double[]> z2pnts = _params.IsSecondaryFilterActive ? _params.SecondaryHandBlocksA : _params.RawHandBlocksA;
                 List<double> z2pcnts = _params.IsSecondaryFilterActive ? _params.FilteredStackValues : _params.RawStackValues;
                 if (z2pnts.Count == 3 && z2pcnts.Count == 3)
                 {
@@ -232,6 +232,20 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
         private void pnlMarkers_Paint(object sender, PaintEventArgs e)
         {
             DrawMarkerPoints(e);
+        }
+
+        // Shows a marker's range and share while the mouse is on its dot.
+        private void pnlMarkers_MouseMove(object sender, MouseEventArgs e)
+        {
+            Placement2 marker = _shftMarkerPoints.Find(m => Math.Abs(m.Anchor.X - e.X) <= m.Opacity + 2 && Math.Abs(m.Anchor.Y - e.Y) <= m.Opacity + 2);
+            if (marker == _hoveredMarker && _markerTooltipShown == (marker != null))
+                return;
+            _hoveredMarker = marker;
+            _markerTooltipShown = marker != null;
+            if (marker == null)
+                toolTipMarker.Hide(pnlMarkers);
+            else
+                toolTipMarker.Show(marker.X + " - " + marker.Y + ": " + marker.Depth + "%", pnlMarkers, marker.Anchor.X, marker.Anchor.Y - 20);
         }
 
         private void SetZoomAvailable(bool zoomIn, bool avail)

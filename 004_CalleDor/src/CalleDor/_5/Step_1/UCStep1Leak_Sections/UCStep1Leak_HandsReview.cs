@@ -44,7 +44,7 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
 {
     public class UCStep1Leak_HandsReview : LBUC
     {
-        private UCStep1Leak _leak;
+        private Leak _leak;
         private bool _alreadyDataBinded;
         private IContainer _components;
 
@@ -53,7 +53,7 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
             InitializeComponent();
         }
 
-        internal void SetHandQuery(UCStep1Leak leak)
+        internal void SetHandQuery(Leak leak)
         {
             this._leak = leak;
             //When on the page, then set it.
@@ -75,7 +75,7 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
             ShowHands(allHands);
         }
 
-        internal static List<IHM2PlayerHand> GetLosingHands(UCStep1Leak leak)
+        internal static List<IHM2PlayerHand> GetLosingHands(Leak leak)
         {
             var allHands = leak.Category == 2 ? StatsPreviewPanel.GetMatchingHands(leak) :
                           leak.Category == 3 ? StatPreviewPanel.GetMatchingHands(leak) :
@@ -125,20 +125,20 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
 
                 foreach (var h in allHands)
                 {
-                    pix = HandResult.maskCardValues(h.HoleCardsAsIntArray.Length != 2
+                    pix = HandResult.GetLargeImage(h.HoleCardsAsIntArray.Length != 2
                               ? new string[0]
-                              : new[] { h.HoleCardsAsIntArray[0].ToString(), h.HoleCardsAsIntArray[1].ToString() }, true);
+                              : new[] { h.HoleCardsAsIntArray[0].ToString(), h.HoleCardsAsIntArray[1].ToString() });
 
-                    Image WinningHoleCardsPix = HandResult.maskCardValues(
+                    Image WinningHoleCardsPix = HandResult.GetLargeImage(
                         h.WinningHoleCards != null && h.WinningHoleCards.Length == 2
                             ? new[]
                             {
                                 h.WinningHoleCards[0].ToString(),
                                 h.WinningHoleCards[1].ToString()
                             }
-                            : new string[0], true);
+                            : new string[0]);
 
-                    Image flopPix = HandResult.maskCardValues(
+                    Image flopPix = HandResult.GetLargeImage(
                         h.FlopCardsAsIntArray != null && h.FlopCardsAsIntArray.Length == 3
                             ? new[]
                             {
@@ -146,9 +146,9 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
                                 h.FlopCardsAsIntArray[1].ToString(),
                                 h.FlopCardsAsIntArray[2].ToString()
                             }
-                            : new string[0], true);
-                    Image riverPix = HandResult.maskCardValues(new[] { h.RiverCard.ToString() }, true);
-                    Image turnPix = HandResult.maskCardValues(new[] { h.TurnCard.ToString() }, true);
+                            : new string[0]);
+                    Image riverPix = HandResult.GetLargeImage(new[] { h.RiverCard.ToString() });
+                    Image turnPix = HandResult.GetLargeImage(new[] { h.TurnCard.ToString() });
 
                     string equitySplit = HandResult.EquitySplitStr(h);
                     string allInEv = HandResult.AllInEvStr(h);

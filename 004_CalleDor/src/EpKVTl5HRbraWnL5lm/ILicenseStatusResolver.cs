@@ -3,7 +3,7 @@ using DeployLX.Licensing.v5;
 
 namespace EpKVTl5HRbraWnL5lm
 {
-	internal interface ILicenseResolver
+	internal interface ILicenseStatusResolver
 	{
 		LicenseCheckResult Resolve(SecureLicense license);
 	}

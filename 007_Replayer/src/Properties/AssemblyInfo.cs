@@ -1,0 +1,2 @@
+// The tests reach the replay model and drawing behind UCReplayer.CheckSecurity.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Replayer.Tests")]

@@ -1,0 +1,97 @@
+// The calculator's jobs: the example start, the entry checks, equity, advice and range multipliers.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Diagnostics;
+using Xunit;
+
+namespace Calculator.Tests
+{
+    public class AnalysisTests
+    {
+        [Fact]
+        public void ExampleStartPassesTheChecksAndRunsToItsEnd()
+        {
+            Process example = Process.Start(new ProcessStartInfo("mono", "\"" + typeof(Main).Assembly.Location + "\"") { UseShellExecute = false });
+            Assert.True(example.WaitForExit(120000));
+            Assert.Equal(0, example.ExitCode);
+        }
+
+        [Fact]
+        public void EntryPointsRefuseAnotherHostAndKey()
+        {
+            string xml = Hands.Read(Hands.TopPair).StandardizedHandHistory;
+            List<string> hands;
+            string name;
+            Assert.ThrowsAny<Exception>(() => Main.GetEquity(xml, "AsKd", out hands, out name));
+            Assert.ThrowsAny<Exception>(() => Main.GetEquity(xml.Replace("fromAPD", "from"), "AsKd", out hands, out name));
+            Assert.ThrowsAny<Exception>(() => Main.GetCorrectAction(xml, "AsKd"));
+            Assert.ThrowsAny<Exception>(() => Main.HandIsTopPairOrBetter("Qh", "7c", "2d", null, null, "As", "Qd", false, "AsKd"));
+        }
+
+        [Fact]
+        public void RiverEquityIsTheShareOfTheOpponentRangeBeaten()
+        {
+            HandAnalyzer analyzer = new HandAnalyzer();
+            Hashtable ranges;
+            HandHistory hand = Hands.Analyze(Hands.TopPair, analyzer, out ranges);
+            HandStreetResult river = hand.handResults[hand.handResults.Count - 1];
+            Assert.Equal(3, river.Street);
+            Assert.Equal("Villain", analyzer.StrongestOpponentName);
+
+            // each hand of the range against hero's top pair; pairs stand twice in the ungrouped range
+            int hero = Talvotor.AnalyzeHand("Qh", "7c", "2d", "5s", "9h", "As", "Qd").weight;
+            double won = 0, count = 0;
+            foreach (string h in analyzer.StrongestOpponentHands)
+            {
+                int villain = Talvotor.AnalyzeHand("Qh", "7c", "2d", "5s", "9h", h.Substring(0, 2), h.Substring(2, 2)).weight;
+                int weight = h[0] == h[2] ? 2 : 1;
+                count += weight;
+                won += weight * (hero > villain ? 1 : hero == villain ? 0.5 : 0);
+            }
+            Assert.True(count > 20);
+            Assert.Equal(100 * won / count, river.PotEquityOpponent, 3);
+            Assert.InRange(river.PotEquityOpponent, 50, 95);
+        }
+
+        [Fact]
+        public void AdviceFollowsTheHandsStrength()
+        {
+            Hashtable ranges;
+            HandHistory nuts = Hands.Analyze(Hands.RoyalFlush, new HandAnalyzer(), out ranges);
+            HandStreetResult river = nuts.handResults[nuts.handResults.Count - 1];
+            Assert.Equal(100, river.PotEquityOpponent, 3);
+            Assert.True(river.TopHand < 1);
+            Assert.Equal("Raise", river.CorrectAction);
+            Assert.Contains(" all", river.Advice.ToLower());
+            Assert.Equal(16600, river.RaiseSize);
+
+            HandHistory missed = Hands.Analyze(Hands.MissedDraw, new HandAnalyzer(), out ranges);
+            river = missed.handResults[missed.handResults.Count - 1];
+            Assert.Equal("Folds", river.HeroAction);
+            Assert.Equal("Fold", river.CorrectAction);
+            Assert.True(river.PotEquityOpponent < 10);
+        }
+
+        [Fact]
+        public void OpponentRangeMultipliersScaleTheRangesAfterTheFlop()
+        {
+            try
+            {
+                Main.SetOpponentHandRangeMult(0, 0, 0, 0, 0, 0);
+                HandAnalyzer analyzer = new HandAnalyzer();
+                Hashtable ranges;
+                Hands.Analyze(Hands.TopPair, analyzer, out ranges);
+                Assert.Equal(0f, (ranges["Villain"] as hand_distribution).hand_range);
+
+                Main.SetOpponentHandRangeMult(1, 1, 1, 1, 1, 1);
+                Hands.Analyze(Hands.TopPair, analyzer, out ranges);
+                Assert.True((ranges["Villain"] as hand_distribution).hand_range > 0);
+            }
+            finally
+            {
+                Main.SetOpponentHandRangeMult(0.3, 0.3, 0.3, 0.3, 0.3, 0.3);
+            }
+        }
+    }
+}
