@@ -20,17 +20,17 @@ Seat 6: {1} ($200 in chips)
 P5: posts small blind $1
 {1}: posts big blind $2
 *** HOLE CARDS ***
-";
-
-        // Hero on the button raises, the big blind calls; hero makes a royal flush on the turn.
-        internal static readonly string RoyalFlush = string.Format(Table, "Hero", "Villain") + @"Dealt to Hero [Ah Kh]
+Dealt to Hero [{2}]
 P1: folds
 P2: folds
 P3: folds
-Hero: raises $4 to $6
+{0}: raises $4 to $6
 P5: folds
-Villain: calls $4
-*** FLOP *** [Qh Jh 2c]
+{1}: calls $4
+";
+
+        // The button raises and the big blind calls; hero makes a royal flush on the turn.
+        internal static readonly string RoyalFlush = string.Format(Table, "Hero", "Villain", "Ah Kh") + @"*** FLOP *** [Qh Jh 2c]
 Villain: checks
 Hero: bets $8
 Villain: calls $8
@@ -47,14 +47,7 @@ Hero collected $149 from pot
 ";
 
         // Hero in the big blind calls the button's raise and check-calls with a missed draw.
-        internal static readonly string MissedDraw = string.Format(Table, "Villain", "Hero") + @"Dealt to Hero [7h 6h]
-P1: folds
-P2: folds
-P3: folds
-Villain: raises $4 to $6
-P5: folds
-Hero: calls $4
-*** FLOP *** [Kd 8c 3h]
+        internal static readonly string MissedDraw = string.Format(Table, "Villain", "Hero", "7h 6h") + @"*** FLOP *** [Kd 8c 3h]
 Hero: checks
 Villain: bets $8
 Hero: calls $8
@@ -71,14 +64,7 @@ Villain collected $67 from pot
 ";
 
         // Hero on the button bets top pair on the flop and the river.
-        internal static readonly string TopPair = string.Format(Table, "Hero", "Villain") + @"Dealt to Hero [As Qd]
-P1: folds
-P2: folds
-P3: folds
-Hero: raises $4 to $6
-P5: folds
-Villain: calls $4
-*** FLOP *** [Qh 7c 2d]
+        internal static readonly string TopPair = string.Format(Table, "Hero", "Villain", "As Qd") + @"*** FLOP *** [Qh 7c 2d]
 Villain: checks
 Hero: bets $8
 Villain: calls $8

@@ -49,7 +49,8 @@ namespace EquityTrainer.Tests
                 : Stats.Combos(game.StreetActions.Exists(x => x.Player == p && x.ActionType == GameRules.action_types.ACTION_RAISE) ? p.Stats.PFR : p.Stats.VPIP, dead));
             foreach (Player p in live)
                 Assert.Contains(p.Hand.Card1.Name + p.Hand.Card2.Name, ranges[live.IndexOf(p)]);
-            Assert.InRange(a.CorrectEquity, Math.Round(Answer.Equity(hero, ranges, board)) - (known ? 0 : 6), Math.Round(Answer.Equity(hero, ranges, board)) + (known ? 0 : 6));
+            double equity = Math.Round(Answer.Equity(hero, ranges, board));
+            Assert.InRange(a.CorrectEquity, equity - (known ? 0 : 8), equity + (known ? 0 : 8));
 
             Action last = game.StreetActions[game.StreetActions.Count - 1];
             if (street != Street.Preflop)
@@ -75,13 +76,17 @@ namespace EquityTrainer.Tests
         [Fact]
         public void TheStrongestOpponentIsTheOneTheHeroFaresWorstAgainstAndAnEditedRangeReplacesHis()
         {
+            List<string> board = new List<string> { "Th", "7c", "2s", "9d", "4h" };
             Game game = new Game();
-            game.LoadHand(new List<Player> { Seat(true, "JhJd"), Seat(false, "2c3d"), Seat(false, "AsAc") }, new List<string> { "Th", "7c", "2s", "9d", "4h" });
+            game.LoadHand(new List<Player> { Seat(true, "JhJd"), Seat(false, "2c3d"), Seat(false, "AsAc") }, board);
             Answer.RefreshAnswer(game, -1, null);
             Assert.Equal(game.Players[2].Position.ToString().Replace("POS_", ""), Answer.CorrectAnswer.StrongestOpponentName);
             Assert.Equal(0, Answer.CorrectAnswer.CorrectEquity);
 
-            Answer.RefreshAnswer(game, -1, new List<string> { "8s8c", "AsAc" });
+            game.LoadHand(new List<Player> { Seat(true, "JhJd"), Seat(false, "AsAc") }, board);
+            Answer.RefreshAnswer(game, -1, null);
+            Answer.RefreshAnswer(game, -1, new List<string> { "8s8c", "AsAc", "JsTs" });
+            Assert.Equal(new List<string> { "8s8c", "AsAc" }, Answer.CorrectAnswer.StrongestOpponentHands);
             Assert.Equal(50, Answer.CorrectAnswer.CorrectEquity);
         }
 

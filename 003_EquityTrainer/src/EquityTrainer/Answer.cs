@@ -122,7 +122,7 @@ namespace EquityTrainer
             double sum = 0;
             int n = 0;
             bool all = ranges.Count == 1 && ranges[0].Count <= 400;
-            for (int i = 0; all ? i < ranges[0].Count : n < 150 && i < 5000; i++)
+            for (int i = 0; all ? i < ranges[0].Count : n < 400 && i < 10000; i++)
             {
                 List<string> hands = all ? new List<string> { ranges[0][i] } : Pick(ranges);
                 if (hands == null) continue;

@@ -36,6 +36,7 @@ namespace vCjFvA34XscsvHesKk1
         internal double Ev;
         internal double BaseEv;
         internal double TargetEv;
+        internal double TotalRange;
         internal double YpRHteveSB5;
         internal List<string> Advice = new List<string>();
         internal List<KeyValuePair<string, string[]>> MessageLines;

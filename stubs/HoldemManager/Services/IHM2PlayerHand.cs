@@ -18,6 +18,7 @@ namespace HoldemManager.Infrastructure.Interfaces.Services.Poker
         int NumberOfPlayers { get; }
         int NumberOfPlayersSawFlop { get; }
         decimal HandBigBlindSize { get; }
+        decimal StackSize { get; }
         long EffectiveStackSizeInCents { get; }
 
         string HoleCards { get; }

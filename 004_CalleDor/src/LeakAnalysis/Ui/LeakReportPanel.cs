@@ -208,20 +208,20 @@ namespace LeakAnalysis.Ui
                 if( leak.Advice[0].Equals( team.Advice[0] ) )
                 {
                     foreach (HandResult hand in leak.TaggedHands)
-                        stringList.Add( hand.EuJEN8eO2l );  
+                        stringList.Add( hand.HoleCards );  
                     break;
                 }
             }
             List<HandResult> matchingHands = new List<HandResult>();
             foreach (HandResult hand in allHands)
             {
-                if (stringList.Contains(hand.EuJEN8eO2l))
-                    matchingHands.AddRange(HandResult.DI0gzVRdHv(step4Infos.Source, step4Infos.Header.SelectedPreset, step4Infos.Header.IsUnbounded, step4Infos.IsFinal, step4Infos.Header.IncludeSuffix, step4Infos.Header.CustomAmount, step4Infos.Header.RangeStart, step4Infos.Header.RangeEnd, step4Infos.Key, step4Infos.Category, hand.EuJEN8eO2l));
+                if (stringList.Contains(hand.HoleCards))
+                    matchingHands.AddRange(HandResult.DI0gzVRdHv(step4Infos.Source, step4Infos.Header.SelectedPreset, step4Infos.Header.IsUnbounded, step4Infos.IsFinal, step4Infos.Header.IncludeSuffix, step4Infos.Header.CustomAmount, step4Infos.Header.RangeStart, step4Infos.Header.RangeEnd, step4Infos.Key, step4Infos.Category, hand.HoleCards));
             }
             foreach (HandResult hand in matchingHands)
             {
-                if (hand.vhkEcDLMoU.NetAmountWon < 0M)
-                    list.Add(hand.vhkEcDLMoU);
+                if (hand.PlayerHand.NetAmountWon < 0M)
+                    list.Add(hand.PlayerHand);
             }
             return list;
         }
@@ -339,12 +339,12 @@ namespace LeakAnalysis.Ui
             {
                 var hand = allHands[index2];
                 if (logMe)
-                    CalleDor._.Logger.Log(hand.vhkEcDLMoU.GameNumberString + GetString2(7550) + hand.NetAmountWon.ToString());
-                if (stringList.Contains(hand.EuJEN8eO2l) && (hand.NetAmountWon < 0.0f))
+                    CalleDor._.Logger.Log(hand.PlayerHand.GameNumber + GetString2(7550) + hand.NetAmountWon.ToString());
+                if (stringList.Contains(hand.HoleCards) && (hand.NetAmountWon < 0.0f))
                 {
                     ++num;
                     if (logMe)
-                        CalleDor._.Logger.Log(GetString2(7556) + hand.vhkEcDLMoU.GameNumberString);
+                        CalleDor._.Logger.Log(GetString2(7556) + hand.PlayerHand.GameNumber);
                     shades.Add(hand);
                 }
             }
@@ -363,7 +363,7 @@ namespace LeakAnalysis.Ui
             var num = 0;
             foreach (HandResult hand in allHands)
             {
-                if (hand.RByErG0ojU < 0.0)
+                if (hand.BigBlindsWon < 0.0)
                 {
                     allLeaks.Add(hand);
                     ++num;
@@ -394,7 +394,7 @@ namespace LeakAnalysis.Ui
         {
             var num1 = 0;
             foreach (HandResult hand in allHands)
-                num1 += hand.jSuELhsX93;
+                num1 += hand.HandsPlayed;
             return num1;
         }
         private static List<Leak> FindLeaks(SeatPosition pi, string factorType, List<HandResult> allHands, bool is_hero)
@@ -1342,12 +1342,12 @@ namespace LeakAnalysis.Ui
             var label = sender as Label;
             if (label.Tag == null) return;
             var clicked = label.Tag as HandResult;
-            var allHands = HandResult.DI0gzVRdHv(selectedStake, Filter.SelectedPreset, Filter.IsUnbounded, ModeComboBox.SelectedIndex == 0, Filter.IncludeSuffix, Filter.CustomAmount, Filter.RangeStart, Filter.RangeEnd, factorComboBox.Text, clicked.P9iEiUrTKD, clicked.EuJEN8eO2l);
+            var allHands = HandResult.DI0gzVRdHv(selectedStake, Filter.SelectedPreset, Filter.IsUnbounded, ModeComboBox.SelectedIndex == 0, Filter.IncludeSuffix, Filter.CustomAmount, Filter.RangeStart, Filter.RangeEnd, factorComboBox.Text, HandResult.GetSeatPosition(clicked.PlayerHand), clicked.HoleCards);
             handsGrid.Rows.Clear();
             foreach (HandResult hand in allHands)
             {
                 var amt = Math.Round((double)hand.NetAmountWon, 2);
-                var index = handsGrid.Rows.Add(hand.HandTimeStamp, Math.Round(hand.CmhEkhLn0C, 2), amt);
+                var index = handsGrid.Rows.Add(hand.PlayerHand.HandTimestamp, Math.Round(hand.BigBlindsWon, 2), amt);
                 handsGrid.Rows[index].Tag = hand;
                 handsGrid.Rows[index].DefaultCellStyle.BackColor = amt < 0.0 ? Color.FromArgb(247, 143, 143) : Color.FromArgb(170, 215, 189);
                 handsGrid.Rows[index].Height = 30;
@@ -1364,7 +1364,7 @@ namespace LeakAnalysis.Ui
         {
             if (e.RowIndex == -1) return;
             var tag = handsGrid.Rows[e.RowIndex].Tag as HandResult;
-            LeakBusterControl.callback.ReplayHand2(tag.vhkEcDLMoU.GameNumber);
+            LeakBusterControl.callback.ReplayHand2(tag.PlayerHand.GameNumber);
         }
         private void OnExportMouseEnter(object sender, EventArgs e) => Cursor = Cursors.Hand;
         private void OnExportMouseLeave(object sender, EventArgs e) => Cursor = Cursors.Default;
