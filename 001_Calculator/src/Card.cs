@@ -16,6 +16,12 @@ namespace Calculator
         internal static string CardSuit;
         internal static Hashtable CardValues;
 
+        // HandIsTopPairOrBetter reads the ranks without an analysis having run Init first
+        static Card()
+        {
+            Init();
+        }
+
         internal static void Init()
         {
             AllCards = new string[] { "2", "3", "4", "5", "6", "7", "8", "9", "T", "J", "Q", "K", "A" };

@@ -2,9 +2,10 @@
  * Converts a raw text hand history (the common site text: "Seat 1: name ($200 in chips)",
  * "name: posts small blind $1", "Dealt to name [Ah Kd]", "name: raises $4 to $6",
  * "*** FLOP *** [..]", "name: shows [..]", "name collected $40 from pot", "Uncalled bet ($12)
- * returned to name") into the standardized XML: <HandDetails fromAPD="True" ...><DetailLines> with
- * one DetailLine per seat, post, card deal and action (amounts in currency units, an action's
- * amount being what it adds to the pot), then <Nodes> with the known hole cards and the board.
+ * returned to name"; reading stops at "*** SUMMARY", players sitting out are left out) into the
+ * standardized XML: <HandDetails fromAPD="True" ...><DetailLines> with one DetailLine per seat,
+ * post, card deal and action (amounts in currency units, an action's amount being what it adds to
+ * the pot), then <Nodes> with the known hole cards and the board, as 003's ExtractInfos reads them.
  */
 using System.Collections.Generic;
 using System.Globalization;
@@ -34,6 +35,7 @@ namespace NordeVio.Shared.Conversion
                 string line = rawLine.Trim();
                 Match m;
                 if (line.StartsWith("*** SUMMARY")) break;
+                if (line.Contains("sitting out")) continue;
                 if ((m = Regex.Match(line, @"Hand #(\d+).*\(\$?([\d.]+)/\$?([\d.]+)")).Success)
                 {
                     details.SetAttributeValue("GameNumber", m.Groups[1].Value);

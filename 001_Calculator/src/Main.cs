@@ -119,7 +119,7 @@ namespace Calculator
 
                 foreach (string boardCardName2 in boardCards)
                 {
-                    if (allCardRanks.IndexOf(boardCardName2) > highestBoardCardNumber) highestBoardCardNumber = allCardRanks.IndexOf(boardCardName2);
+                    if (allCardRanks.IndexOf(boardCardName2[0].ToString()) > highestBoardCardNumber) highestBoardCardNumber = allCardRanks.IndexOf(boardCardName2[0].ToString());
                 }
 
                 // Only the first character, the rank, of each hole card is looked up.

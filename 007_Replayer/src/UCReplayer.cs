@@ -33,7 +33,7 @@ namespace Replayer
         private LinkLabel lkShowHideOpponentsCards;
         private PictureBox pictureBox2;
         private bool showOpponentsCards = true;
-        // Which program hosts the replayer (004's step 8 sets 1).
+        // The id the hosting program gives the replayer (004's step 8 sets 1).
         public static int ApplicationID;
 
         protected override void Dispose(bool disposing)

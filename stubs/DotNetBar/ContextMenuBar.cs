@@ -1,5 +1,5 @@
 // Stand-in for the DevComponents DotNetBar suite: a bar of menu items, shown as a WinForms MenuStrip
-// drawn with its ColorScheme.
+// drawn with its ColorScheme, placed where the designer puts it (not docked).
 using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
@@ -15,6 +15,8 @@ namespace DevComponents.DotNetBar
         public ContextMenuBar()
         {
             Renderer = new ToolStripProfessionalRenderer(ColorScheme);
+            Dock = DockStyle.None;
+            AutoSize = false;
         }
     }
 }

@@ -1,5 +1,7 @@
 // Stand-in for the DevComponents DotNetBar suite: a PanelEx with a title strip (TitlePanel, drawn with
-// TitleStyle and TitleText). Collapsing shrinks it to the title; expanding gives back its height.
+// TitleStyle and TitleText). Collapsing shrinks it to the title; expanding gives back its height. A click
+// on the title toggles it when the title has its expand button or ExpandOnTitleClick.
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
@@ -9,7 +11,6 @@ namespace DevComponents.DotNetBar
         public readonly PanelEx TitlePanel = new PanelEx { Dock = DockStyle.Top, Height = 26 };
         public eCollapseDirection CollapseDirection = eCollapseDirection.BottomToTop;
         public bool ExpandButtonVisible = true, ExpandOnTitleClick;
-        public System.Drawing.Rectangle ExpandedBounds;
         public event ExpandChangeEventHandler ExpandedChanged;
         private bool expanded = true;
         private int expandedHeight;
@@ -17,13 +18,20 @@ namespace DevComponents.DotNetBar
         public ExpandablePanel()
         {
             Controls.Add(TitlePanel);
-            TitlePanel.Click += delegate { if (ExpandOnTitleClick) Expanded = !Expanded; };
+            TitlePanel.Click += delegate { if (ExpandOnTitleClick || ExpandButtonVisible) Expanded = !Expanded; };
         }
 
         public ItemStyle TitleStyle { get { return TitlePanel.Style; } }
         public ItemStyle TitleStyleMouseOver { get { return TitlePanel.StyleMouseOver; } }
         public string TitleText { get { return TitlePanel.Text; } set { TitlePanel.Text = value; } }
         public int TitleHeight { get { return TitlePanel.Height; } set { TitlePanel.Height = value; } }
+
+        // The bounds when expanded; its height is the one expanding gives back.
+        public Rectangle ExpandedBounds
+        {
+            get { return new Rectangle(Location, new Size(Width, expanded ? Height : expandedHeight)); }
+            set { expandedHeight = value.Height; }
+        }
 
         public bool Expanded
         {

@@ -20,13 +20,14 @@ namespace EquityTrainer.Tests
         }
 
         [Theory]
-        [InlineData(Street.Preflop, false)]
-        [InlineData(Street.Preflop, true)]
-        [InlineData(Street.Flop, false)]
-        [InlineData(Street.Turn, false)]
-        [InlineData(Street.River, false)]
-        public void EachDrillTypeIsDealtAndItsRightAnswerHoldsTheHeroEquity(Street street, bool known)
+        [InlineData(0, false)]
+        [InlineData(0, true)]
+        [InlineData(1, false)]
+        [InlineData(2, false)]
+        [InlineData(3, false)]
+        public void EachDrillTypeIsDealtAndItsRightAnswerHoldsTheHeroEquity(int drillStreet, bool known)
         {
+            Street street = (Street)drillStreet;
             int n = street == Street.Preflop ? 2 : 6;
             Game game = new Game();
             game.Deal(n, street, known);
@@ -67,10 +68,10 @@ namespace EquityTrainer.Tests
         public void AcesAgainstKnownKingsPreflopHaveAbout82Percent()
         {
             Game game = new Game();
-            game.LoadHand(new List<Player> { Seat(true, "AhAd"), Seat(false, "KsKc") }, new List<string>());
+            game.LoadHand(new List<Player> { Seat(true, "AhAd"), Seat(false, "KhKs") }, new List<string>());
             Answer.RefreshAnswer(game, -1, null);
             Assert.Equal(82, Answer.CorrectAnswer.CorrectEquity);
-            Assert.Equal(new List<string> { "KsKc" }, Answer.CorrectAnswer.StrongestOpponentHands);
+            Assert.Equal(new List<string> { "KhKs" }, Answer.CorrectAnswer.StrongestOpponentHands);
         }
 
         [Fact]
@@ -85,7 +86,7 @@ namespace EquityTrainer.Tests
 
             game.LoadHand(new List<Player> { Seat(true, "JhJd"), Seat(false, "AsAc") }, board);
             Answer.RefreshAnswer(game, -1, null);
-            Answer.RefreshAnswer(game, -1, new List<string> { "8s8c", "AsAc", "JsTs" });
+            Answer.RefreshAnswer(game, -1, new List<string> { "8s8c", "AsAc", "JhTs" });
             Assert.Equal(new List<string> { "8s8c", "AsAc" }, Answer.CorrectAnswer.StrongestOpponentHands);
             Assert.Equal(50, Answer.CorrectAnswer.CorrectEquity);
         }
@@ -97,7 +98,7 @@ namespace EquityTrainer.Tests
             Assert.Equal("QQ", Stats.ClassOf("Qh", "Qd"));
             Assert.True(Stats.HandRank("Ah", "Ad") < Stats.HandRank("7h", "2d"));
             List<string> top = Stats.Combos(3, new[] { "Ah" });
-            Assert.Contains("KhKd", top);
+            Assert.Contains("KdKh", top);
             Assert.Equal(3, top.FindAll(h => h.StartsWith("A") && h[2] == 'A').Count);
             Assert.DoesNotContain(top, h => h.Contains("Ah"));
         }

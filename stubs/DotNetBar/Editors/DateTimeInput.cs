@@ -1,12 +1,13 @@
 // Stand-in for the DevComponents DotNetBar suite: a plain DateTimePicker. Format maps onto the picker's
-// format; the drop-down button, calendar and look settings are kept and ignored.
+// format; the drop-down button, calendar and look settings are kept and ignored (the designer's
+// BeginInit/EndInit do nothing).
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
 namespace DevComponents.Editors.DateTimeAdv
 {
-    public class DateTimeInput : DateTimePicker
+    public class DateTimeInput : DateTimePicker, System.ComponentModel.ISupportInitialize
     {
         public readonly ElementStyle BackgroundStyle = new ElementStyle();
         public readonly DropDownButtonSettings ButtonDropDown = new DropDownButtonSettings();
@@ -14,6 +15,9 @@ namespace DevComponents.Editors.DateTimeAdv
         public readonly InputColors Colors = new InputColors();
         public Color FocusHighlightColor;
         public eHorizontalAlignment InputHorizontalAlignment;
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public new eDateTimePickerFormat Format
         {

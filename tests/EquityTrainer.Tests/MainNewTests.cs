@@ -1,0 +1,65 @@
+// The quiz window behind Deal's process-name check: a hand reaches it as a saved hand (LoadSavedHand).
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using EquityTrainer;
+using Xunit;
+
+namespace EquityTrainer.Tests
+{
+    public class MainNewTests
+    {
+        static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        static SavedHand Dealt(Street street)
+        {
+            Game game = new Game();
+            game.Deal(6, street, false);
+            Answer.RefreshAnswer(game, -1, null);
+            Answer a = Answer.CorrectAnswer;
+            Player hero = game.Players.Find(p => p.Human);
+            SavedHand hand = new SavedHand() { Is6Max = true, Players = game.Players, HeroCard1 = hero.Hand.Card1.Name, HeroCard2 = hero.Hand.Card2.Name, StreetActions = game.StreetActions, Street = street, Equity = a.CorrectEquity, CommunityCards = game.CommunityCards, StrongestOpponentName = a.StrongestOpponentName, StrongestOpponentCards = a.StrongestOpponentHands, FoldEquity = a.CorrectFoldEquity, FoldEquityQuestion = a.CorrectFoldEquityQuestion, ShouldQuestionFoldEquity = a.ShoudQuestionFoldEquity };
+            hand.EquityRanges.AddRange(a.Ranges);
+            hand.FoldEquityRanges.AddRange(a.CorrectFoldEquityRanges);
+            return hand;
+        }
+
+        [Fact]
+        public void AnsweringScoresTheQuestionAndASavedHandComesBackToTheTable()
+        {
+            FrmSavedHands.FileName = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dat");
+            using (MainNew main = new MainNew(false))
+            {
+                main.LoadSavedHand(Dealt(Street.Turn));
+                Label[] labels = { Find<Label>(main, "lbAnswer1"), Find<Label>(main, "lbAnswer2"), Find<Label>(main, "lbAnswer3"), Find<Label>(main, "lbAnswer4") };
+                Label right = Array.Find(labels, l => (bool)l.Tag);
+                Label wrong = Array.Find(labels, l => !(bool)l.Tag);
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(right, new object[] { EventArgs.Empty });
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wrong, new object[] { EventArgs.Empty });
+                Assert.Equal("100#26456", Find<Label>(main, "lbScore").Text);
+
+                double equity = Answer.CorrectAnswer.CorrectEquity;
+                ((ToolStripItem)Find<MenuStrip>(main, "menuBar").Items.Find("btMenuSaveHand", true)[0]).PerformClick();
+                main.LoadSavedHand(Dealt(Street.Flop));
+                SavedHand saved = Assert.Single(FrmSavedHands.ReadHands());
+                Assert.Equal(Street.Turn, saved.Street);
+                Assert.Equal(4, saved.CommunityCards.Count);
+                main.LoadSavedHand(saved);
+                Assert.Equal(equity, Answer.CorrectAnswer.CorrectEquity);
+                Assert.Equal(saved.EquityRanges[0][0] + "#26546" + saved.EquityRanges[0][1] + "#26556", labels[0].Text);
+            }
+            File.Delete(FrmSavedHands.FileName);
+        }
+
+        [Fact]
+        public void TheLicenceStaysRefusedAndTheDisplayFileCheckStaysInForce()
+        {
+            Assert.ThrowsAny<Exception>(() => new RegistrationHelper().CheckSecurity());
+            Assert.ThrowsAny<Exception>(() => Registration.RS(true, false));
+        }
+    }
+}
