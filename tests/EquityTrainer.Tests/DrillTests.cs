@@ -46,10 +46,9 @@ namespace EquityTrainer.Tests
             List<string> dead = new List<string>(board) { hero.Hand.Card1.Name, hero.Hand.Card2.Name };
             List<Player> live = game.Players.FindAll(p => !p.Human && !p.Folded);
             Assert.NotEmpty(live);
-            List<List<string>> ranges = live.ConvertAll(p => known ? new List<string> { p.Hand.Card1.Name + p.Hand.Card2.Name }
-                : Stats.Combos(game.StreetActions.Exists(x => x.Player == p && x.ActionType == GameRules.action_types.ACTION_RAISE) ? p.Stats.PFR : p.Stats.VPIP, dead));
+            List<List<string>> ranges = live.ConvertAll(p => known ? new List<string> { p.Hand.Card1.Name + p.Hand.Card2.Name } : Answer.Range(game, p, dead));
             foreach (Player p in live)
-                Assert.Contains(p.Hand.Card1.Name + p.Hand.Card2.Name, ranges[live.IndexOf(p)]);
+                Assert.Contains(ranges[live.IndexOf(p)], h => h.Contains(p.Hand.Card1.Name) && h.Contains(p.Hand.Card2.Name));
             double equity = Math.Round(Answer.Equity(hero, ranges, board));
             Assert.InRange(a.CorrectEquity, equity - (known ? 0 : 8), equity + (known ? 0 : 8));
 

@@ -15,6 +15,16 @@ namespace EquityTrainer.Tests
             return (T)form.Controls.Find(name, true)[0];
         }
 
+        static ToolStripItem MenuItem(ToolStripItemCollection items, string name)
+        {
+            foreach (ToolStripMenuItem item in items)
+            {
+                ToolStripItem found = item.Name == name ? item : MenuItem(item.DropDownItems, name);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
         static SavedHand Dealt(Street street)
         {
             Game game = new Game();
@@ -43,7 +53,7 @@ namespace EquityTrainer.Tests
                 Assert.Equal("100#26456", Find<Label>(main, "lbScore").Text);
 
                 double equity = Answer.CorrectAnswer.CorrectEquity;
-                ((ToolStripItem)Find<MenuStrip>(main, "menuBar").Items.Find("btMenuSaveHand", true)[0]).PerformClick();
+                MenuItem(Find<MenuStrip>(main, "menuBar").Items, "btMenuSaveHand").PerformClick();
                 main.LoadSavedHand(Dealt(Street.Flop));
                 SavedHand saved = Assert.Single(FrmSavedHands.ReadHands());
                 Assert.Equal(Street.Turn, saved.Street);

@@ -45,7 +45,7 @@ namespace EquityTrainer
             {
                 if (p.Human || game.StreetActions.FindIndex(0, last + 1, a => a.Player == p && a.ActionType == GameRules.action_types.ACTION_FOLD) >= 0) continue;
                 opponents.Add(p);
-                ranges.Add(game.ShowOpponentsCards ? new List<string> { p.Hand.Card1.Name + p.Hand.Card2.Name } : Stats.Combos(RaisedPreflop(game, p) ? p.Stats.PFR : p.Stats.VPIP, dead));
+                ranges.Add(game.ShowOpponentsCards ? new List<string> { p.Hand.Card1.Name + p.Hand.Card2.Name } : Range(game, p, dead));
             }
 
             Answer answer = new Answer();
@@ -71,7 +71,7 @@ namespace EquityTrainer
 
             Player strong = opponents[strongest];
             answer.Hint = string.Format("{0} {1} preflop (VPIP {2}%, PFR {3}%): {4} hands fit, e.g. {5}. {6} opponent(s) still in.",
-                answer.StrongestOpponentName, RaisedPreflop(game, strong) ? "raised" : "called", strong.Stats.VPIP, strong.Stats.PFR,
+                answer.StrongestOpponentName, RaisedPreflop(game, strong) ? "raised" : PlayedPreflop(game, strong, GameRules.action_types.ACTION_CALL) ? "called" : "checked", strong.Stats.VPIP, strong.Stats.PFR,
                 answer.StrongestOpponentHands.Count, string.Join(", ", answer.StrongestOpponentHands.GetRange(0, Math.Min(3, answer.StrongestOpponentHands.Count))), opponents.Count);
 
             Action bet = game.StreetActions[last];
@@ -104,7 +104,21 @@ namespace EquityTrainer
 
         static bool RaisedPreflop(Game game, Player p)
         {
-            return game.StreetActions.Exists(a => a.Street == 0 && a.Player == p && a.ActionType == GameRules.action_types.ACTION_RAISE);
+            return PlayedPreflop(game, p, GameRules.action_types.ACTION_RAISE);
+        }
+
+        static bool PlayedPreflop(Game game, Player p, GameRules.action_types type)
+        {
+            return game.StreetActions.Exists(a => a.Street == 0 && a.Player == p && a.ActionType == type);
+        }
+
+        /// <summary>
+        /// The hands an opponent can hold after his preflop action: the top PFR % when he raised, the top
+        /// VPIP % when he called, any hand when he only checked his big blind; none using a dead card.
+        /// </summary>
+        internal static List<string> Range(Game game, Player p, List<string> dead)
+        {
+            return Stats.Combos(RaisedPreflop(game, p) ? p.Stats.PFR : PlayedPreflop(game, p, GameRules.action_types.ACTION_CALL) ? p.Stats.VPIP : 100, dead);
         }
 
         /// <summary>

@@ -155,8 +155,10 @@ namespace EquityTrainer
                     raises++;
                     AddAction(0, p, GameRules.action_types.ACTION_RAISE, toCall - p.TotBetsOnStreet);
                 }
+                else if (p.TotBetsOnStreet == toCall)
+                    AddAction(0, p, GameRules.action_types.ACTION_CHECK, 0);
                 else if (p.Human || rank <= p.Stats.VPIP / 100)
-                    AddAction(0, p, p.TotBetsOnStreet == toCall ? GameRules.action_types.ACTION_CHECK : GameRules.action_types.ACTION_CALL, toCall - p.TotBetsOnStreet);
+                    AddAction(0, p, GameRules.action_types.ACTION_CALL, toCall - p.TotBetsOnStreet);
                 else
                 {
                     p.Folded = true;

@@ -1,0 +1,28 @@
+// The shortest start of the plug-in outside its host (missing from the first commit). It does the host's part: a Unity
+// container with the host's services from the Hold'em Manager 2 stand-in, whose poker service holds the player and the hands
+// of the hands file given on the command line; it loads the module as the host's module loader does; then it shows the
+// plug-in's own test host window, which starts the plug-in (MainForm_Load -> Mainf.InitializeLeakBuster).
+using System;
+using System.Windows.Forms;
+using CalleDor._5;
+using HoldemManager.Host;
+using HoldemManager.Infrastructure.Interfaces.Services.Configuration;
+using HoldemManager.Infrastructure.Interfaces.Services.Poker;
+using Microsoft.Practices.Unity;
+
+namespace Launcher
+{
+    internal static class Program
+    {
+        [STAThread]
+        private static void Main(string[] args)
+        {
+            IUnityContainer container = new UnityContainer();
+            container.RegisterInstance<IConfigurationService>(new ConfigurationService());
+            container.RegisterInstance<IPokerManager>(HandsFile.Load(args[0]).CreatePokerManager());
+            container.RegisterInstance<IReportManager>(new ReportManager());
+            new LeakBusterModule(container).Initialize();
+            Application.Run(new MainForm());
+        }
+    }
+}
