@@ -345,6 +345,8 @@ namespace EquityTrainer
                 showOpponentsCards = true;
                 Answer.RefreshAnswer(game, -1, null);
                 fromSavedHand = true;
+                questioningOnFoldEquity = false;
+                ShowHideHint(false);
                 LoadCurrentGame();
             }
             catch (Exception ex)

@@ -179,6 +179,8 @@ namespace EquityTrainer
             Answer.CorrectAnswer.CorrectFoldEquityRanges.AddRange(savedHand.FoldEquityRanges);
             Answer.CorrectAnswer.ShoudQuestionFoldEquity = savedHand.ShouldQuestionFoldEquity;
             fromSavedHand = true;
+            questioningOnFoldEquity = false;
+            ShowHideHint(false);
             LoadCurrentGame();
         }
 

@@ -3,6 +3,7 @@
 // of the hands file given on the command line; it loads the module as the host's module loader does; then it shows the
 // plug-in's own test host window, which starts the plug-in (MainForm_Load -> Mainf.InitializeLeakBuster).
 using System;
+using System.IO;
 using System.Windows.Forms;
 using CalleDor._5;
 using HoldemManager.Host;
@@ -21,7 +22,15 @@ namespace Launcher
             container.RegisterInstance<IConfigurationService>(new ConfigurationService());
             container.RegisterInstance<IPokerManager>(HandsFile.Load(args[0]).CreatePokerManager());
             container.RegisterInstance<IReportManager>(new ReportManager());
-            new LeakBusterModule(container).Initialize();
+            try
+            {
+                new LeakBusterModule(container).Initialize();
+            }
+            catch (FileNotFoundException e)
+            {
+                // Under Mono there is no WPF: the module's view (LeakBusterControl) can't be registered; its WinForms shell is shown below.
+                Console.Error.WriteLine(e.Message);
+            }
             Application.Run(new MainForm());
         }
     }
