@@ -38,7 +38,7 @@ namespace HoldemHand
             return mask;
         }
 
-        public static string MaskToString(ulong mask)
+        static string MaskToString(ulong mask)
         {
             string text = "";
             for (int bit = 0; bit < 52; bit++)
@@ -64,6 +64,7 @@ namespace HoldemHand
         /// Rank of the best five cards: the category (0 high card, 1 pair, 2 two pair, 3 trips,
         /// 4 straight, 5 flush, 6 full house, 7 quads, 8 straight flush) times 2^20, plus the
         /// deciding ranks as 4-bit digits, highest first. A greater value is a better hand.
+        /// numberOfCards is the mask's card count; the rank is read from the mask alone.
         /// </summary>
         public static uint Evaluate(ulong cards, int numberOfCards)
         {

@@ -146,6 +146,17 @@ namespace EquityTrainer
             pbResult1.Visible = false;
         }
 
+        /// <summary>
+        /// Drops what the last question left pending (the fold-equity question, the automatic deal) before
+        /// another hand is put on the table.
+        /// </summary>
+        private void StopQuestion()
+        {
+            tmrAutomaticDeal.Stop();
+            questioningOnFoldEquity = false;
+            ShowHideHint(false);
+        }
+
         private void RefreshListenerState()
         {
             btMenuListenerOn.Checked = !APDListener.ListenerIsTurnedOff();
@@ -345,8 +356,7 @@ namespace EquityTrainer
                 showOpponentsCards = true;
                 Answer.RefreshAnswer(game, -1, null);
                 fromSavedHand = true;
-                questioningOnFoldEquity = false;
-                ShowHideHint(false);
+                StopQuestion();
                 LoadCurrentGame();
             }
             catch (Exception ex)

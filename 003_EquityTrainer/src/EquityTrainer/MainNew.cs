@@ -179,8 +179,7 @@ namespace EquityTrainer
             Answer.CorrectAnswer.CorrectFoldEquityRanges.AddRange(savedHand.FoldEquityRanges);
             Answer.CorrectAnswer.ShoudQuestionFoldEquity = savedHand.ShouldQuestionFoldEquity;
             fromSavedHand = true;
-            questioningOnFoldEquity = false;
-            ShowHideHint(false);
+            StopQuestion();
             LoadCurrentGame();
         }
 
