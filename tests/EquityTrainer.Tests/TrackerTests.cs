@@ -34,6 +34,32 @@ namespace EquityTrainer.Tests
         }
 
         [Fact]
+        public void ARawHandHistoryIsStandardizedByCalculatorDllAndReadBackOntoTheTable()
+        {
+            HandHistory hh = new HandHistory() { HH = string.Join("\n",
+                "PokerStars Hand #1001:  Hold'em No Limit ($1/$2 USD) - 2024/01/01 12:00:00 ET", "Table 'Test' 6-max Seat #4 is the button",
+                "Seat 1: Villain ($200 in chips)", "Seat 4: Hero ($200 in chips)", "Villain: posts small blind $1", "Hero: posts big blind $2",
+                "*** HOLE CARDS ***", "Dealt to Hero [Ah Kh]", "Villain: calls $1", "Hero: checks", "*** FLOP *** [Qh Jh 2c]", "Villain: checks", "Hero: checks",
+                "*** TURN *** [Qh Jh 2c] [Th]", "Villain: checks", "Hero: checks", "*** RIVER *** [Qh Jh 2c Th] [3d]", "Villain: checks", "Hero: checks",
+                "Villain: shows [Qd Qc] (three of a kind)", "Hero collected $4 from pot", "*** SUMMARY ***") };
+            HandHistory.GetStandardizedHandHistories(new List<HandHistory> { hh });
+            Assert.Contains("fromAPD=\"True\"", hh.StandardizedHandHistory);
+
+            List<Player> players = null;
+            List<string> board = null;
+            hh.ExtractInfos(ref players, ref board);
+            Assert.Equal(new List<string> { "Qh", "Jh", "2c", "Th", "3d" }, board);
+            Assert.Equal("AhKh", string.Join("", players.Find(p => p.Human).Hand.Card1.Name, players.Find(p => p.Human).Hand.Card2.Name));
+            Assert.Equal("QdQc", string.Join("", players.Find(p => !p.Human).Hand.Card1.Name, players.Find(p => !p.Human).Hand.Card2.Name));
+
+            Game game = new Game();
+            game.LoadHand(players, board);
+            Answer.RefreshAnswer(game, -1, null);
+            Assert.Equal(Street.River, game.Street);
+            Assert.Equal(100, Answer.CorrectAnswer.CorrectEquity);
+        }
+
+        [Fact]
         public void SessionsAndHandsInsertedIntoTheTrackerDatabasesAreReadThroughSession()
         {
             Execute("postgres", "DROP DATABASE IF EXISTS equitytrainer_tests");

@@ -99,7 +99,7 @@ namespace EquityTrainer
         internal static string GetStandardizedHandHistory(string HH)
         {
             string typename = "NordeVio.Shared.Conversion.Entry";
-            string replayerpath = AppDomain.CurrentDomain.BaseDirectory + @"Calculator.dll";
+            string replayerpath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Calculator.dll");
 
             object[] args = new object[] { HH, string.Empty };
             try
@@ -120,7 +120,7 @@ namespace EquityTrainer
         {
             Logger.Log("GETTING UPDATE SET OF HHs");
             string typename = "NordeVio.Shared.Conversion.Entry";
-            string replayerpath = AppDomain.CurrentDomain.BaseDirectory + @"Calculator.dll";
+            string replayerpath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Calculator.dll");
 
             try
             {

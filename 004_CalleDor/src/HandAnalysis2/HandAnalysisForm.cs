@@ -102,14 +102,15 @@ namespace HandAnalysis2
 
             summaryGrid.centerHeaderText = true;
             summaryGrid.firstColumnHeaderStyle = true;
-            summaryGrid.Columns[Strings.GetString2(759286)].HeaderCell.ToolTipText = Strings.GetString2(759304);
-            summaryGrid.Columns[Strings.GetString2(759342)].HeaderCell.ToolTipText = Strings.GetString2(759352);
-            summaryGrid.Columns[Strings.GetString2(759390)].HeaderCell.ToolTipText = Strings.GetString2(759402);
-            summaryGrid.Columns[Strings.GetString2(759450)].HeaderCell.ToolTipText = Strings.GetString2(759460);
-            summaryGrid.Columns[Strings.GetString2(759502)].HeaderCell.ToolTipText = Strings.GetString2(759514);
+            SetHeaderToolTip(Strings.GetString2(759286), Strings.GetString2(759304));
+            SetHeaderToolTip(Strings.GetString2(759342), Strings.GetString2(759352));
+            SetHeaderToolTip(Strings.GetString2(759390), Strings.GetString2(759402));
+            SetHeaderToolTip(Strings.GetString2(759450), Strings.GetString2(759460));
+            SetHeaderToolTip(Strings.GetString2(759502), Strings.GetString2(759514));
             toolTip.AutomaticDelay = 100;
             toolTip.AutoPopDelay = 1000;
             toolTip.ReshowDelay = 100;
+            LoadRowLabels();
         }
 
         static HandAnalysisForm()
@@ -133,11 +134,11 @@ namespace HandAnalysis2
 
         internal void ApplyLocalizedText()
         {
-            summaryGrid.Columns[Strings.GetString2(759564)].HeaderCell.ToolTipText = LocalizationManager.TranslateWithFallback(Strings.GetString2(759582));
-            summaryGrid.Columns[Strings.GetString2(759594)].HeaderCell.ToolTipText = LocalizationManager.TranslateWithFallback(Strings.GetString2(759604));
-            summaryGrid.Columns[Strings.GetString2(759616)].HeaderCell.ToolTipText = LocalizationManager.TranslateWithFallback(Strings.GetString2(759628));
-            summaryGrid.Columns[Strings.GetString2(759640)].HeaderCell.ToolTipText = LocalizationManager.TranslateWithFallback(Strings.GetString2(759650));
-            summaryGrid.Columns[Strings.GetString2(759662)].HeaderCell.ToolTipText = LocalizationManager.TranslateWithFallback(Strings.GetString2(759674));
+            SetHeaderToolTip(Strings.GetString2(759564), LocalizationManager.TranslateWithFallback(Strings.GetString2(759582)));
+            SetHeaderToolTip(Strings.GetString2(759594), LocalizationManager.TranslateWithFallback(Strings.GetString2(759604)));
+            SetHeaderToolTip(Strings.GetString2(759616), LocalizationManager.TranslateWithFallback(Strings.GetString2(759628)));
+            SetHeaderToolTip(Strings.GetString2(759640), LocalizationManager.TranslateWithFallback(Strings.GetString2(759650)));
+            SetHeaderToolTip(Strings.GetString2(759662), LocalizationManager.TranslateWithFallback(Strings.GetString2(759674)));
             adviceGroupPanel.Text = LocalizationManager.TranslateWithFallback(Strings.GetString2(759686)).ToUpper();
             btnVideo.Text = string.Format(LocalizationManager.TranslateWithFallback(Strings.GetString2(759698)), Strings.GetString2(759710));
             btnGroup1.Text = LocalizationManager.TranslateWithFallback(Strings.GetString2(759716)) + Strings.GetString2(759728);
@@ -151,6 +152,13 @@ namespace HandAnalysis2
                 RowGroup group = btnGroup1.Selected ? RowGroup.First : btnGroup2.Selected ? RowGroup.Second : btnGroup3.Selected ? RowGroup.Third : RowGroup.Fourth;
                 ShowAdvice(group, false);
             }
+        }
+
+        // The columns' names are hidden strings: under the placeholder store a name may find no column, whose tooltip then stays unset.
+        private void SetHeaderToolTip(string columnName, string text)
+        {
+            if (summaryGrid.Columns.Contains(columnName))
+                summaryGrid.Columns[columnName].HeaderCell.ToolTipText = text;
         }
 
         public void LoadRowLabels()

@@ -499,6 +499,8 @@ namespace Localization
         {
             XmlDocument str = new XmlDocument();
             string contents = ReadEncryptedFile(SessionState.DataFolder + "\\" + (e ? "dataposition.dat" : "datageneral.dat"), EncryptionKey);
+            if (contents == null)
+                return new string[0]; // the stat definitions file is not in the repo: no stats
             str.LoadXml(contents);
             string[] strArray = ReadXmlValue(str, StakeLevelAnalyzer.StakeLevel.High, "filterFavors", "filter").Split(',');
 

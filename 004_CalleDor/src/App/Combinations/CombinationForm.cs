@@ -16,6 +16,7 @@ using DevComponents.DotNetBar.Controls;
 
 
 [assembly: AssemblyVersion("1.0.0.301")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("CalleDor.Tests")]
 namespace App.Combinations
 {
     partial class CombinationForm : LBUC

@@ -172,7 +172,10 @@ namespace CalleDor._
                 DesignModeFilters.DesignModeEnabled = !Process.GetCurrentProcess().ProcessName.Equals(StringTable.GetString2(613346));
                 SessionState.DataFolder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
                 CalleDor._.Logger.Log(SessionState.DataFolder);
-                SessionState.DataFolder = SessionState.DataFolder.Substring(0, SessionState.DataFolder.LastIndexOf(StringTable.GetString2(613362)));
+                // The parent folder is cut at a hidden separator; where the path has none (the stand-in's placeholder), the folder stays.
+                int parentEnd = SessionState.DataFolder.LastIndexOf(StringTable.GetString2(613362));
+                if (parentEnd >= 0)
+                    SessionState.DataFolder = SessionState.DataFolder.Substring(0, parentEnd);
                 CalleDor._.Logger.Log(StringTable.GetString2(613368)); 
                 CaptureDpi();
                 CalleDor._.Logger.Log(StringTable.GetString2(613408));

@@ -1,0 +1,41 @@
+// Step 6 (App.Combinations.CombinationForm): the 13x13 hole-card matrix of a spot, coloured by what each pair won.
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using App.Combinations;
+using Categories;
+using DataAccess;
+using Xunit;
+
+public class Step6CombinationTests
+{
+    static readonly int[] AceKingSuited = { 12, 11 }, AceKingOffsuit = { 12, 24 };
+
+    // Opening the step loads spot 1 (open raise): AKs raised twice (+25, -10), AKo once (-30); a limped AKs (+100) is no open raise.
+    [Fact]
+    public void OpenRaiseSpotColoursTheTileOfEachHoleCardPair()
+    {
+        var stake = HostHands.Install(
+            HostHands.Hand(1, 25, h => { h.HoleCardsAsIntArray = AceKingSuited; h.DidVPIP = h.DidPFR = true; }),
+            HostHands.Hand(2, -10, h => { h.HoleCardsAsIntArray = AceKingSuited; h.DidVPIP = h.DidPFR = true; }),
+            HostHands.Hand(3, -30, h => { h.HoleCardsAsIntArray = AceKingOffsuit; h.DidVPIP = h.DidPFR = true; }),
+            HostHands.Hand(4, 100, h => { h.HoleCardsAsIntArray = AceKingSuited; h.DidVPIP = true; }));
+        using (Form host = new Form())
+        using (HostHands.CloseErrorDialogs())
+        {
+            CombinationForm form = new CombinationForm();
+            form.GetType().GetField("stake", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, stake);
+            host.Controls.Add(form);
+            host.Show();
+
+            var tiles = HostHands.Field<Panel>(form, "holeCardPanel").Controls.Cast<Label>().ToDictionary(t => ((DatabaseQuery)t.Tag).Key);
+            Assert.Equal(169, tiles.Count);
+            Label suited = tiles[HandResult.GetComboKey(AceKingSuited)], offsuit = tiles[HandResult.GetComboKey(AceKingOffsuit)];
+            Assert.Equal(15, ((DatabaseQuery)suited.Tag).Ratio);
+            Assert.Equal(2, ((DatabaseQuery)suited.Tag).Count);
+            Assert.Equal(Color.FromArgb(170, 215, 189), suited.BackColor);
+            Assert.Equal(-30, ((DatabaseQuery)offsuit.Tag).Ratio);
+            Assert.Equal(Color.FromArgb(247, 143, 143), offsuit.BackColor);
+        }
+    }
+}
