@@ -1,8 +1,10 @@
 // Step 6 (App.Combinations.CombinationForm): the 13x13 hole-card matrix of a spot, coloured by what each pair won.
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using App.Combinations;
+using CalleDor._5;
 using Categories;
 using DataAccess;
 using Xunit;
@@ -23,12 +25,8 @@ public class Step6CombinationTests
         using (Form host = new Form())
         using (HostHands.CloseErrorDialogs())
         {
-            CombinationForm form = new CombinationForm();
-            form.GetType().GetField("stake", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, stake);
-            host.Controls.Add(form);
-            host.Show();
+            var tiles = Tiles(Open(host, stake));
 
-            var tiles = HostHands.Field<Panel>(form, "holeCardPanel").Controls.Cast<Label>().ToDictionary(t => ((DatabaseQuery)t.Tag).Key);
             Assert.Equal(169, tiles.Count);
             Label suited = tiles[HandResult.GetComboKey(AceKingSuited)], offsuit = tiles[HandResult.GetComboKey(AceKingOffsuit)];
             Assert.Equal(15, ((DatabaseQuery)suited.Tag).Ratio);
@@ -37,5 +35,46 @@ public class Step6CombinationTests
             Assert.Equal(-30, ((DatabaseQuery)offsuit.Tag).Ratio);
             Assert.Equal(Color.FromArgb(247, 143, 143), offsuit.BackColor);
         }
+    }
+
+    // A position analysis (registered users only: the test starts behind that check) splits the early-position hands into
+    // raises and calls: AKs won raised and called (blue), AKo lost raised (light red); the button's AKo stays out.
+    [Fact]
+    public void EarlyPositionAnalysisSeparatesRaisesFromCalls()
+    {
+        var stake = HostHands.Install(
+            HostHands.Hand(1, 20, h => { h.HoleCardsAsIntArray = AceKingSuited; h.PositionType = 4; h.DidVPIP = h.DidPFR = true; }),
+            HostHands.Hand(2, 10, h => { h.HoleCardsAsIntArray = AceKingSuited; h.PositionType = 4; h.DidVPIP = true; }),
+            HostHands.Hand(3, -15, h => { h.HoleCardsAsIntArray = AceKingOffsuit; h.PositionType = 4; h.DidVPIP = h.DidPFR = true; }),
+            HostHands.Hand(4, -50, h => { h.HoleCardsAsIntArray = AceKingOffsuit; h.PositionType = 0; h.DidVPIP = h.DidPFR = true; }));
+        using (Form host = new Form())
+        using (HostHands.CloseErrorDialogs())
+        {
+            CombinationForm form = Open(host, stake);
+            HostHands.Field<RadioButton>(form, "earlyPositionRadio").Checked = true;
+            form.RefreshAnalysis();
+
+            var tiles = Tiles(form);
+            Label suited = tiles[HandResult.GetComboKey(AceKingSuited)], offsuit = tiles[HandResult.GetComboKey(AceKingOffsuit)];
+            Assert.Equal(30, ((DatabaseQuery)suited.Tag).Ratio);
+            Assert.Equal(Color.Blue, suited.BackColor);
+            Assert.Equal(-15, ((DatabaseQuery)offsuit.Tag).Ratio);
+            Assert.Equal(Color.FromArgb(247, 143, 143), offsuit.BackColor);
+        }
+    }
+
+    // The step as Mainf shows it, on the stake picked in its stake list.
+    static CombinationForm Open(Form host, Stake stake)
+    {
+        CombinationForm form = new CombinationForm();
+        form.GetType().GetField("stake", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, stake);
+        host.Controls.Add(form);
+        host.Show();
+        return form;
+    }
+
+    static Dictionary<string, Label> Tiles(CombinationForm form)
+    {
+        return HostHands.Field<Panel>(form, "holeCardPanel").Controls.Cast<Label>().ToDictionary(t => ((DatabaseQuery)t.Tag).Key);
     }
 }

@@ -55,12 +55,13 @@ namespace EquityTrainer
             else
             {
                 double worst = double.MaxValue;
-                for (int i = 0; i < opponents.Count; i++)
+                for (int i = 0; i < opponents.Count && opponents.Count > 1; i++)
                 {
                     double eq = Equity(hero, new List<List<string>> { ranges[i] }, board);
                     if (eq < worst) { worst = eq; strongest = i; }
                 }
             }
+            strongest = Math.Max(0, strongest);
             answer.StrongestOpponentName = Name(opponents[strongest]);
             answer.StrongestOpponentHands = ranges[strongest];
             answer.CorrectEquity = Math.Round(Equity(hero, ranges, board));

@@ -19,7 +19,7 @@ namespace EquityTrainer
         bool is6Max;
         bool showOpponentsCards;
         bool showStats;
-        bool answered;
+        bool answered = true;   // nothing to answer until a hand is on the table
         bool questioningOnFoldEquity;
         bool isAutomaticDeal;
         bool fromSavedHand;

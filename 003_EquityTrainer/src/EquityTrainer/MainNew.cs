@@ -148,6 +148,7 @@ namespace EquityTrainer
             game.is6Max = savedHand.Is6Max;
             game.Street = savedHand.Street;
             showOpponentsCards = savedHand.KnownCards;
+            game.ShowOpponentsCards = savedHand.KnownCards;
             game.CommunityCards = savedHand.CommunityCards;
             street = savedHand.Street;
 
