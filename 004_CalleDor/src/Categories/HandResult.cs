@@ -124,7 +124,6 @@ namespace Categories
             result.HandName = hand.HoleCardString;
             result.PositionType = GetSeatPosition(hand).ToString();
             result.NetAmountWon = (float)hand.NetAmountWon;
-            result.EvAmountWon = hand.EVDifferenceInCents / 100f;
             result.BigBlindsWon = (double)hand.NetBigBlindsWon;
             result.HandsPlayed = 1;
             result.secondSpot = isSecondSpot;
@@ -166,8 +165,8 @@ namespace Categories
             return false;
         }
 
-        // Step 6: the selected hands of the spot whose radio is checked (spot1..spot8: SpotKind 6, 1, 2, 3, 4, 5, 7, 8 as the
-        // form passes them; then for each position group its raise and its call), optionally of one matrix key only.
+        // Step 6: the selected hands of the spot whose radio is checked (the form passes its spot radios in the order 6, 1, 2, 3,
+        // 4, 5, 7, 8, then for each position group its raise and its call), optionally of one matrix key only.
         internal static List<HandResult> LoadHands(Stake stake, bool spot6, bool spot1, bool spot2, bool spot3, bool spot4, bool spot5, bool spot7, bool spot8,
             bool earlyRaise, bool earlyCall, bool middleRaise, bool middleCall, bool lateRaise, bool lateCall, bool blindsRaise, bool blindsCall,
             bool sixMax, bool includeSuffix, int customAmount, string preset, DateTime start, DateTime end, bool isSecondSpot, string comboKey)

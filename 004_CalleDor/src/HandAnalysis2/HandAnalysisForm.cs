@@ -1183,7 +1183,8 @@ namespace HandAnalysis2
 
                     DataGridViewRow row = handsGrid.Rows[rowIndex];
                     row.DefaultCellStyle.BackColor = hand.NetAmountWon < 0 ? Color.FromArgb(247, 143, 143) : Color.FromArgb(170, 215, 189);
-                    row.Cells[Strings.GetString2(761112)].Style.ForeColor = hand.NetAmountWon < 0 ? Color.DarkRed : Color.DarkGreen;
+                    if (handsGrid.Columns.Contains(Strings.GetString2(761112)))  // a hidden column name: under the placeholder store it names no column
+                        row.Cells[Strings.GetString2(761112)].Style.ForeColor = hand.NetAmountWon < 0 ? Color.DarkRed : Color.DarkGreen;
                     row.Tag = hand;
                     row.Selected = false;
                 }

@@ -74,6 +74,7 @@ namespace PokerHandViews
             LocaleOverride.CaptureOriginalLocale();
             LocaleOverride.ApplyInvariantLocale();
             this.InitializeComponent();
+            this.AddStatColumns();
             this.opponentsGrid.centerHeaderText = true;
             Instance = this;
         }

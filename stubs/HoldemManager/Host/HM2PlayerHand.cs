@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Xml.Serialization;
 using HoldemManager.Infrastructure.Enums.Services.Poker;
 using HoldemManager.Infrastructure.Filters;
 using HoldemManager.Infrastructure.Interfaces.Services.Poker;

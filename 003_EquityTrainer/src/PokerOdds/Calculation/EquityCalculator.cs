@@ -19,6 +19,15 @@ namespace PokerOdds.Calculation
     /// </summary>
     class EquityCalculator
     {
+        /// <summary>
+        /// Shows the equity calculator window with the given cards; the trainers call it through
+        /// PokerDrillBridge.Main.OpenEquityCalculator.
+        /// </summary>
+        public static void Open(List<string> board, List<string> hero, List<string> villain)
+        {
+            new FrmEquityCalculator(board, hero, villain).Show();
+        }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static double EstimateWinRate(List<Player> players, string strBoard, bool useParseEsHand)
         {

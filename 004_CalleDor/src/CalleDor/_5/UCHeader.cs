@@ -322,9 +322,21 @@ namespace CalleDor._5
             })[cboStep.SelectedIndex];
         }
 
+        // The filter button: steps 4 to 9 edit their filter and reload (their own methods, which nothing else calls); the other
+        // steps keep the range for their analysis button.
         private void pnlFilter_Click(object sender, EventArgs e)
         {
-            CurrentRangeForm().ShowDialog();
+            switch (SelectedStep)
+            {
+                case 4: LeakReportPanel.Instance.ChooseFilter(); break;
+                case 5: HandAnalysisForm.Current.ShowFilterDialog(); break;
+                case 6: CombinationForm.Instance.ShowDateRangeDialog(); break;
+                case 7: UCStep7.Instance.ShowFilterAndRefresh(); break;
+                case 8: UCStep8.Current.EditFilterAndReload(); break;
+                case 9: HandHistoryView.Instance.ConfigureFilter(); break;
+                default: CurrentRangeForm().ShowDialog(); break;
+            }
+            UpdateRangeLabel();
         }
 
         #endregion

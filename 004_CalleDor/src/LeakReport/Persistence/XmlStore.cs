@@ -543,7 +543,15 @@ namespace LeakReport.Persistence
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DateRangeForm ReadRunRecordFor(bool heroLeakCache, CalleDor._5.Stake newStake)
         {
-            XmlDocument document = LoadDocument();
+            XmlDocument document;
+            try
+            {
+                document = LoadDocument();
+            }
+            catch (XmlException)
+            {
+                return null; // the store's template is made of hidden strings: with the stand-in's placeholders there is no store, so no run
+            }
             XmlElement mainelement;
 
             if (newStake == null)

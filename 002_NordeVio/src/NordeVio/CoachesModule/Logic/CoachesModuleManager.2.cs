@@ -156,7 +156,6 @@ namespace NordeVio.CoachesModule.Logic
             foreach (var ct in this.CoachedGameTypes)
 	         {
                  coachingGameTypes.Add( new CoachingGameType {
-                     IdCoach=ct.Id,
                      IdGameType = ct.Id
                  });
 	         }
@@ -211,7 +210,7 @@ namespace NordeVio.CoachesModule.Logic
 
             Action<int> dlg=(id) => 
                 {
-                    if (id == -1 )
+                    if (id != -1 )
 
                     {
                         coach.Id = id ;
@@ -264,7 +263,7 @@ namespace NordeVio.CoachesModule.Logic
                 }
 
                 else
-                    if( p.Name=="CoachId")
+                    if( p.Name=="IdCoach")
                     {
                         p.SetValue(obj, e.Id , null);
                     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Linq;
 using System.Text;
 using DbConnector;
@@ -10,7 +11,8 @@ namespace NordeVio.CoachesModule.Logic
 {
     class CoachesModuleManager
     {
-        private const string ServiceAddress = "http://coaches-service.example/CoachesWebService.svc";
+        // The coaches web service: the host's appSettings key "CoachesServiceAddress", by default the stand-in service on this machine.
+        internal static readonly string ServiceAddress = ConfigurationManager.AppSettings["CoachesServiceAddress"] ?? "http://127.0.0.1:8733/CoachesWebService.svc";
 
         private static CoachesModuleManager instance = null;
         private ICoachesWebService proxy;

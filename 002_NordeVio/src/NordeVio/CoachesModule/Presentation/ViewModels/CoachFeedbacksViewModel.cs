@@ -99,7 +99,7 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels
                 {
 
                     MessageBox.Show("After sending message to coach, error occured in database. Write attempt not succesful.");
-                    OnPropertyChanged("CoachesFeedback");
+                    OnPropertyChanged("CoachFeedbacksList");
 
                     return;
                 }
@@ -124,7 +124,7 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels
                 if (NewFeedbackPosted != null)
                     NewFeedbackPosted.Invoke(CurrentPostFeedback.CoachFeedback);
 
-                OnPropertyChanged("CoachesFeedback");
+                OnPropertyChanged("CoachFeedbacksList");
             });
         }
 

@@ -1,0 +1,28 @@
+// Step 10 (UCStep10) is for registered users only: with the licence stand-in refusing, choosing it in the header's step list
+// runs the licence check again and goes back to the step shown; the step 10 panel never opens.
+using CalleDor._;
+using CalleDor._5;
+using PlayerSession;
+using Xunit;
+
+public class Step10Tests
+{
+    [Fact]
+    public void Step10StaysClosedWithoutALicence()
+    {
+        HostHands.Install(HostHands.Hand(1, -10, h => { }));
+        using (HostHands.CloseErrorDialogs())
+        {
+            Mainf main = new Mainf();
+            main.CheckLicence(true);
+            UCHeader.Instance.SelectedStep = 3;
+
+            UCHeader.Instance.SelectedStep = 9;
+        }
+
+        Assert.False(SessionState.Registered);
+        Assert.Equal(4, UCHeader.Instance.SelectedStep);
+        Assert.False(UCStep10.Instance.Visible);
+        Assert.True(LeakAnalysis.Ui.LeakReportPanel.Instance.Visible);
+    }
+}

@@ -1,0 +1,32 @@
+// Step 1's leak cards (UCStep1Leak): the Hands tab loads a leak's losing hands from the step its category names
+// (UCStep1Leak_HandsReview.GetLosingHands), here a step 5 leak: the first range's cutoff lost.
+using System.Linq;
+using CalleDor._5;
+using CalleDor._5.Step_1.UCStep1Leak_Sections;
+using DateRangeDialog;
+using HandAnalysis;
+using HandAnalysis2;
+using vCjFvA34XscsvHesKk1;
+using Xunit;
+
+public class Step1LeakCardTests
+{
+    [Fact]
+    public void HandsTabOfAStep5LeakListsItsLosingHandsBiggestLossFirst()
+    {
+        string firstLine = StringTable.StringTable.GetString2(764334);
+        Stake stake = HostHands.Install(
+            HostHands.Hand(1, -3, h => { h.PreflopActionsString = firstLine; h.PositionType = 1; }),
+            HostHands.Hand(2, 2, h => { h.PreflopActionsString = firstLine; h.PositionType = 1; }),
+            HostHands.Hand(3, -10, h => { h.PreflopActionsString = firstLine; h.PositionType = 1; }),
+            HostHands.Hand(4, -20, h => { h.PreflopActionsString = firstLine; h.PositionType = 0; }));
+        Leak leak = new Leak(true)
+        {
+            Category = 5, StakeLevel = stake,
+            Context = new Step5Info(HandAnalysisForm.RowGroup.First) { Table = new DateRangeForm(true, true, true) }
+        };
+        leak.Advice.Add(StringTable.StringTable.GetString2(760358));
+
+        Assert.Equal(new long[] { 3, 1 }, UCStep1Leak_HandsReview.GetLosingHands(leak).Select(h => h.GameNumber));
+    }
+}

@@ -1,0 +1,29 @@
+// The equity calculator window as the trainers open it (EquityCalculator.Open, through the bridge).
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using PokerOdds.Calculation;
+using Xunit;
+
+namespace EquityTrainer.Tests
+{
+    public class EquityCalculatorTests
+    {
+        static double Calculate(List<string> board, List<string> hero, List<string> villain)
+        {
+            EquityCalculator.Open(board, hero, villain);
+            using (FrmEquityCalculator form = Application.OpenForms.OfType<FrmEquityCalculator>().Last())
+            {
+                form.btCalculate.PerformClick();
+                return double.Parse(form.lbEquity.Text.Substring(6).TrimEnd('%'), System.Globalization.CultureInfo.CurrentCulture);
+            }
+        }
+
+        [Fact]
+        public void OpenShowsTheHerosEquityAgainstTheVillainsCards()
+        {
+            Assert.InRange(Calculate(new List<string>(), new List<string> { "Ah", "Ad" }, new List<string> { "Kh", "Ks" }), 81, 83);
+            Assert.Equal(100, Calculate(new List<string> { "2h", "7h", "9h", "Kc", "Kd" }, new List<string> { "Ah", "3h" }, new List<string> { "Qs", "Qd" }));
+        }
+    }
+}
