@@ -7,23 +7,23 @@ using System.Windows.Forms;
 
 namespace ColorBar
 {
-    internal class ColorBar : UserControl
+    public class ColorBar : UserControl
     {
-        internal enum BarStyle { Solid, Gradient }
-        internal enum enumOrientation { Horizontal, Vertical }
+        public enum BarStyle { Solid, Gradient }
+        public enum enumOrientation { Horizontal, Vertical }
 
-        internal List<Color> ColorList;
-        internal BarStyle Style;
-        internal enumOrientation Orientation;
-        internal int Minimum;
-        internal int Maximum = 100;
-        internal bool Reversed;
-        internal int Smoothness;
-        internal float HeightThickness;
-        internal float WidthThickness;
+        public List<Color> ColorList;
+        public BarStyle Style;
+        public enumOrientation Orientation;
+        public int Minimum;
+        public int Maximum = 100;
+        public bool Reversed;
+        public int Smoothness;
+        public float HeightThickness;
+        public float WidthThickness;
         private int value;
 
-        internal int Value
+        public int Value
         {
             get { return value; }
             set { this.value = value; Invalidate(); }
