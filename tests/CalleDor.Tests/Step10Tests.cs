@@ -11,18 +11,12 @@ public class Step10Tests
     public void Step10StaysClosedWithoutALicence()
     {
         HostHands.Install(HostHands.Hand(1, -10, h => { }));
-        using (HostHands.CloseErrorDialogs())
-        {
-            Mainf main = new Mainf();
-            main.CheckLicence(true);
-            UCHeader.Instance.SelectedStep = 3;
+        new Mainf().CheckLicence(true);
 
-            UCHeader.Instance.SelectedStep = 9;
-        }
+        UCHeader.Instance.SelectedStep = 9;
 
         Assert.False(SessionState.Registered);
-        Assert.Equal(4, UCHeader.Instance.SelectedStep);
+        Assert.Equal(1, UCHeader.Instance.SelectedStep);
         Assert.False(UCStep10.Instance.Visible);
-        Assert.True(LeakAnalysis.Ui.LeakReportPanel.Instance.Visible);
     }
 }

@@ -14,18 +14,15 @@ public class Step1LeakCardTests
     [Fact]
     public void HandsTabOfAStep5LeakListsItsLosingHandsBiggestLossFirst()
     {
-        string firstLine = StringTable.StringTable.GetString2(764334);
-        Stake stake = HostHands.Install(
-            HostHands.Hand(1, -3, h => { h.PreflopActionsString = firstLine; h.PositionType = 1; }),
-            HostHands.Hand(2, 2, h => { h.PreflopActionsString = firstLine; h.PositionType = 1; }),
-            HostHands.Hand(3, -10, h => { h.PreflopActionsString = firstLine; h.PositionType = 1; }),
-            HostHands.Hand(4, -20, h => { h.PreflopActionsString = firstLine; h.PositionType = 0; }));
+        Stake stake = HostHands.Install(Step5HandAnalysisTests.OnFirstLine(1, -3, 1), Step5HandAnalysisTests.OnFirstLine(2, 2, 1),
+            Step5HandAnalysisTests.OnFirstLine(3, -10, 1), Step5HandAnalysisTests.OnFirstLine(4, -20, 0));
         Leak leak = new Leak(true)
         {
             Category = 5, StakeLevel = stake,
             Context = new Step5Info(HandAnalysisForm.RowGroup.First) { Table = new DateRangeForm(true, true, true) }
         };
-        leak.Advice.Add(StringTable.StringTable.GetString2(760358));
+        leak.Advice.Add(StringTable.StringTable.GetString2(760358));  // the first range's "cutoff lost" advice: the button's loss is not its hand
+
 
         Assert.Equal(new long[] { 3, 1 }, UCStep1Leak_HandsReview.GetLosingHands(leak).Select(h => h.GameNumber));
     }

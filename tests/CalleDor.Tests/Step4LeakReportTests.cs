@@ -15,12 +15,15 @@ public class Step4LeakReportTests
             HostHands.Hand(2, -6, h => h.HoleCardsAsIntArray = new[] { 25, 24 }),
             HostHands.Hand(3, 4, h => h.HoleCardsAsIntArray = new[] { 5, 13 }),
             HostHands.Hand(4, -8, h => h.PositionType = 8));
-        new UCHeader();
-        LeakReportPanel panel = new LeakReportPanel();
-        typeof(LeakReportPanel).GetField("selectedStake", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(panel, stake);
+        LeakReportPanel panel;
+        using (new SavedSettings())
+        {
+            new CalleDor._.Mainf();
+            panel = LeakReportPanel.Instance;
+            typeof(LeakReportPanel).GetField("selectedStake", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(panel, stake);
 
-        using (HostHands.CloseErrorDialogs())
             panel.ForceScopeRefresh();
+        }
 
         var button = HostHands.Field<HandResultsControl>(panel, "positionPanel1").BuildTopResults(5);
         Assert.Single(button);

@@ -1,22 +1,24 @@
 // Step 5 (HandAnalysis2.HandAnalysisForm): net won and BB/100 per preflop line (row) and seat group (column).
-// A row's preflop line is a hidden string: the hands carry its placeholder, as the host would its text.
 using System;
 using System.Windows.Forms;
 using CalleDor._5;
 using HandAnalysis2;
+using HoldemManager.Host;
 using Xunit;
 
 public class Step5HandAnalysisTests
 {
+    // A hand of Hero at a seat on the first row's preflop line: the line is a hidden string, so the hand carries its placeholder
+    // as the host would carry its text.
+    internal static HM2PlayerHand OnFirstLine(long gameNumber, decimal net, short seat)
+    {
+        return HostHands.Hand(gameNumber, net, h => { h.PreflopActionsString = StringTable.StringTable.GetString2(764334); h.PositionType = seat; });
+    }
+
     [Fact]
     public void GridCellsSumTheHandsOfTheirLineAndSeats()
     {
-        string firstLine = StringTable.StringTable.GetString2(764334);
-        Stake stake = HostHands.Install(
-            HostHands.Hand(1, -10, h => { h.PreflopActionsString = firstLine; h.PositionType = 2; }),
-            HostHands.Hand(2, -4, h => { h.PreflopActionsString = firstLine; h.PositionType = 9; }),
-            HostHands.Hand(3, 8, h => { h.PreflopActionsString = firstLine; h.PositionType = 8; }),
-            HostHands.Hand(4, 6, h => { h.PreflopActionsString = firstLine; h.PositionType = 0; }),
+        Stake stake = HostHands.Install(OnFirstLine(1, -10, 2), OnFirstLine(2, -4, 9), OnFirstLine(3, 8, 8), OnFirstLine(4, 6, 0),
             HostHands.Hand(5, -50, h => h.PositionType = 2));
         new UCHeader();
         HandAnalysisForm form = new HandAnalysisForm();

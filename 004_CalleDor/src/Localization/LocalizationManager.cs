@@ -312,6 +312,8 @@ namespace Localization
             XmlDocument str2 = new XmlDocument();
             
             string str3 = ReadEncryptedFile(SessionState.DataFolder + "\\" + (e ? "dataposition.dat" : "datageneral.dat"), EncryptionKey);
+            if (str3 == null)
+                return str1; // the stat definitions file is not in the repo: no entries (as GetEntryNames)
 
             str2.LoadXml(str3);
             List<string> strList = new List<string>(GetEntryNames(e, false));

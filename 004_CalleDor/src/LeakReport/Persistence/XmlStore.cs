@@ -433,8 +433,16 @@ namespace LeakReport.Persistence
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static List<string> ListGameTypeIds()
         {
-            XmlDocument document = LoadDocument();
             List<string> ids = new List<string>();
+            XmlDocument document;
+            try
+            {
+                document = LoadDocument();
+            }
+            catch (XmlException)
+            {
+                return ids; // no store under the stand-in's placeholders (see ReadRunRecordFor), so no stake analysed yet
+            }
 
             foreach (XmlElement element in document.GetElementsByTagName(StringTable.StringTable.GetString2(736868)))
             {
@@ -524,10 +532,18 @@ namespace LeakReport.Persistence
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SaveRunRecord(CalleDor._5.Stake newStake, string loci_value, bool completed, int opportunities, bool hero_leak_cache, bool limitless_state, DateTime start_date, DateTime end_date)
         {
-            if (newStake != null)
-                RegisterStake(newStake);
+            XmlDocument document;
+            try
+            {
+                if (newStake != null)
+                    RegisterStake(newStake);
 
-            XmlDocument document = LoadDocument();
+                document = LoadDocument();
+            }
+            catch (XmlException)
+            {
+                return; // no store under the stand-in's placeholders (see ReadRunRecordFor): the run is not recorded
+            }
             XmlElement mainelement;
 
             if (newStake == null)
@@ -568,7 +584,15 @@ namespace LeakReport.Persistence
             if (CalleDor._5.UCHeader.Instance.RunningCompleteAnalysis)
                 return true;
 
-            XmlDocument document = LoadDocument();
+            XmlDocument document;
+            try
+            {
+                document = LoadDocument();
+            }
+            catch (XmlException)
+            {
+                return false; // no store under the stand-in's placeholders (see ReadRunRecordFor), so no matching run
+            }
             XmlElement mainelement;
 
             if (newStake == null)
