@@ -581,9 +581,6 @@ namespace LeakReport.Persistence
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsRunMatching(CalleDor._5.Stake newStake, string loci_value, bool completed, int opportunities, bool hero_leak_cache, bool limitless_state, DateTime start_date, DateTime end_date)
         {
-            if (CalleDor._5.UCHeader.Instance.RunningCompleteAnalysis)
-                return true;
-
             XmlDocument document;
             try
             {
@@ -591,8 +588,12 @@ namespace LeakReport.Persistence
             }
             catch (XmlException)
             {
-                return false; // no store under the stand-in's placeholders (see ReadRunRecordFor), so no matching run
+                return false; // no store under the stand-in's placeholders (see ReadRunRecordFor): no run to record, even in a complete analysis
             }
+
+            if (CalleDor._5.UCHeader.Instance.RunningCompleteAnalysis)
+                return true;
+
             XmlElement mainelement;
 
             if (newStake == null)
