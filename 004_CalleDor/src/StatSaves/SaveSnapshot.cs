@@ -568,7 +568,7 @@ namespace StatSaves
             return new List<string>();
         }
 
-        internal static List<string> ComputeFilteredBetOrder(SaveSnapshot data)
+        internal static List<string> GetTips(SaveSnapshot data)
         {
             try
             {

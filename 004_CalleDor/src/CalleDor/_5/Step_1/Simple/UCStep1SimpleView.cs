@@ -86,7 +86,7 @@ namespace CalleDor._5.Step_1.Simple
             foreach (Leak leak in allLeaks)
             {
                 Leak.Bucket cat = leak.GetBucket();
-                if (cat == Leak.Bucket.Nothing)
+                if (cat == Leak.Bucket.None)
                     continue;
                 if (leaksGroups.ContainsKey(cat))
                     leaksGroups[cat].Add(leak);
@@ -130,7 +130,7 @@ namespace CalleDor._5.Step_1.Simple
             allLeaks.AddRange(Step4Infos.LoadLeaks(isHero, villainStartingStake));
             allLeaks.AddRange(Step5Info.LoadStep5Infos(isHero, villainStartingStake));
             allLeaks.AddRange(AdviceRecord.LoadRecords(isHero, villainStartingStake));
-            allLeaks.AddRange(Offer.LoadLeaks(isHero, villainStartingStake));
+            allLeaks.AddRange(Offer.BuildLeaks(isHero, villainStartingStake));
             allLeaks.AddRange(ReportExporter.LoadLeaks(isHero, villainStartingStake));
 
             allLeaks = SortLeaks(allLeaks);
