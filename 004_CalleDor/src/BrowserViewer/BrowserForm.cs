@@ -14,7 +14,7 @@ namespace BrowserViewer
         public BrowserForm()
         {
             InitializeComponent();
-            processHost.laXbVEEP51(StringTable.GetString2(678032), StringTable.GetString2(678126), false);
+            processHost.StartAndEmbed(StringTable.GetString2(678032), StringTable.GetString2(678126), false);
         }
 
 		private void actionButton_Click(object sender, EventArgs e)

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using CalleDor._5.Common.BackServices;
 
 namespace CalleDor._5
 {
