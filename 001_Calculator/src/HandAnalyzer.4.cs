@@ -418,6 +418,7 @@ namespace Calculator
             {
                 foreach (List<Action> di in handHistory.PostflopActions)
                 {
+                    if (di == handHistory.PreflopActions) continue; // counted above
                     foreach (Action currAction in di)
                     {
                         if (currAction == action)

@@ -23,7 +23,7 @@ namespace Calculator
         internal int SmallBlindAmount, BigBlindAmount, Ante;
         internal bool Is6Max;
         internal List<Action> PreflopActions = new List<Action>();
-        /// <summary>Flop, turn and river actions at 1..3; 0 stays empty (preflop is PreflopActions).</summary>
+        /// <summary>Flop, turn and river actions at 1..3; at 0 the preflop actions (PreflopActions) once the flop is played, else empty.</summary>
         internal List<Action>[] PostflopActions = { new List<Action>(), new List<Action>(), new List<Action>(), new List<Action>() };
         /// <summary>Flop (6 chars), turn and river at 1..3, "" while not dealt.</summary>
         internal string[] CommunityCards = { "", "", "", "" };
@@ -279,6 +279,7 @@ namespace Calculator
                 }
             }
             for (int s = street; s < 5; s++) PotSizeByStreet[s] = Pot(lastCommitment, thisCommitment, antes);
+            if (PostflopActions[1].Count > 0) PostflopActions[0] = PreflopActions;
 
             // preflop order: the players after the big blind first, the big blind last
             seated.Sort((a, b) => seats[a].CompareTo(seats[b]));

@@ -78,7 +78,7 @@ Seat 8: A8 showed [Qc Kc] and won ($245.40)";
             Assert.Equal(10010, hero.StartingStack);
             Assert.Equal(new[] { 0, 6, 7, 8 }, new[] { hero.Position, (hand.Players["A2"] as Player).Position, (hand.Players["A3"] as Player).Position, (hand.Players["A4"] as Player).Position });
             Assert.Equal(new[] { "", "8h9cTc", "2s", "Jd" }, hand.CommunityCards);
-            Assert.Equal(new[] { 10, 0, 8, 4, 0 }, new[] { hand.PreflopActions.Count, hand.PostflopActions[0].Count, hand.PostflopActions[1].Count, hand.PostflopActions[2].Count, hand.PostflopActions[3].Count });
+            Assert.Equal(new[] { 10, 10, 8, 4, 0 }, new[] { hand.PreflopActions.Count, hand.PostflopActions[0].Count, hand.PostflopActions[1].Count, hand.PostflopActions[2].Count, hand.PostflopActions[3].Count });
 
             // the table as A8 finds it preflop: A6's raise on the big blind's bet
             Action call = hand.PreflopActions[3];

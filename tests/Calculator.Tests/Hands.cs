@@ -79,6 +79,38 @@ Uncalled bet ($15) returned to Hero
 Hero collected $31 from pot
 ";
 
+        // F folds first; hero (the small blind), B (the big blind) and A check the hand down, hero with a royal flush.
+        internal static readonly string Multiway = @"PokerStars Hand #1002:  Hold'em No Limit ($1/$2 USD) - 2024/01/01 12:05:00 ET
+Table 'Test' 6-max Seat #2 is the button
+Seat 1: F ($200 in chips)
+Seat 2: A ($200 in chips)
+Seat 3: Hero ($200 in chips)
+Seat 4: B ($200 in chips)
+Hero: posts small blind $1
+B: posts big blind $2
+*** HOLE CARDS ***
+Dealt to Hero [Ah Kh]
+F: folds
+A: calls $2
+Hero: calls $1
+B: checks
+*** FLOP *** [Qh Jh 2c]
+Hero: checks
+B: checks
+A: checks
+*** TURN *** [Qh Jh 2c] [Th]
+Hero: checks
+B: checks
+A: checks
+*** RIVER *** [Qh Jh 2c Th] [3d]
+Hero: checks
+B: checks
+A: checks
+*** SHOW DOWN ***
+Hero: shows [Ah Kh] (a Royal Flush)
+Hero collected $6 from pot
+";
+
         static Hands()
         {
             TempConfig.Init();
