@@ -71,10 +71,11 @@ namespace Calculator
 </DetailLines></HandDetails>";
             List<string> strongestOpponentHand;
             string strongestOpponentName;
-            // The result and the out values are discarded; the call only exercises parsing and
-            // preflop and postflop analysis, and the key passed here must match the one
-            // CheckSecurity expects.
-            Calculator.Main.GetEquity(HH, "`1ydtfyeuwr#@", out strongestOpponentHand, out strongestOpponentName);
+            // Prints the result, the hero's pot equity against the strongest opponent and against
+            // all, after parsing and preflop and postflop analysis; the key passed here must match
+            // the one CheckSecurity expects.
+            double[] equity = Calculator.Main.GetEquity(HH, "`1ydtfyeuwr#@", out strongestOpponentHand, out strongestOpponentName);
+            Console.WriteLine("{0}% pot equity against {1}, {2}% against all", equity[0], strongestOpponentName, equity[1]);
         }
         /// <summary>
         /// Expects a HandHistory whose players all have four-character Cards strings, such as

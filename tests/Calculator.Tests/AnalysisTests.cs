@@ -10,11 +10,13 @@ namespace Calculator.Tests
     public class AnalysisTests
     {
         [Fact]
-        public void ExampleStartPassesTheChecksAndRunsToItsEnd()
+        public void ExampleStartPassesTheChecksAndPrintsItsResult()
         {
-            Process example = Process.Start(new ProcessStartInfo("mono", "\"" + typeof(Main).Assembly.Location + "\"") { UseShellExecute = false });
+            Process example = Process.Start(new ProcessStartInfo("mono", "\"" + typeof(Main).Assembly.Location + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            string output = example.StandardOutput.ReadToEnd();
             Assert.True(example.WaitForExit(120000));
             Assert.Equal(0, example.ExitCode);
+            Assert.Matches(@"^[\d.]+% pot equity against Player\d, [\d.]+% against all\r?\n$", output);
         }
 
         [Fact]
@@ -52,6 +54,46 @@ namespace Calculator.Tests
             Assert.True(count > 20);
             Assert.Equal(100 * won / count, river.PotEquityOpponent, 3);
             Assert.InRange(river.PotEquityOpponent, 50, 95);
+        }
+
+        [Fact]
+        public void MultiwayEquityIsAgainstThePlayersWhoSawTheRiver()
+        {
+            try
+            {
+                // unscaled ranges are capped alike, so A's and B's tie and the strongest is taken from those on the river
+                Main.SetOpponentHandRangeMult(1, 1, 1, 1, 1, 1);
+                HandAnalyzer analyzer = new HandAnalyzer();
+                Hashtable ranges;
+                HandHistory hand = Hands.Analyze(Hands.Multiway, analyzer, out ranges);
+                HandStreetResult river = hand.handResults[hand.handResults.Count - 1];
+                Assert.Equal((ranges["A"] as hand_distribution).hand_range, (ranges["B"] as hand_distribution).hand_range);
+                Assert.Contains(analyzer.StrongestOpponentName, new[] { "A", "B" });
+
+                // against all: each hand of the strongest opponent's range with each hand the other may hold
+                string[] board = { "Qh", "Jh", "2c", "Th", "3d" };
+                List<string> deck = new List<string>();
+                foreach (char r in "23456789TJQKA") foreach (char s in "shdc") deck.Add(r.ToString() + s);
+                deck.RemoveAll(c => Array.IndexOf(board, c) >= 0 || c == "Ah" || c == "Kh");
+                Func<string, string, int> weight = (c1, c2) => Talvotor.AnalyzeHand(board[0], board[1], board[2], board[3], board[4], c1, c2).weight;
+                int hero = weight("Ah", "Kh");
+                double won = 0, count = 0;
+                foreach (string h in analyzer.StrongestOpponentHands)
+                    for (int i = 0; i < deck.Count; i++)
+                        for (int j = i + 1; j < deck.Count; j++)
+                            if (!h.Contains(deck[i]) && !h.Contains(deck[j]))
+                            {
+                                int best = Math.Max(weight(h.Substring(0, 2), h.Substring(2, 2)), weight(deck[i], deck[j]));
+                                count++;
+                                won += hero > best ? 1 : hero == best ? 0.5 : 0;
+                            }
+                Assert.True(count > 0);
+                Assert.Equal(100 * won / count, river.PotEquityAll, 3);
+            }
+            finally
+            {
+                Main.SetOpponentHandRangeMult(0.3, 0.3, 0.3, 0.3, 0.3, 0.3);
+            }
         }
 
         [Fact]
