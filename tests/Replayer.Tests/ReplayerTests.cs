@@ -2,6 +2,7 @@
 // step, the remote's street jumps and the chip stacks. They start behind UCReplayer.CheckSecurity,
 // which the first test shows refusing this test host.
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Replayer;
@@ -99,6 +100,27 @@ public class ReplayerTests
         Assert.Equal("13", table.Controls["lbPot"].Text);
         Assert.Equal(new[] { "Ann\n186", "Cid\n70" }, table.Controls.OfType<StatsPopup>().Select(p => p.Text).Distinct().OrderBy(t => t));
         Assert.Contains(table.Controls.OfType<Label>(), l => l.Text == "Raise: 24");
+    }
+
+    [Fact]
+    public void DrawsEverySeatOfAFourPlayerHandAtEachStep()
+    {
+        // Dan joins in seat 1, Cid (the big blind) moves to seat 4 and nobody folds
+        string hh = HH.Replace("SeatNumber=\"5\"", "SeatNumber=\"4\"").Replace("\"Bob\" Action=\"Folds\" Amount=\"0\"", "\"Bob\" Action=\"Calls\" Amount=\"5\"")
+            .Replace("<DetailLines>", "<DetailLines><DetailLine PlayerName=\"Dan\" Action=\"Seat\" SeatNumber=\"1\" StackSize=\"100\"/>");
+        UCReplayer replayer = new UCReplayer();
+        PictureBox table = (PictureBox)replayer.Controls["pbTable"];
+        Game game = Game.ParseGameByHH(hh.Replace("<DetailLine PlayerName=\"Ann\" Action=\"Raises\"", "<DetailLine PlayerName=\"Dan\" Action=\"Calls\" Amount=\"2\"/><DetailLine PlayerName=\"Ann\" Action=\"Raises\""), true);
+        Hand.InitPositions();
+        Player.RefreshPlayersPositions(game.Players, table.Size);
+        Assert.Equal(4, Named(game, "Cid").Seat);
+        for (int step = 2; step < game.StreetActions.Count; step++)
+        {
+            replayer.DrawTableState(game, step, false, false, true);
+            Bitmap image = (Bitmap)table.Image;
+            foreach (Player p in game.Players)
+                Assert.NotEqual(image.GetPixel(400, 500), image.GetPixel(p.CardPosition.X + 20, p.CardPosition.Y + 28));
+        }
     }
 
     [Fact]
