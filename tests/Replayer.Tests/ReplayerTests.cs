@@ -105,22 +105,33 @@ public class ReplayerTests
     [Fact]
     public void DrawsEverySeatOfAFourPlayerHandAtEachStep()
     {
-        // Dan joins in seat 1, Cid (the big blind) moves to seat 4 and nobody folds
+        // Seats 2, 3, 4 and 6 of six: Dan joins in seat 6, Cid (the big blind) moves to seat 4 and nobody folds
         string hh = HH.Replace("SeatNumber=\"5\"", "SeatNumber=\"4\"").Replace("\"Bob\" Action=\"Folds\" Amount=\"0\"", "\"Bob\" Action=\"Calls\" Amount=\"5\"")
-            .Replace("<DetailLines>", "<DetailLines><DetailLine PlayerName=\"Dan\" Action=\"Seat\" SeatNumber=\"1\" StackSize=\"100\"/>");
-        UCReplayer replayer = new UCReplayer();
+            .Replace("<DetailLines>", "<DetailLines><DetailLine PlayerName=\"Dan\" Action=\"Seat\" SeatNumber=\"6\" StackSize=\"100\"/>");
+        UCReplayer replayer = new UCReplayer { Dock = DockStyle.Fill };
+        Form form = new Form { ClientSize = replayer.Size, StartPosition = FormStartPosition.Manual };
+        form.Controls.Add(replayer);
+        form.Show();
         PictureBox table = (PictureBox)replayer.Controls["pbTable"];
         Game game = Game.ParseGameByHH(hh.Replace("<DetailLine PlayerName=\"Ann\" Action=\"Raises\"", "<DetailLine PlayerName=\"Dan\" Action=\"Calls\" Amount=\"2\"/><DetailLine PlayerName=\"Ann\" Action=\"Raises\""), true);
         Hand.InitPositions();
         Player.RefreshPlayersPositions(game.Players, table.Size);
-        Assert.Equal(4, Named(game, "Cid").Seat);
-        for (int step = 2; step < game.StreetActions.Count; step++)
-        {
-            replayer.DrawTableState(game, step, false, false, true);
-            Bitmap image = (Bitmap)table.Image;
-            foreach (Player p in game.Players)
-                Assert.NotEqual(image.GetPixel(400, 500), image.GetPixel(p.CardPosition.X + 20, p.CardPosition.Y + 28));
-        }
+        Assert.Equal(Hand.hand_position.POS_BB, Named(game, "Cid").GetPosition(game));
+        using (Bitmap screen = new Bitmap(1, 1))
+        using (Graphics g = Graphics.FromImage(screen))
+            for (int step = 2; step < game.StreetActions.Count; step++)
+            {
+                replayer.DrawTableState(game, step, true, true, true);
+                Application.DoEvents();
+                foreach (Player p in game.Players)
+                {
+                    // On the screen, where the table picture holds the player's cards
+                    Point card = new Point(p.CardPosition.X + 10, p.CardPosition.Y + 30);
+                    g.CopyFromScreen(table.PointToScreen(card), Point.Empty, screen.Size);
+                    Assert.Equal(((Bitmap)table.Image).GetPixel(card.X, card.Y), screen.GetPixel(0, 0));
+                }
+            }
+        form.Close();
     }
 
     [Fact]
