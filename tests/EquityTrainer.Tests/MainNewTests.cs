@@ -58,7 +58,18 @@ namespace EquityTrainer.Tests
                 SavedHand saved = Assert.Single(FrmSavedHands.ReadHands());
                 Assert.Equal(Street.Turn, saved.Street);
                 Assert.Equal(4, saved.CommunityCards.Count);
-                main.LoadSavedHand(saved);
+                EventHandler load = delegate
+                {
+                    Form dialog = Application.OpenForms[Application.OpenForms.Count - 1];
+                    if (dialog.Modal && !(dialog is FrmSavedHands)) dialog.Close();   // the first-run popup
+                    foreach (Control c in dialog.Controls)
+                        if (c.Text == "Load") ((Button)c).PerformClick();
+                };
+                Application.Idle += load;
+                main.Show();
+                MenuItem(Find<MenuStrip>(main, "menuBar").Items, "btMenuViewSavedHands").PerformClick();
+                Application.Idle -= load;
+                Assert.True(main.Enabled);
                 Assert.Equal(equity, Answer.CorrectAnswer.CorrectEquity);
                 Assert.Equal(saved.EquityRanges[0][0] + "#26546" + saved.EquityRanges[0][1] + "#26556", labels[0].Text);
             }

@@ -57,8 +57,8 @@ namespace EquityTrainer
         private void btLoad_Click(object sender, EventArgs e)
         {
             if (lbHands.SelectedItem == null) return;
-            Hide();
             main.LoadSavedHand((SavedHand)lbHands.SelectedItem);
+            DialogResult = DialogResult.OK;
         }
 
         private void btDelete_Click(object sender, EventArgs e)
