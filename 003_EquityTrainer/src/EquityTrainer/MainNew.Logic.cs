@@ -221,6 +221,7 @@ namespace EquityTrainer
                 return;
             }
             questioningOnFoldEquity = false;
+            lbFoldEquityQuestion.Visible = false;   // the verdict lies beneath it
             lbDeal.Enabled = true;
             if (saveTotal >= GetQuizQuestionsNB()) QuizFinished();
             if (isAutomaticDeal) tmrAutomaticDeal.Start();

@@ -1325,7 +1325,6 @@ namespace EquityTrainer
             this.splitContainer2.Panel1.Controls.Add(this.splitContainer3);
             this.splitContainer2.Panel1.Controls.Add(this.replayer1);
             this.splitContainer2.Panel1.Controls.Add(this.pnlPot);
-            this.splitContainer2.Panel1.Controls.Add(this.lbAdvice);
             // 
             // splitContainer2.Panel2
             // 
@@ -1350,6 +1349,7 @@ namespace EquityTrainer
             // splitContainer3.Panel2
             // 
             this.splitContainer3.Panel2.Controls.Add(this.lbFoldEquityQuestion);
+            this.splitContainer3.Panel2.Controls.Add(this.lbAdvice);
             this.splitContainer3.Size = new System.Drawing.Size(443, 110);
             this.splitContainer3.SplitterDistance = 102;
             this.splitContainer3.TabIndex = 24;
@@ -1434,7 +1434,8 @@ namespace EquityTrainer
             // 
             // lbAdvice
             // 
-            this.lbAdvice.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbAdvice.BackColor = System.Drawing.Color.Black;
+            this.lbAdvice.Dock = System.Windows.Forms.DockStyle.Top;
             this.lbAdvice.Font = new System.Drawing.Font(FontRes.CurrentFont, 8.25F, System.Drawing.FontStyle.Bold);
             this.lbAdvice.ForeColor = System.Drawing.Color.WhiteSmoke;
             this.lbAdvice.Location = new System.Drawing.Point(0, 0);
@@ -1443,6 +1444,7 @@ namespace EquityTrainer
             this.lbAdvice.Size = new System.Drawing.Size(675, 43);
             this.lbAdvice.TabIndex = 0;
             this.lbAdvice.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lbAdvice.Click += new System.EventHandler(this.lbHint_Click);
             // 
             // pbDealParent
             // 
