@@ -1201,7 +1201,7 @@ namespace HandAnalysis2
             if (e.RowIndex == -1)
                 return;
             IHM2PlayerHand hand = handsGrid.Rows[e.RowIndex].Tag as IHM2PlayerHand;
-            LeakBusterControl.callback.ReplayHand2(hand.GameNumber);
+            LeakBusterModule.callback.ReplayHand2(hand.GameNumber);
         }
 
         #endregion GRID EVENTS

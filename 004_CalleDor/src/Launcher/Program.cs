@@ -1,7 +1,8 @@
 // The shortest start of the plug-in outside its host (missing from the first commit). It does the host's part: a Unity
 // container with the host's services from the Hold'em Manager 2 stand-in, whose poker service holds the player and the hands
-// of the hands file given on the command line; it loads the module as the host's module loader does; then it shows the
-// plug-in's own test host window, which starts the plug-in (MainForm_Load -> Mainf.InitializeLeakBuster).
+// of the hands file given on the command line; it loads the module as the host's module loader does and hands the plug-in the
+// host's replayer (as the host's call LeakBusterControl.InitializeLeakBuster(callback) does); then it shows the plug-in's own
+// test host window, which starts the plug-in (MainForm_Load -> Mainf.InitializeLeakBuster).
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -20,7 +21,8 @@ namespace Launcher
         {
             IUnityContainer container = new UnityContainer();
             container.RegisterInstance<IConfigurationService>(new ConfigurationService());
-            container.RegisterInstance<IPokerManager>(HandsFile.Load(args[0]).CreatePokerManager());
+            PokerManager manager = HandsFile.Load(args[0]).CreatePokerManager();
+            container.RegisterInstance<IPokerManager>(manager);
             container.RegisterInstance<IReportManager>(new ReportManager());
             try
             {
@@ -31,6 +33,7 @@ namespace Launcher
                 // Under Mono there is no WPF: the module's view (LeakBusterControl) can't be registered; its WinForms shell is shown below.
                 Console.Error.WriteLine(e.Message);
             }
+            LeakBusterModule.callback = new HostReplayer(manager);
             Application.Run(new MainForm());
         }
     }

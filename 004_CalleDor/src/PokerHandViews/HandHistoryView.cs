@@ -359,7 +359,7 @@ namespace PokerHandViews
                 return;
             }
             IHM2PlayerHand tag = this.handsGrid.Rows[h.RowIndex].Tag as IHM2PlayerHand;
-            LeakBusterControl.callback.ReplayHand2(tag.GameNumber);
+            LeakBusterModule.callback.ReplayHand2(tag.GameNumber);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -402,7 +402,7 @@ namespace App.Combinations
                 return;
             }
             HoldemManager.Infrastructure.Interfaces.Services.Poker.IHM2PlayerHand hand = ((DataGridView)resultsGrid).Rows[args.RowIndex].Tag as HoldemManager.Infrastructure.Interfaces.Services.Poker.IHM2PlayerHand;
-            LeakBusterControl.callback.ReplayHand2(hand.GameNumber);
+            LeakBusterModule.callback.ReplayHand2(hand.GameNumber);
         }
 
         private void ClearPositionFilters()

@@ -254,7 +254,7 @@ namespace CalleDor._5
             if (e.RowIndex == -1)
                 return;
             var ipnr = dataGridView1.Rows[e.RowIndex].Tag as IHM2PlayerHand;
-            LeakBusterControl.callback.ReplayHand2(ipnr.GameNumber);
+            LeakBusterModule.callback.ReplayHand2(ipnr.GameNumber);
         }
 
       

@@ -32,6 +32,9 @@ namespace CalleDor._5
         internal static IDatabase PokerDatabase;
         internal static IPokerManager Manager;
         internal static IReportManager ReportManager;
+        // The host's replayer, handed over by LeakBusterControl.InitializeLeakBuster; it stands here, where the replays read it,
+        // because the WPF control's type does not load where WPF does not run (Mono).
+        internal static ILeakBusterCallback callback;
 
         // The host's poker service is the plug-in's context: the current player, that player's hands, the database.
         internal static IPokerManager Instance { get { return Manager; } }

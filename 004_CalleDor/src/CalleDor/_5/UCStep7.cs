@@ -590,7 +590,7 @@ namespace CalleDor._5
                 return;
             IHM2PlayerHand handData = dgvSteperGrid.Rows[e.RowIndex].Tag as IHM2PlayerHand;
             
-            LeakBusterControl.callback.ReplayHand2(handData.GameNumber);
+            LeakBusterModule.callback.ReplayHand2(handData.GameNumber);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -485,7 +485,7 @@ namespace CalleDor._5
                 return;
             }
             IHM2PlayerHand iHM2PlayerHand = this.handsGrid.Rows[e.RowIndex].Tag as IHM2PlayerHand;
-            LeakBusterControl.callback.ReplayHand2(iHM2PlayerHand.GameNumber);
+            LeakBusterModule.callback.ReplayHand2(iHM2PlayerHand.GameNumber);
         }
 
         private void AddFilterResult(LeakFinding e)

@@ -189,9 +189,6 @@ namespace CalleDor._5
         private const string MinimumHostVersion = "2.0.0.8077";
         private bool _checkHostVersion;
 
-        #region Declaration
-        internal static ILeakBusterCallback callback;
-        #endregion
         #region Constructor
         public LeakBusterControl()
         {
@@ -216,7 +213,7 @@ namespace CalleDor._5
         #region Methods
         public void InitializeLeakBuster(ILeakBusterCallback callbackInterface)
         {
-            callback = callbackInterface;
+            LeakBusterModule.callback = callbackInterface;
 
             if (MainContainer != null)
                 MainContainer.MainForm.InitializeLeakBuster();

@@ -1364,7 +1364,7 @@ namespace LeakAnalysis.Ui
         {
             if (e.RowIndex == -1) return;
             var tag = handsGrid.Rows[e.RowIndex].Tag as HandResult;
-            LeakBusterControl.callback.ReplayHand2(tag.PlayerHand.GameNumber);
+            LeakBusterModule.callback.ReplayHand2(tag.PlayerHand.GameNumber);
         }
         private void OnExportMouseEnter(object sender, EventArgs e) => Cursor = Cursors.Hand;
         private void OnExportMouseLeave(object sender, EventArgs e) => Cursor = Cursors.Default;

@@ -69,7 +69,7 @@ namespace CalleDor._5.Properties
         internal static Bitmap cards_icon_small1 { get { return Blank(); } }
         internal static Bitmap checkMark_red { get { return Blank(); } }
         internal static Bitmap clean1 { get { return Blank(); } }
-        internal static Bitmap close { get { return Blank(); } }
+        internal static Bitmap close { get { return new Bitmap(10, 10); } } // the first-run dialog's close button, at its designed size
         internal static Bitmap copy { get { return Blank(); } }
         internal static Bitmap down_arrow { get { return Blank(); } }
         internal static Bitmap drop { get { return Blank(); } }

@@ -202,7 +202,7 @@ namespace CalleDor._5.Step_1
             if (playerHand == null)
                 return;
 
-            LeakBusterControl.callback.ReplayHand2(playerHand.GameNumber);
+            LeakBusterModule.callback.ReplayHand2(playerHand.GameNumber);
         }
 
         private void dataGridViewHands_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)

@@ -201,7 +201,7 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
             }
 
             var objHand = _dgvHandsReview.Rows[e.RowIndex].Tag as IHM2PlayerHand;
-            LeakBusterControl.callback.ReplayHand2(objHand.GameNumber);
+            LeakBusterModule.callback.ReplayHand2(objHand.GameNumber);
         }
 
         private void dataGridViewHands_MouseDown(object sender, MouseEventArgs e)
