@@ -28,9 +28,10 @@ namespace Launcher
             {
                 new LeakBusterModule(container).Initialize();
             }
-            catch (FileNotFoundException e)
+            catch (Exception e) when (e is FileNotFoundException || e is TypeLoadException)
             {
                 // Under Mono there is no WPF: the module's view (LeakBusterControl) can't be registered; its WinForms shell is shown below.
+                // (Mono reports the missing WPF assembly as either exception, by where it first meets it.)
                 Console.Error.WriteLine(e.Message);
             }
             LeakBusterModule.callback = new HostReplayer(manager);

@@ -1,0 +1,105 @@
+// Issue 19: the plain start (Launcher.Program.Main, as the README starts the plug-in) on a hands file in a fresh working folder:
+// the next start loads the settings that the header saved; a big pot's replay reaches the host stand-in's replayer.
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using CalleDor._5;
+using CalleDor._5.Step_1;
+using HoldemManager.Host;
+using Launcher;
+using Xunit;
+
+public class PlainStartTests
+{
+    [Fact]
+    public void TheNextStartLoadsTheSixMaxSwitchTheHeaderSaved()
+    {
+        string hands = HandsFile();
+        bool switched = false;
+        Start(hands, () =>
+        {
+            if (!switched)
+                UCHeader.Instance.FR6MaxSwitch1.SetIsOn(false);
+            switched = true;
+            return LBSettings.Load()?.GameType6Max == false;
+        });
+        Start(hands, () => true);
+        Assert.False(UCHeader.Instance.Is6Max);
+    }
+
+    [Fact]
+    public void ReplayingABigPotReachesTheHostsReplayer()
+    {
+        StringWriter console = new StringWriter();
+        TextWriter previous = Console.Out;
+        Console.SetOut(console);
+        Start(HandsFile(), () =>
+        {
+            Call(UCStep1New.Instance, "OnPbLeakStatusRecentBigPotsClicked", null, EventArgs.Empty);
+            UCHandsGrid grid = HostHands.Field<Panel>(UCStep1New.Instance, "pUCStep1Container").Controls.OfType<UCHandsGrid>().Single();
+            // The grid's double-click on a hand (Mono's DataGridView never raises CellContentDoubleClick itself).
+            Call(grid, "dataGridViewHands_CellContentDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+            return true;
+        });
+        Console.SetOut(previous);
+        Assert.Contains("<HandDetails GameNumber=\"1\" />", console.ToString());
+    }
+
+    // A fresh working folder holding a hands file: one big pot (15 big blinds lost) and one small.
+    private static string HandsFile()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "CalleDor.Start." + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(folder);
+        HandsFile file = new HandsFile { PlayerName = "Hero" };
+        file.Hands.Add(HostHands.Hand(1, -30, h => h.RawHandHistory = "<HandDetails GameNumber=\"1\" />"));
+        file.Hands.Add(HostHands.Hand(2, 4, h => { }));
+        string path = Path.Combine(folder, "hands.xml");
+        using (StreamWriter writer = new StreamWriter(path))
+            new XmlSerializer(typeof(HandsFile)).Serialize(writer, file);
+        return path;
+    }
+
+    // Runs the program's start in the hands file's folder; answers the dialogs it opens (settings wizard, first-run dialog,
+    // error boxes), runs the job once the first-run dialog is gone until it answers true, then closes the window (after about
+    // 30 seconds at most).
+    private static void Start(string handsFile, Func<bool> job)
+    {
+        string previousFolder = Environment.CurrentDirectory;
+        Environment.CurrentDirectory = Path.GetDirectoryName(handsFile);
+        bool started = false;
+        int ticks = 0;
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += (s, e) =>
+        {
+            Form[] forms = Application.OpenForms.Cast<Form>().ToArray();
+            foreach (Form modal in forms.Where(f => f.Modal))
+            {
+                started |= modal is Step1FirstRunNew;
+                if (modal is FrmDefaultSettings)
+                    Call(modal, "buttonX1_Click", null, EventArgs.Empty); // the settings wizard's OK
+                else
+                    modal.Close();
+            }
+            if (forms.All(f => !f.Modal) && (++ticks > 300 || started && job()))
+                forms.OfType<MainForm>().Single().Close();
+        };
+        timer.Start();
+        try
+        {
+            typeof(MainForm).Assembly.GetType("Launcher.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new[] { handsFile } });
+        }
+        finally
+        {
+            timer.Dispose();
+            Environment.CurrentDirectory = previousFolder;
+        }
+    }
+
+    private static void Call(object owner, string method, params object[] args)
+    {
+        owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+    }
+}
