@@ -187,7 +187,7 @@ namespace CalleDor._5.Step_1
 
         private static string GetStandardizedHH(PlayerHand hand)
         {
-            var rawText = LeakBusterModule.Instance.DatabaseContext.getRawHandHistoryFromGameIDAndSiteID(hand.GameNumber.ToString(), hand.PokerSite.ToString());
+            var rawText = LeakBusterModule.Instance.DatabaseContext.getRawHandHistoryFromGameIDAndSiteID(hand.GameNumber.ToString(), hand.HM2PlayerHand.PokerSite.ToString());
 
             return HMClass.Hand.GetStandardizedHandString(rawText, String.Empty);
         }
