@@ -313,7 +313,7 @@ namespace Localization
             
             string str3 = ReadEncryptedFile(SessionState.DataFolder + "\\" + (e ? "dataposition.dat" : "datageneral.dat"), EncryptionKey);
             if (str3 == null)
-                return str1; // the stat definitions file is not in the repo: no entries (as GetEntryNames)
+                return str1; // no stat definitions file in the data folder: no entries (as GetEntryNames)
 
             str2.LoadXml(str3);
             List<string> strList = new List<string>(GetEntryNames(e, false));
@@ -502,7 +502,7 @@ namespace Localization
             XmlDocument str = new XmlDocument();
             string contents = ReadEncryptedFile(SessionState.DataFolder + "\\" + (e ? "dataposition.dat" : "datageneral.dat"), EncryptionKey);
             if (contents == null)
-                return new string[0]; // the stat definitions file is not in the repo: no stats
+                return new string[0]; // no stat definitions file in the data folder: no stats
             str.LoadXml(contents);
             string[] strArray = ReadXmlValue(str, StakeLevelAnalyzer.StakeLevel.High, "filterFavors", "filter").Split(',');
 
