@@ -1,6 +1,8 @@
 // Issue 19: the plain start (Launcher.Program.Main, as the README starts the plug-in) on a hands file in a fresh working folder:
-// the next start loads the settings that the header saved; a big pot's replay reaches the host stand-in's replayer.
+// the next start loads the settings that the header saved; step 1's big pots show with their pictures; a big pot's replay
+// reaches the host stand-in's replayer.
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -38,14 +40,37 @@ public class PlainStartTests
         Console.SetOut(console);
         Start(HandsFile(), () =>
         {
-            Call(UCStep1New.Instance, "OnPbLeakStatusRecentBigPotsClicked", null, EventArgs.Empty);
-            UCHandsGrid grid = HostHands.Field<Panel>(UCStep1New.Instance, "pUCStep1Container").Controls.OfType<UCHandsGrid>().Single();
             // The grid's double-click on a hand (Mono's DataGridView never raises CellContentDoubleClick itself).
-            Call(grid, "dataGridViewHands_CellContentDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+            Call(OpenBigPots(), "dataGridViewHands_CellContentDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
             return true;
         });
         Console.SetOut(previous);
         Assert.Contains("<HandDetails GameNumber=\"1\" />", console.ToString());
+    }
+
+    [Fact]
+    public void BigPotsGridListsTheBigPotsWithTheirPictures()
+    {
+        object[] ids = null;
+        bool pictures = false;
+        Start(HandsFile(), () =>
+        {
+            DataGridViewRow[] rows = HostHands.Field<DataGridView>(OpenBigPots(), "dataGridViewHands").Rows.Cast<DataGridViewRow>().ToArray();
+            ids = rows.Select(r => r.Cells["Id"].Value).ToArray();
+            // every picture column holds a picture (no red cross), the hole cards two cards wide
+            pictures = rows.SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Where(c => c.OwningColumn is DataGridViewImageColumn).All(c => c.Value is Image)
+                && rows.All(r => ((Image)r.Cells["HoleCards"].Value).Width == 64);
+            return true;
+        });
+        Assert.Equal(new object[] { 1L }, ids);
+        Assert.True(pictures);
+    }
+
+    // Step 1's recent big pots: its hands grid.
+    private static UCHandsGrid OpenBigPots()
+    {
+        Call(UCStep1New.Instance, "OnPbLeakStatusRecentBigPotsClicked", null, EventArgs.Empty);
+        return HostHands.Field<Panel>(UCStep1New.Instance, "pUCStep1Container").Controls.OfType<UCHandsGrid>().Single();
     }
 
     // A fresh working folder holding a hands file: one big pot (15 big blinds lost) and one small.
