@@ -270,13 +270,13 @@ namespace Launcher
 			hostPanel.Controls.Add(mainControl);
 			hostPanel.Location = new Point(0, 0);
 			hostPanel.Name = StringTable.StringTable.GetString2(1514);
-			hostPanel.Size = new Size(953, 1050);
+			hostPanel.Size = new Size(1109, 1050);
 			hostPanel.TabIndex = 3;
 			mainControl.AutoSize = false;
 			mainControl.BackColor = SystemColors.Control;
 			mainControl.Location = new Point(-1, -1);
 			mainControl.Name = StringTable.StringTable.GetString2(1530);
-			mainControl.Size = new Size(960, 576);
+			mainControl.Size = new Size(1109, 815);
 			mainControl.TabIndex = 2;
 			AutoScaleMode = AutoScaleMode.None;
 			ClientSize = new Size(978, 742);
