@@ -13,6 +13,7 @@ namespace CalleDor._5.Step_1
     internal class PlayerHand
     {
         private static readonly Image Blank = new Bitmap(1, 1);
+        private Image holeCards; // drawn once: the grid reads a cell's value at each paint
 
         internal PlayerHand(IHM2PlayerHand hand)
         {
@@ -26,7 +27,7 @@ namespace CalleDor._5.Step_1
         public Image GameType { get { return Blank; } }
         public Image TableSize { get { return Blank; } }
         public string Relative { get { return HandResult.GetSeatPosition(HM2PlayerHand).ToString(); } }
-        public Image HoleCards { get { return HandResult.GetLargeImage(HM2PlayerHand.HoleCardsAsIntArray.Select(c => c.ToString()).ToArray()); } }
+        public Image HoleCards { get { return holeCards ?? (holeCards = HandResult.GetLargeImage(HM2PlayerHand.HoleCardsAsIntArray.Select(c => c.ToString()).ToArray())); } }
         public string HandRange { get { return HM2PlayerHand.HoleCards; } }
         public StreetType Street { get { return HM2PlayerHand.MaxStreetSeen; } }
         public Image Recommendation { get { return Blank; } }
