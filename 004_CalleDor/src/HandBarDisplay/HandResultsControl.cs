@@ -129,6 +129,8 @@ namespace HandBarDisplay
 			this.incrementLabel.BringToFront();
 			this.needsRebuild = true;
 			base.Refresh();
+			// The chart is drawn in the picture box's Paint; Mono's Refresh repaints no grandchild, so it is refreshed itself.
+			this.milestoneImage.Refresh();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
