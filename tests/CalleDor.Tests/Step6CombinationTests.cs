@@ -1,17 +1,21 @@
 // Step 6 (App.Combinations.CombinationForm): the 13x13 hole-card matrix of a spot, coloured by what each pair won.
+using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using App.Combinations;
 using CalleDor._5;
 using Categories;
 using DataAccess;
+using HoldemManager.Host;
+using HoldemManager.Infrastructure.Interfaces.Services.Poker;
 using Xunit;
 
 public class Step6CombinationTests
 {
-    static readonly int[] AceKingSuited = { 12, 11 }, AceKingOffsuit = { 12, 24 };
+    static readonly int[] AceKingSuited = { 12, 11 }, AceKingOffsuit = { 12, 24 }, AceJackOffsuit = { 12, 22 };
 
     // Opening the step loads spot 1 (open raise): AKs raised twice (+25, -10), AKo once (-30); a limped AKs (+100) is no open raise.
     [Fact]
@@ -63,6 +67,34 @@ public class Step6CombinationTests
         }
     }
 
+    // A click on a tile lists its hands (AJo: two open raises, both lost), each row holding its hand; a double-click on a row
+    // replays that hand through the host's replayer.
+    [Fact]
+    public void ClickedTileListsItsHandsAndEachReplays()
+    {
+        var stake = HostHands.Install(
+            HostHands.Hand(3103, -31, h => { h.HoleCardsAsIntArray = AceJackOffsuit; h.DidVPIP = h.DidPFR = true; h.RawHandHistory = "Game #3103"; }),
+            HostHands.Hand(3106, -16, h => { h.HoleCardsAsIntArray = AceJackOffsuit; h.DidVPIP = h.DidPFR = true; h.RawHandHistory = "Game #3106"; }));
+        LeakBusterModule.callback = new HostReplayer(LeakBusterModule.Instance);
+        StringWriter console = new StringWriter();
+        TextWriter previous = Console.Out;
+        using (Form host = new Form())
+        using (HostHands.CloseErrorDialogs())
+        {
+            CombinationForm form = Open(host, stake);
+            Raise(Tiles(form)[HandResult.GetComboKey(AceJackOffsuit)], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            DataGridView grid = HostHands.Field<DataGridView>(form, "resultsGrid");
+            Assert.Equal(new long?[] { 3103, 3106 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (r.Tag as IHM2PlayerHand)?.GameNumber).OrderBy(n => n));
+
+            Console.SetOut(console);
+            for (int row = 0; row < grid.Rows.Count; row++)
+                Raise(grid, "OnCellMouseDoubleClick", new DataGridViewCellMouseEventArgs(0, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)));
+            Console.SetOut(previous);
+            Assert.Contains("Game #3103", console.ToString());
+            Assert.Contains("Game #3106", console.ToString());
+        }
+    }
+
     // The step as Mainf shows it, on the stake picked in its stake list.
     static CombinationForm Open(Form host, Stake stake)
     {
@@ -76,5 +108,11 @@ public class Step6CombinationTests
     static Dictionary<string, Label> Tiles(CombinationForm form)
     {
         return HostHands.Field<Panel>(form, "holeCardPanel").Controls.Cast<Label>().ToDictionary(t => ((DatabaseQuery)t.Tag).Key);
+    }
+
+    // Raises a control's event as the control does (its protected On... method), reaching the handler the form wired.
+    static void Raise(Control control, string method, EventArgs args)
+    {
+        control.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { args });
     }
 }

@@ -14,6 +14,7 @@ namespace StringTable
             { 673536, 673520 },                                         // LBSettings.Save: the folder it creates, and checks for
             { 614340, 614550 }, { 614430, 614550 }, { 614640, 614550 }, // Mainf: the first-run flag's key, MarkFirstRunDone writes,
             { 614520, 614760 }, { 614730, 614760 },                     // IsFirstRun reads; and the flag's value name
+            { 776790, 770902 },                                         // CombinationForm: the net-won column the designer names, the hand list colours
         };
 
         internal static string GetString2(int index)
