@@ -1,6 +1,6 @@
 // Issue 19: the plain start (Launcher.Program.Main, as the README starts the plug-in) on a hands file in a fresh working folder:
-// the next start loads the settings that the header saved; step 1's big pots show with their pictures; a big pot's replay
-// reaches the host stand-in's replayer.
+// a click on the header's 6-max switch saves it and the next start loads it; step 1's big pots show with their pictures; a big
+// pot's replay reaches the host stand-in's replayer.
 using System;
 using System.Drawing;
 using System.IO;
@@ -20,14 +20,19 @@ public class PlainStartTests
     public void TheNextStartLoadsTheSixMaxSwitchTheHeaderSaved()
     {
         string hands = HandsFile();
-        bool switched = false;
+        bool? savedBefore = null, savedAfter = null;
         Start(hands, () =>
         {
-            if (!switched)
-                UCHeader.Instance.FR6MaxSwitch1.SetIsOn(false);
-            switched = true;
-            return LBSettings.Load()?.GameType6Max == false;
+            if (savedBefore == null)
+            {
+                savedBefore = LBSettings.Load().GameType6Max;
+                ClickAt(UCHeader.Instance.FR6MaxSwitch1, new Point(73, 13)); // the slider's middle as the switch lays it out
+            }
+            savedAfter = LBSettings.Load().GameType6Max;
+            return savedAfter == false;
         });
+        Assert.True(savedBefore);
+        Assert.False(savedAfter);
         Start(hands, () => true);
         Assert.False(UCHeader.Instance.Is6Max);
     }
@@ -121,6 +126,17 @@ public class PlainStartTests
             timer.Dispose();
             Environment.CurrentDirectory = previousFolder;
         }
+    }
+
+    // A mouse click at a point of a control: it reaches the control that the window shows at that point (found from the
+    // window down, so a control clipped away by its parent is missed).
+    private static void ClickAt(Control control, Point point)
+    {
+        point = control.PointToScreen(point);
+        Control hit = control.FindForm();
+        for (Control child; (child = hit.GetChildAtPoint(hit.PointToClient(point), GetChildAtPointSkip.Invisible)) != null; )
+            hit = child;
+        Call(hit, "OnClick", EventArgs.Empty);
     }
 
     private static void Call(object owner, string method, params object[] args)
