@@ -1,7 +1,6 @@
 // The hand menus of the hands grids (here step 1's UCHandsGrid): "copy hand for a forum" puts the selected hand's history, as the
 // host's database holds it, on the clipboard in the forum's form.
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using CalleDor._5;
 using CalleDor._5.Step_1;
@@ -24,7 +23,7 @@ public class HandMenuTests
         Timer closeMessage = new Timer { Interval = 50 };
         closeMessage.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close(); };
         closeMessage.Start();
-        typeof(UCHandsGrid).GetMethod("copyHandToForumClipboardToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { null, null });
+        HostHands.Call(grid, "copyHandToForumClipboardToolStripMenuItem_Click", null, null);
         closeMessage.Stop();
 
         Assert.Equal("<HandDetails GameNumber=\"8\" />", Clipboard.GetText());

@@ -37,6 +37,13 @@ static class HostHands
         return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
     }
 
+    // Calls a non-public method of a control or form by name, as its own event or handler runs it (e.g. a protected
+    // On... method raises the event that the form wired).
+    internal static void Call(object owner, string method, params object[] args)
+    {
+        owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+    }
+
     // Closes the plug-in's error dialogs as they open (e.g. where the analysis store's hidden XML cannot load), so a test goes on.
     internal static Timer CloseErrorDialogs()
     {

@@ -2,7 +2,6 @@
 // then the plug-in's late start Mainf.InitializeLeakBuster: step 1 is built from the host's hands and the licence stays refused.
 using System;
 using System.IO;
-using System.Reflection;
 using System.Xml.Serialization;
 using CalleDor._;
 using CalleDor._5;
@@ -50,7 +49,7 @@ public class LateStartTests
             Mainf mainf = new Mainf();
             mainf.InitializeLeakBuster();
 
-            LeakStatusPanel status = (LeakStatusPanel)typeof(UCStep1New).GetField("leakStatusPanel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(UCStep1New.Instance);
+            LeakStatusPanel status = HostHands.Field<LeakStatusPanel>(UCStep1New.Instance, "leakStatusPanel");
             Assert.Equal(2, status.NumberOfHandsWithRecentBigPots);
             Assert.False(SessionState.Registered);
         }

@@ -46,7 +46,7 @@ public class PlainStartTests
         Start(HandsFile(), () =>
         {
             // The grid's double-click on a hand (Mono's DataGridView never raises CellContentDoubleClick itself).
-            Call(OpenBigPots(), "dataGridViewHands_CellContentDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+            HostHands.Call(OpenBigPots(), "dataGridViewHands_CellContentDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
             return true;
         });
         Console.SetOut(previous);
@@ -74,7 +74,7 @@ public class PlainStartTests
     // Step 1's recent big pots: its hands grid.
     private static UCHandsGrid OpenBigPots()
     {
-        Call(UCStep1New.Instance, "OnPbLeakStatusRecentBigPotsClicked", null, EventArgs.Empty);
+        HostHands.Call(UCStep1New.Instance, "OnPbLeakStatusRecentBigPotsClicked", null, EventArgs.Empty);
         return HostHands.Field<Panel>(UCStep1New.Instance, "pUCStep1Container").Controls.OfType<UCHandsGrid>().Single();
     }
 
@@ -109,7 +109,7 @@ public class PlainStartTests
             {
                 started |= modal is Step1FirstRunNew;
                 if (modal is FrmDefaultSettings)
-                    Call(modal, "buttonX1_Click", null, EventArgs.Empty); // the settings wizard's OK
+                    HostHands.Call(modal, "buttonX1_Click", null, EventArgs.Empty); // the settings wizard's OK
                 else
                     modal.Close();
             }
@@ -136,11 +136,6 @@ public class PlainStartTests
         Control hit = control.FindForm();
         for (Control child; (child = hit.GetChildAtPoint(hit.PointToClient(point), GetChildAtPointSkip.Invisible)) != null; )
             hit = child;
-        Call(hit, "OnClick", EventArgs.Empty);
-    }
-
-    private static void Call(object owner, string method, params object[] args)
-    {
-        owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+        HostHands.Call(hit, "OnClick", EventArgs.Empty);
     }
 }

@@ -82,13 +82,13 @@ public class Step6CombinationTests
         using (HostHands.CloseErrorDialogs())
         {
             CombinationForm form = Open(host, stake);
-            Raise(Tiles(form)[HandResult.GetComboKey(AceJackOffsuit)], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            HostHands.Call(Tiles(form)[HandResult.GetComboKey(AceJackOffsuit)], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             DataGridView grid = HostHands.Field<DataGridView>(form, "resultsGrid");
             Assert.Equal(new long?[] { 3103, 3106 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (r.Tag as IHM2PlayerHand)?.GameNumber).OrderBy(n => n));
 
             Console.SetOut(console);
             for (int row = 0; row < grid.Rows.Count; row++)
-                Raise(grid, "OnCellMouseDoubleClick", new DataGridViewCellMouseEventArgs(0, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)));
+                HostHands.Call(grid, "OnCellMouseDoubleClick", new DataGridViewCellMouseEventArgs(0, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)));
             Console.SetOut(previous);
             Assert.Contains("Game #3103", console.ToString());
             Assert.Contains("Game #3106", console.ToString());
@@ -108,11 +108,5 @@ public class Step6CombinationTests
     static Dictionary<string, Label> Tiles(CombinationForm form)
     {
         return HostHands.Field<Panel>(form, "holeCardPanel").Controls.Cast<Label>().ToDictionary(t => ((DatabaseQuery)t.Tag).Key);
-    }
-
-    // Raises a control's event as the control does (its protected On... method), reaching the handler the form wired.
-    static void Raise(Control control, string method, EventArgs args)
-    {
-        control.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { args });
     }
 }
