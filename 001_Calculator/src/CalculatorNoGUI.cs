@@ -202,13 +202,13 @@ namespace Calculator
 
             foreach (FieldInfo fi in this.GetType().GetFields())
             {
-                // Cloneable fields get their own Clone; any other field is copied by reference or
-                // value, and a cloneable field holding null would throw on the Clone call.
+                // Cloneable fields get their own Clone, and one holding null stays null; any other
+                // field is copied by reference or value.
                 Type t = fi.FieldType.GetInterface("ICloneable", true);
                 if (t != null)
                 {
                     ICloneable c = (ICloneable)fi.GetValue(this);
-                    cF[i].SetValue(clonedObject, c.Clone());
+                    cF[i].SetValue(clonedObject, c == null ? null : c.Clone());
                 }
                 else
                 {
@@ -219,7 +219,7 @@ namespace Calculator
                 // cloneable elements in the copy are replaced by clones. Strings are IEnumerable
                 // but neither IList nor IDictionary, so they skip both branches.
                 Type enumerator = fi.FieldType.GetInterface("IEnumerable", true);
-                if (enumerator != null)
+                if (enumerator != null && fi.GetValue(this) != null)
                 {
                     IEnumerable list = (IEnumerable)fi.GetValue(this);
                     Type ilist = cF[i].FieldType.GetInterface("IList", true);
@@ -231,6 +231,12 @@ namespace Calculator
                         // Writes by position x, which assumes the copy holds its elements in the
                         // same order as the source's enumeration.
                         IList a = (IList)cF[i].GetValue(clonedObject);
+                        if (object.ReferenceEquals(a, list))
+                        {
+                            a = (IList)Activator.CreateInstance(list.GetType());
+                            foreach (object item in list) a.Add(item);
+                            cF[i].SetValue(clonedObject, a);
+                        }
                         foreach (object o in list)
                         {
                             t = o.GetType().GetInterface("ICloneable", true);
@@ -245,9 +251,15 @@ namespace Calculator
                     else if (idict != null)
                     {
                         IDictionary d = (IDictionary)cF[i].GetValue(clonedObject);
+                        if (object.ReferenceEquals(d, list))
+                        {
+                            d = (IDictionary)Activator.CreateInstance(list.GetType());
+                            foreach (DictionaryEntry entry in (IDictionary)list) d.Add(entry.Key, entry.Value);
+                            cF[i].SetValue(clonedObject, d);
+                        }
                         x = 0;
 
-                        foreach (DictionaryEntry de in list)
+                        foreach (DictionaryEntry de in (IDictionary)list)
                         {
                             t = de.Value.GetType().GetInterface("ICloneable", true);
                             if (t != null)
