@@ -88,8 +88,11 @@ namespace Calculator
                         tempList.Add(handHistory.CommunityCards[2][0].ToString());
                     if (handHistory.CommunityCards[3] != null)
                         tempList.Add(handHistory.CommunityCards[3][0].ToString());
-                    tempList.Add(oppCard1[0].ToString());
-                    tempList.Add(oppCard2[0].ToString());
+                    if (oppCard1[0].Equals(oppCard2[0]))
+                    {
+                        tempList.Add(oppCard1[0].ToString());
+                        tempList.Add(oppCard2[0].ToString());
+                    }
                     int maxIndex = -1;
                     foreach (String s in tempList)
                     {
@@ -152,6 +155,7 @@ namespace Calculator
             String[] suits = { "s", "c", "h", "d" };
             Hashtable straightsPossible = new Hashtable();
             Hashtable flushesPossible = new Hashtable();
+            List<String> boardCards = GetBoardCards(handHistory, street);
             foreach (String c1 in Card.AllCardsList)
             {
                 foreach (String c1suit in suits)
@@ -162,7 +166,7 @@ namespace Calculator
                         foreach (String c2suit in suits)
                         {
                             String card2 = c2 + c2suit;
-                            if (card1.Equals(card2))
+                            if (card1.Equals(card2) || boardCards.Contains(card1) || boardCards.Contains(card2))
                                 continue;
 
                             boardinfo hand = Jacob.AnalyzeHand(board1, board2, board3, oppCard, oppCard4, card1, card2);
@@ -254,9 +258,23 @@ namespace Calculator
             if (hand.ifflushdraw && hand.drawflushcardsmissing == 1 && hand.drawflushholesused > 0 &&
                 hand.madehand != postflophand.kFlush && hand.madehand != postflophand.kStraightFlush)
             {
-                return oppCard1[0].Equals('A') || oppCard2[0].Equals('A');
+                String allCards = fullBoard + oppCard1 + oppCard2;
+                return (oppCard1[0].Equals('A') && CountSuit(allCards, oppCard1[1]) >= 4) ||
+                       (oppCard2[0].Equals('A') && CountSuit(allCards, oppCard2[1]) >= 4);
             }
             return false;
+        }
+
+        // Counts the cards of the given suit in a string of two-character cards
+        private static int CountSuit(String cards, char suit)
+        {
+            int count = 0;
+            for (int i = 1; i < cards.Length; i += 2)
+            {
+                if (cards[i] == suit)
+                    count++;
+            }
+            return count;
         }
 
         /// <summary>
@@ -429,7 +447,7 @@ namespace Calculator
             int nbissue = 0;
             foreach (String s in boardCardCount.Keys)
             {
-                if ((int)boardCardCount[s] == 1)
+                if ((int)boardCardCount[s] >= 1)
                     nbissue++;
             }
 
@@ -542,7 +560,7 @@ namespace Calculator
             for (int i = 0; i < bluffHandList.Count - 1; i++)
             {
                 int top = i;
-                for (int j = i + 1; j < bluffHandList.Count; j++)
+                for (int j = i; j < bluffHandList.Count; j++)
                 {
                     // Here we sort our bluffHandList with the best hands to bluff with first
 
@@ -582,8 +600,8 @@ namespace Calculator
                             cardCantBluffExcludes.Add(cantBluffLater);
                     }
 
-                    int topHandRank = Card.AllCardsList.IndexOf(bluffHandList[top][0].ToString())
-                        + Card.AllCardsList.IndexOf(bluffHandList[top][2].ToString());
+                    int topHandRank = GetBluffHandRank(handHistory, bluffHandList[top], street,
+                        playerCheckedFlop && opponentFloat != false && opponentFloatTurn == false, suit);
                     if (handRank > topHandRank)
                     {
                         top = j;
@@ -625,6 +643,19 @@ namespace Calculator
             }
         }
 
+        // Scores a bluff hand the same way as the sorting in FilterBluffHands
+        private int GetBluffHandRank(HandHistory handHistory, string hand, int street, bool pairScenario, string suit)
+        {
+            int rank = Card.AllCardsList.IndexOf(hand[0].ToString()) + Card.AllCardsList.IndexOf(hand[2].ToString());
+            if (canMakeOESDWithHand(handHistory, hand.Substring(0, 2), hand.Substring(2, 2), street))
+                rank += 50;
+            if (pairScenario && suit != null &&
+                (hand[1].ToString().Equals(suit) || hand[3].ToString().Equals(suit)) &&
+                HandIsPaired(handHistory, hand.Substring(0, 2), hand.Substring(2, 2), street) != null)
+                rank += 80;
+            return rank;
+        }
+
         #endregion bluff hand methods
 
 
@@ -651,7 +682,7 @@ namespace Calculator
             else if (playerCalled3BetPreflop)
             {
                 List<String> hands = (playerPosition.Equals("SB") || playerPosition.Equals("BB")) ?
-                    GetHandsToCall3BetWithIP() : GetHandsToCall3BetWithOOP();
+                    GetHandsToCall3BetWithOOP() : GetHandsToCall3BetWithIP();
                 return hands;
             }
             else if (playerDid3BetPreflop)
@@ -775,7 +806,7 @@ namespace Calculator
             else if (playerCalled3BetPreflop)
             {
                 List<String> hands = (playerPosition.Equals("SB") || playerPosition.Equals("BB")) ?
-                    GetHandsToCall3BetWithIP() : GetHandsToCall3BetWithOOP();
+                    GetHandsToCall3BetWithOOP() : GetHandsToCall3BetWithIP();
                 if (!hands.Contains(handRegular) && !hands.Contains(handReg))
                     shouldRemove = true;
             }
