@@ -463,7 +463,7 @@ namespace Calculator
 
                         if (bluff_call)
                         {
-                            if (decision.call_range * 100 > raw_hand_value && decision.raise_size * 100 > raw_hand_value)
+                            if (decision.call_range * 100 > raw_hand_value && decision.optimal_raise_range * 100 > raw_hand_value)
                             {
                                 bluff_call = false;
                             }
@@ -491,7 +491,7 @@ namespace Calculator
                                     }
                                 }
 
-                                if (shouldBluff)
+                                if (!shouldBluff)
                                 {
                                     bluff_call = false;
                                     Debug("AI advised to bluff, but we should only be bluffing if hero can make at least a 3/4ths pot size raise.");
@@ -546,7 +546,7 @@ namespace Calculator
                         else if (street == 2)
                         {
                             Action postflopActionStreet2 = null;
-                            foreach (var s2action in handHistory.PostflopActions[2])
+                            foreach (var s2action in handHistory.PostflopActions[1])
                             {
                                 if (s2action.PlayerName.Equals(handHistory.HeroName))
                                 {
@@ -1230,6 +1230,7 @@ namespace Calculator
 
                         if (!decision.callAllIn && skipRaise)
                         {
+                            advice_report = "Fold";
                             this.missed_bets = hero_original_missed_bets;
                             result.Advice = "Fold";
                             this.missed_bets -= action.Amount;
@@ -1529,7 +1530,7 @@ namespace Calculator
 
                     if (!Settings.CurrentSettings.MissedEVCalculation_StreetByStreet)
                     {
-                        if ((result.CorrectAction.Equals("Check") && result.HeroAction.Equals("Check")) ||
+                        if ((result.CorrectAction.Equals("Check") && result.HeroAction.Equals("Checks")) ||
                             (result.CorrectAction.Equals("Fold") && result.HeroAction.Equals("Raises")))
                         {
                             bool shouldResetLossOfEVBecauseOpponentFolds = true;
@@ -1569,7 +1570,7 @@ namespace Calculator
                                     {
                                         missed_bets_final[playerDiditem.Street][foldAddl] = 0;
                                     }
-                                    foldAddl++;
+                                    previous_street = playerDiditem.Street;
                                 }
                             }
                         }
@@ -1699,8 +1700,7 @@ namespace Calculator
                     {
                         bool threeToAFlush =
                             handHistory.CommunityCards[1][1].Equals(handHistory.CommunityCards[1][3])
-                            || handHistory.CommunityCards[1][1].Equals(handHistory.CommunityCards[1][5])
-                            || handHistory.CommunityCards[1][3].Equals(handHistory.CommunityCards[1][5]);
+                            && handHistory.CommunityCards[1][3].Equals(handHistory.CommunityCards[1][5]);
 
                         int preflopRaises = 0;
                         foreach (var preaction in handHistory.PreflopActions)
