@@ -443,9 +443,9 @@ namespace Calculator
 
                             if (advice.StackDepth == GameRules.stack_depths.SHORT_STACK)
                             {
-                                summary_text_value = string.Format("{0}<bullet>  Top {1}% hand based on pre-flop playability</bullet>", summary_text_value, my_shortstack_percent_nopair * 100);
+                                summary_text_value = string.Format("{0}<bullet>  Top {1}% hand based on pre-flop playability</bullet>", summary_text_value, GetLabelNumber(my_shortstack_percent_nopair * 100, 0));
                                 hsr.TopHand = my_shortstack_percent_nopair * 100f;
-                                hsr.TopHandMsg = string.Format("Top {0}% hand based on pre-flop playability", my_shortstack_percent_nopair * 100);
+                                hsr.TopHandMsg = string.Format("Top {0}% hand based on pre-flop playability", GetLabelNumber(my_shortstack_percent_nopair * 100, 0));
                                 if (equity.strongest_man != "")
                                 {
                                     summary_text_value = string.Format("{0}<bullet>  {1}% pot equity against {2}</bullet>", summary_text_value, GetLabelNumber(equity.short_equity_hup * 100, 0), equity.strongest_man);
@@ -1063,7 +1063,6 @@ namespace Calculator
 
                                             hsr.Advice = string.Format("Raise due to short effective stacks - Raise to ${0}\r\n(With deeper stacks this might not be worth a raise)", GetLabelNumber((double)advice.RaiseSize / 100d, 2, handHistory));
                                         }
-                                        handHistory.PreflopActions[i].ThisStreetCommitment[(handHistory.HeroName)] = 5300;
                                         missed_bets += advice.RaiseSize - (int)handHistory.PreflopActions[i].ThisStreetCommitment[(handHistory.HeroName)] - handHistory.PreflopActions[i].Amount;
 
                                     }
@@ -1510,10 +1509,10 @@ namespace Calculator
                                 missed_bets += advice.RaiseSize - (int)handHistory.PreflopActions[i].ThisStreetCommitment[(handHistory.HeroName)] - handHistory.PreflopActions[i].Amount;
                             }
 
-                            if (correct_action.Equals("Fold") && PlayerIsPreflopRaiser(handHistory, player, false) && PotIsReraisedPreflopBeforeAction(handHistory, handHistory.PreflopActions[i], out there_is_a_reraise, out raise_size) && GetPlayerStackOnStreet(handHistory, handHistory.HeroName, handHistory.PreflopActions[i]) > (7d * handHistory.BigBlindAmount))
+                            if (correct_action.Equals("Fold") && PlayerIsPreflopRaiser(handHistory, player, false) && PotIsReraisedPreflopBeforeAction(handHistory, handHistory.PreflopActions[i], out there_is_a_reraise, out raise_size) && GetPlayerStackOnStreet(handHistory, handHistory.HeroName, handHistory.PreflopActions[i]) > (70d * handHistory.BigBlindAmount))
                             {
                                 Player headsup_raisecalledplayer = HeadsUp(handHistory, handHistory.PreflopActions[i]);
-                                if (headsup_raisecalledplayer != null && GetPlayerStackOnStreet(handHistory, headsup_raisecalledplayer.PlayerName, handHistory.PreflopActions[i]) > (7d * handHistory.BigBlindAmount))
+                                if (headsup_raisecalledplayer != null && GetPlayerStackOnStreet(handHistory, headsup_raisecalledplayer.PlayerName, handHistory.PreflopActions[i]) > (70d * handHistory.BigBlindAmount))
                                 {
                                     Debug("Cannot fold to a 3-bet in this situation. If hero and opponent have at least 70bbs, and the re-raise is less than 3x hero's open raise size, then you must call.");
                                     correct_action = "Call";
@@ -1778,8 +1777,8 @@ namespace Calculator
                                     preflop_ranges[handHistory.PreflopActions[i].PlayerName] = 1.2;
                                 }
                                 threshold = string.Format("~{0}%", GetLabelNumber(Convert.ToDouble(preflop_ranges[handHistory.PreflopActions[i].PlayerName]) / 2 * 100, 0));
-                                threshold += string.Format(" - ~{0}%", GetLabelNumber(advice.CallRange, 0));
-                                threshold += string.Format(" - ~{0}%", GetLabelNumber(advice.ActualRaiseRange, 0));
+                                threshold += string.Format(" - ~{0}%", GetLabelNumber(advice.CallRange * 100, 0));
+                                threshold += string.Format(" - ~{0}%", GetLabelNumber(advice.ActualRaiseRange * 100, 0));
                             }
                             else if (handHistory.PreflopActions[i].SAction == "Folds")
                             {
@@ -1811,8 +1810,8 @@ namespace Calculator
                                     preflop_ranges[handHistory.PreflopActions[i].PlayerName] = 1.2;
                                 }
                                 threshold = string.Format("~{0}%", GetLabelNumber(Convert.ToDouble(preflop_ranges[handHistory.PreflopActions[i].PlayerName]) / 2 * 100, 0));
-                                threshold += string.Format(" - ~{0}%", GetLabelNumber(advice.CallRange, 0));
-                                threshold += string.Format(" - ~{0}%", GetLabelNumber(advice.ActualRaiseRange, 0));
+                                threshold += string.Format(" - ~{0}%", GetLabelNumber(advice.CallRange * 100, 0));
+                                threshold += string.Format(" - ~{0}%", GetLabelNumber(advice.ActualRaiseRange * 100, 0));
                                 Debug(advice.Debug);
 
                                 if (debug_mode)
@@ -1835,8 +1834,8 @@ namespace Calculator
                                     preflop_ranges[handHistory.PreflopActions[i].PlayerName] = 1.2;
                                 }
                                 threshold = string.Format("~{0}%", GetLabelNumber(Convert.ToDouble(preflop_ranges[handHistory.PreflopActions[i].PlayerName]) / 2 * 100, 0));
-                                threshold += string.Format(" - ~{0}%", GetLabelNumber(advice.CallRange, 0));
-                                threshold += string.Format(" - ~{0}%", GetLabelNumber(advice.ActualRaiseRange, 0));
+                                threshold += string.Format(" - ~{0}%", GetLabelNumber(advice.CallRange * 100, 0));
+                                threshold += string.Format(" - ~{0}%", GetLabelNumber(advice.ActualRaiseRange * 100, 0));
                                 if (debug_mode)
                                 {
                                     if (handHistory.PreflopActions[i].SAction == "Checks")
@@ -1867,7 +1866,7 @@ namespace Calculator
                     {
                         if (handHistory.PreflopActions[i].SAction == "Raises")
                         {
-                            formatted_bet_size = ((handHistory.PreflopActions[i].Amount + (int)handHistory.PreflopActions[i].ThisStreetCommitment[(handHistory.PreflopActions[i].PlayerName)]) / 100).ToString();
+                            formatted_bet_size = ((handHistory.PreflopActions[i].Amount + (int)handHistory.PreflopActions[i].ThisStreetCommitment[(handHistory.PreflopActions[i].PlayerName)]) / 100d).ToString();
                         }
                         else
                         {
@@ -1882,7 +1881,7 @@ namespace Calculator
                         }
                         else
                         {
-                            formatted_bet_size = string.Format("{0}", (double)(handHistory.PreflopActions[i].Amount / 100));
+                            formatted_bet_size = string.Format("{0}", handHistory.PreflopActions[i].Amount / 100d);
                         }
                     }
                 }
