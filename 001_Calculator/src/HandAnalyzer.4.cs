@@ -527,7 +527,7 @@ namespace Calculator
                 if (Math.Min((handHistory.Players[pname] as Player).StartingStack, (handHistory.Players[action.PlayerName] as Player).StartingStack) / fPotMultiple <= nStackDepthAllInThreshold / (float)(handHistory.SmallBlindAmount + handHistory.BigBlindAmount + 2 * handHistory.BigBlindAmount))
                 {
                     nPlayersConsideredShortStacks++;
-                    fOppMinStackInAllin = Math.Min((handHistory.Players[pname] as Player).StartingStack, (handHistory.Players[action.PlayerName] as Player).StartingStack); //effective stack he'll go all in for = his stack.
+                    fOppMinStackInAllin += Math.Min((handHistory.Players[pname] as Player).StartingStack, (handHistory.Players[action.PlayerName] as Player).StartingStack); //effective stack he'll go all in for = his stack.
                 }
                 else if (Math.Min((handHistory.Players[pname] as Player).StartingStack, (handHistory.Players[action.PlayerName] as Player).StartingStack) / fPotMultiple <= nStackDepthMediumLimit / (float)(handHistory.SmallBlindAmount + handHistory.BigBlindAmount + 2 * handHistory.BigBlindAmount))
                 {
