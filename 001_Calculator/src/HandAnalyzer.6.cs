@@ -72,7 +72,7 @@ namespace Calculator
                 {
                     if (street == 0)
                     {
-                        for (int i2 = 1; i2 < 13; i2++)
+                        for (int i2 = 0; i2 < 13; i2++)
                         {
                             if ((float)HandHistory.deepstack_percentile[Card.AllCards[i2] + Card.AllCards[i2]] <= villain_percentile) in_preflop[id, i2, i2] = true;
                             if ((float)HandHistory.shortstack_percentile[Card.AllCards[i2] + Card.AllCards[i2]] <= villain_percentile) in_preflop_shortstack[id, i2, i2] = true;
@@ -115,7 +115,7 @@ namespace Calculator
                 {
                     if (street == 0)
                     {
-                        for (int i2 = 1; i2 < 13; i2++)
+                        for (int i2 = 0; i2 < 13; i2++)
                         {
                             if ((float)HandHistory.deepstack_percentile[Card.AllCards[i2] + Card.AllCards[i2]] >= (1 - 1 / villain_percentile)) in_preflop[id, i2, i2] = true;
                             if ((float)HandHistory.shortstack_percentile[Card.AllCards[i2] + Card.AllCards[i2]] >= (1 - 1 / villain_percentile)) in_preflop_shortstack[id, i2, i2] = true;
@@ -178,6 +178,7 @@ namespace Calculator
             long postflop_equity_all = 0;
             long postflop_equity_counted_all = 0;
             long random_equity_all = 0;
+            long random_equity_counted_all = 0;
             long suckout_equity_all = 0;
             long suckout_equity_counted_all = 0;
 
@@ -821,7 +822,7 @@ namespace Calculator
                                                     {
                                                         foreach (String t1 in lThreeToFlushIfVillain3BetHandBoardMiddleCards)
                                                         {
-                                                            if ((card_1[0] == t1[0] || card_2[0] == t1[0]) && !card_1.Equals(card_2))
+                                                            if ((card_1[0] == t1[0] || card_2[0] == t1[0]) && !card_1[0].Equals(card_2[0]))
                                                             {
                                                                 flag_narrows_in_preflop_range = true;
                                                                 break;
@@ -857,7 +858,7 @@ namespace Calculator
 
                                                     bool attckedOtherStreet = false;
 
-                                                    if (!HandIsTopPairOrBetter(handHistory, card_1, card_1, (int)BoardCardsIndexes.Turn, false, false, out strongest_man_best_hand, false, false))
+                                                    if (!HandIsTopPairOrBetter(handHistory, card_1, card_2, (int)BoardCardsIndexes.Turn, false, false, out strongest_man_best_hand, false, false))
                                                     {
                                                         string topBoardCard = handHistory.CommunityCards[(int)BoardCardsIndexes.Turn];
 
@@ -999,7 +1000,7 @@ namespace Calculator
                                             }
 
                                             if (PlayerCheckCalledOnStreet(handHistory, villainPlayer1, (int)BoardCardsIndexes.Flop)) {
-                                                if (PlayerBetOnStreet(handHistory, villainPlayer1, (int)BoardCardsIndexes.Turn) && PlayerWasRaisedOnStreet(handHistory, villainPlayer1, street))
+                                                if (PlayerBetOnStreet(handHistory, villainPlayer1, (int)BoardCardsIndexes.Turn) && PlayerWasRaisedOnStreet(handHistory, villainPlayer1, (int)BoardCardsIndexes.Turn))
                                                 {
                                                     int turnBet = 0, turnRaise = 0;
 
@@ -1185,6 +1186,8 @@ namespace Calculator
 
 
             FilterBluffHands(handHistory, weightRatioRemovalHand, action.Street, flag_narrows_hand_2, villainPlayer1);
+
+            random_equity_hup = 0;
 
             
 
@@ -1383,6 +1386,8 @@ namespace Calculator
                 if (!handIsRemovedFromCalculation)
                 {                    
 
+                    random_equity_counted_all++;
+
                     if (score < score_strongest_man) random_equity_all += 2;
                     else if (score == score_strongest_man) random_equity_all += 1;
                     
@@ -1441,7 +1446,8 @@ namespace Calculator
             temp.short_equity_all = 0;
             temp.postflop_equity_all = 0;
             temp.suckout_equity_all = 0;
-            temp.random_equity_all = (float)((double)random_equity_all / 2.0 / (double)simulations);
+            temp.random_equity_all = 0;
+            if (random_equity_counted_all > 0) temp.random_equity_all = (float)((double)random_equity_all / 2.0 / (double)random_equity_counted_all);
 
             if (deep_equity_counted_all > 0) temp.deep_equity_all = (float)((double)deep_equity_all / 2.0 / (double)deep_equity_counted_all);
             if (short_equity_counted_all > 0) temp.short_equity_all = (float)((double)short_equity_all / 2.0 / (double)short_equity_counted_all);
