@@ -99,7 +99,7 @@ namespace Calculator
 		private bool PlayerRaisedOnStreet(HandHistory handHistory, Player player, int street) {
 			foreach (Action action in handHistory.PostflopActions[street])
 			{
-				if (action.SAction.Equals("Raises"))
+				if (action.PlayerName.Equals(player.PlayerName) && action.SAction.Equals("Raises"))
 					return true;
 			}
 			return false;
@@ -302,6 +302,8 @@ namespace Calculator
 				allBoardCardsRaw[minIndex] = allBoardCardsRaw[i];
 				allBoardCardsRaw[i] = temporaryValue;
 			}
+			if (allBoardCardsRaw.Count <= 2)
+				return null;
 			string middleCard = allBoardCardsRaw[(int)Math.Floor((double)allBoardCardsRaw.Count / 2)];
 			int cardCount = 0;
 			string middleCardT = null;
