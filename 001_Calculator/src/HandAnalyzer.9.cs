@@ -271,9 +271,9 @@ namespace Calculator
 							}
 						}
 						
-						lastBetAmount = a.Amount;
 					}
 					
+					lastBetAmount = a.Amount;
 					betNumber += 1;
 				}
 			}
@@ -376,13 +376,13 @@ namespace Calculator
 		{
 			foreach (Action a in handHistory.PreflopActions) 
 			{
-				if (a.PlayerName.Equals (playerName) && !a.SAction.Equals ("Folds")) 
+				if (a.PlayerName.Equals (playerName) && a.SAction.Equals ("Folds")) 
 				{
-					return false;
+					return true;
 				}
 			}
 			
-			return true;
+			return !PlayerIsInPreflop (handHistory, playerName);
 		}
 		
 		public static bool PlayerIsInPreflop(HandHistory handHistory, string playerName)
@@ -818,7 +818,7 @@ namespace Calculator
 					{
 						foreach (string suit2 in suits) 
 						{
-							if (!suit1.Equals (suit2)) 
+							if (!suit1.Equals (suit2) && (hand[0] != hand[1] || Array.IndexOf (suits, suit1) < Array.IndexOf (suits, suit2))) 
 							{
 								subResult.Add (hand[0].ToString () + suit1 + hand[1].ToString () + suit2);
 							}
