@@ -480,7 +480,7 @@ namespace Calculator
 
                             if (bCall)
                             {
-                                if (advice.call_range * 100 > hand_percentil && advice.raise_size * 100 > hand_percentil)
+                                if (advice.call_range * 100 > hand_percentil && advice.optimal_raise_range * 100 > hand_percentil)
                                 {
                                     bCall = false;
                                 }
@@ -507,7 +507,7 @@ namespace Calculator
                                         }
                                     }
 
-                                    if (bAllStacksFlop)
+                                    if (!bAllStacksFlop)
                                     {
                                         bCall = false;
                                         Debug("AI advised to bluff, but we should only be bluffing if hero can make at least a 3/4ths pot size raise.");
@@ -649,7 +649,7 @@ namespace Calculator
                                 {
                                     boardinfo results = Talvotor.AnalyzeHand(handHistory, street, true);
 
-                                    if (results.madehand == postflophand.kNoPair && !current_player_data.Cards[0].Equals('A') && !current_player_data.Cards[1].Equals('A'))
+                                    if (results.madehand == postflophand.kNoPair && !current_player_data.Cards[0].Equals('A') && !current_player_data.Cards[2].Equals('A'))
                                     {
                                         Debug("If hero does not have at least one pair using his hole cards, then do not value bet on the river unless hero has an ace in his hand.");
 
@@ -1267,10 +1267,11 @@ namespace Calculator
 
                             if (advice.callAllIn == false && callOnPotEquity)
                             {
+                                str_info = "Fold";
                                 missed_bets = missed_bets_before;
                                 bf = string.Format("{0} <b> Fold</b></p>", bf);
                                 result.Advice = "Fold";
-                                missed_bets -= handHistory.PreflopActions[player_action].Amount;
+                                missed_bets -= handHistory.PostflopActions[street][player_action].Amount;
                             }
                             else if (callOnPotEquity)
                             {
@@ -1572,7 +1573,7 @@ namespace Calculator
 
                         if (Settings.CurrentSettings.MissedEVCalculation_StreetByStreet == false)
                         {
-                            if (result.CorrectAction.Equals("Check") && result.HeroAction.Equals("Check") || (result.CorrectAction.Equals("Fold") && result.HeroAction.Equals("Raises")))
+                            if (result.CorrectAction.Equals("Check") && result.HeroAction.Equals("Checks") || (result.CorrectAction.Equals("Fold") && result.HeroAction.Equals("Raises")))
                             {
                                 bool IsAlone = true;
                                 foreach (Action a in GetAllPostflopActionsOnStreetAfter(handHistory, result.Action))
@@ -1601,7 +1602,7 @@ namespace Calculator
                                     {
                                         if (c_result.Street == 3) continue;
 
-                                        if (c_result.Street != counterStreet) count = 0; else count++;
+                                        if (c_result.Street != counterStreet) { count = 0; counterStreet = c_result.Street; }
                                         if (missed_bets_final[c_result.Street][count] > 0) // negative values (good folds) are kept
                                         {
                                             missed_bets_final[c_result.Street][count] = 0;
