@@ -239,12 +239,12 @@ namespace Calculator
                             }
 
                             // update strategy string
-                            strategy_str = String.Format("{0}<bullet>  Raising range: Top {1}% (Raise to ${2})</bullet>", strategy_str, GetLabelNumber(raise_info.OptimalRaiseRange * 100, 0, null), GetLabelNumber(raise_info.RaiseSize / 100, 2, null));
+                            strategy_str = String.Format("{0}<bullet>  Raising range: Top {1}% (Raise to ${2})</bullet>", strategy_str, GetLabelNumber(raise_info.OptimalRaiseRange * 100, 0, null), GetLabelNumber(raise_info.RaiseSize / 100f, 2, null));
 
                             results.RaisingRangeTop = raise_info.OptimalRaiseRange * 100;
                             results.RaisingRangeRaiseTo = raise_info.RaiseSize / 100f;
                             results.RaisingRangeMsg = string.Format("Raising range: Top {0}% (Raise to ${1})",
-                                    GetLabelNumber(raise_info.OptimalRaiseRange * 100, 0, null), GetLabelNumber(raise_info.RaiseSize / 100, 2, null));
+                                    GetLabelNumber(raise_info.OptimalRaiseRange * 100, 0, null), GetLabelNumber(raise_info.RaiseSize / 100f, 2, null));
 
                             if (raise_info.CallRange > raise_info.OptimalRaiseRange)
                             {
@@ -1330,11 +1330,11 @@ namespace Calculator
 
                             if (goodAction.Equals("Fold") && PlayerIsPreflopRaiser(handHistory, hero, false) &&
                                  PotIsReraisedPreflopBeforeAction(handHistory, handHistory.PreflopActions[i], out was_rerasied, out max_raises_before) &&
-                                 GetPlayerStackOnStreet(handHistory, handHistory.HeroName, handHistory.PreflopActions[i]) > 7 * handHistory.BigBlindAmount)
+                                 GetPlayerStackOnStreet(handHistory, handHistory.HeroName, handHistory.PreflopActions[i]) >= 70 * handHistory.BigBlindAmount)
                              {
                                  Player opener = HeadsUp(handHistory, handHistory.PreflopActions[i]);
 
-                                 if (opener != null && GetPlayerStackOnStreet(handHistory, opener.PlayerName, handHistory.PreflopActions[i]) > 7 * handHistory.BigBlindAmount)
+                                 if (opener != null && GetPlayerStackOnStreet(handHistory, opener.PlayerName, handHistory.PreflopActions[i]) >= 70 * handHistory.BigBlindAmount)
                                  {
                                      Debug("Cannot fold to a 3-bet in this situation. If hero and opponent have at least 70bbs, and the re-raise is less than 3x hero's open raise size, then you must call.");
                                      goodAction = "Call";
@@ -1630,8 +1630,8 @@ namespace Calculator
 
                                 // calling range goes here
                                 goodAction = "~" + GetLabelNumber(Convert.ToDouble(raise_sum[handHistory.PreflopActions[i].PlayerName])/2 * 100, 0, null) + "%";
-                                goodAction += " - ~" +GetLabelNumber(raise_info.CallRange, 0, null) + "%";
-                                goodAction += " - ~" +GetLabelNumber(raise_info.ActualRaiseRange, 0, null) + "%";
+                                goodAction += " - ~" +GetLabelNumber(raise_info.CallRange * 100, 0, null) + "%";
+                                goodAction += " - ~" +GetLabelNumber(raise_info.ActualRaiseRange * 100, 0, null) + "%";
                                 
                             }
                             else if (handHistory.PreflopActions[i].SAction == "Folds")
@@ -1663,8 +1663,8 @@ namespace Calculator
 
                                 // calling range goes here
                                 goodAction = "~" + GetLabelNumber(Convert.ToDouble(raise_sum[handHistory.PreflopActions[i].PlayerName])/2 * 100, 0, null) + "%";
-                                goodAction += " - ~" +GetLabelNumber(raise_info.CallRange, 0, null)+ "%";
-                                goodAction += " - ~" +GetLabelNumber(raise_info.ActualRaiseRange, 0, null) + "%";
+                                goodAction += " - ~" +GetLabelNumber(raise_info.CallRange * 100, 0, null)+ "%";
+                                goodAction += " - ~" +GetLabelNumber(raise_info.ActualRaiseRange * 100, 0, null) + "%";
 
                                 Debug(raise_info.Debug);
 
@@ -1693,8 +1693,8 @@ namespace Calculator
 
                                 // calling range goes here
                                 goodAction = "~" +GetLabelNumber(Convert.ToDouble(raise_sum[handHistory.PreflopActions[i].PlayerName])/2 * 100, 0, null) + "%";
-                                goodAction += " - ~" +GetLabelNumber(raise_info.CallRange, 0, null) + "%";
-                                goodAction += " - ~" +GetLabelNumber(raise_info.ActualRaiseRange, 0, null)+ "%";
+                                goodAction += " - ~" +GetLabelNumber(raise_info.CallRange * 100, 0, null) + "%";
+                                goodAction += " - ~" +GetLabelNumber(raise_info.ActualRaiseRange * 100, 0, null)+ "%";
 
                                 
                                 if (debug_mode)
@@ -1729,7 +1729,7 @@ namespace Calculator
                     if (handHistory.PreflopActions[i].Amount % 100 == 0)
                     {
                         if(handHistory.PreflopActions[i].SAction == "Raises")
-                            amount = ((handHistory.PreflopActions[i].Amount + (int)handHistory.PreflopActions[i].ThisStreetCommitment[handHistory.PreflopActions[i].PlayerName])/100).ToString();
+                            amount = ((handHistory.PreflopActions[i].Amount + (int)handHistory.PreflopActions[i].ThisStreetCommitment[handHistory.PreflopActions[i].PlayerName])/100.0).ToString();
                         else
                             amount = (handHistory.PreflopActions[i].Amount / 100).ToString();
                     }
@@ -1738,7 +1738,7 @@ namespace Calculator
                         if (handHistory.PreflopActions[i].SAction == "Raises")
                             amount = string.Format("{0}", ((handHistory.PreflopActions[i].Amount + (int)handHistory.PreflopActions[i].ThisStreetCommitment[handHistory.PreflopActions[i].PlayerName])/100.0)).ToString();
                         else
-                            amount = string.Format("{0}", (double)(handHistory.PreflopActions[i].Amount / 100));
+                            amount = string.Format("{0}", (double)handHistory.PreflopActions[i].Amount / 100);
                     }
                 }
                 else
