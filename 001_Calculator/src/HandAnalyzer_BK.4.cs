@@ -557,7 +557,7 @@ namespace Calculator
                 if (Math.Min(((Player)handHistory.Players[sPlayer]).StartingStack, ((Player)handHistory.Players[action.PlayerName]).StartingStack) / (float)(iPot + 2 * handHistory.BigBlindAmount) <= (float)iDepth / (handHistory.SmallBlindAmount + handHistory.BigBlindAmount + 2 * handHistory.BigBlindAmount))
                 {
                     iPlayers_SS++;
-                    fEffectiveStack = Math.Min(((Player)handHistory.Players[sPlayer]).StartingStack, ((Player)handHistory.Players[action.PlayerName]).StartingStack);
+                    fEffectiveStack += Math.Min(((Player)handHistory.Players[sPlayer]).StartingStack, ((Player)handHistory.Players[action.PlayerName]).StartingStack);
 
                 }
                 else if (Math.Min(((Player)handHistory.Players[sPlayer]).StartingStack, ((Player)handHistory.Players[action.PlayerName]).StartingStack) / (float)(iPot + 2 * handHistory.BigBlindAmount) <= (float)iMediumDepth / (handHistory.SmallBlindAmount + handHistory.BigBlindAmount + 2 * handHistory.BigBlindAmount))
