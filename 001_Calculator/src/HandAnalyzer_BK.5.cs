@@ -261,7 +261,7 @@ namespace Calculator
                 {
                     if (street == (int)HandHistory.Streets.Preflop)
                     {
-                        for (int i = 1; i < 13; i++)
+                        for (int i = 0; i < 13; i++)
                         {
                             if ((float)HandHistory.deepstack_percentile[Card.AllCards[i] + Card.AllCards[i]] <= range)
                                 deep[index_count, i, i] = true;
@@ -318,7 +318,7 @@ namespace Calculator
                 {
                     if (street == (int)HandHistory.Streets.Preflop)
                     {
-                        for (int i = 1; i < 13; i++)
+                        for (int i = 0; i < 13; i++)
                         {
                             if ((float)HandHistory.deepstack_percentile[Card.AllCards[i] + Card.AllCards[i]] >= 1f - 1f / range)
                                 deep[index_count, i, i] = true;
