@@ -320,9 +320,13 @@ namespace Calculator
                 int suited_cards = 0;
                 if (handHistory.CommunityCards[1][1] == handHistory.CommunityCards[1][3] && handHistory.CommunityCards[1][3] == handHistory.CommunityCards[1][5] && handHistory.CommunityCards[1][5] == handHistory.CommunityCards[2][1])
                     suited_cards = 4;
-                else if (handHistory.CommunityCards[1][1] == handHistory.CommunityCards[1][3] && handHistory.CommunityCards[1][3] == handHistory.CommunityCards[1][5])
+                else if ((handHistory.CommunityCards[1][1] == handHistory.CommunityCards[1][3] && handHistory.CommunityCards[1][3] == handHistory.CommunityCards[1][5]) ||
+                         (handHistory.CommunityCards[1][1] == handHistory.CommunityCards[1][3] && handHistory.CommunityCards[1][3] == handHistory.CommunityCards[2][1]) ||
+                         (handHistory.CommunityCards[1][1] == handHistory.CommunityCards[1][5] && handHistory.CommunityCards[1][5] == handHistory.CommunityCards[2][1]) ||
+                         (handHistory.CommunityCards[1][3] == handHistory.CommunityCards[1][5] && handHistory.CommunityCards[1][5] == handHistory.CommunityCards[2][1]))
                     suited_cards = 3;
-                else if (handHistory.CommunityCards[1][1] == handHistory.CommunityCards[1][3] || handHistory.CommunityCards[1][1] == handHistory.CommunityCards[1][5] || handHistory.CommunityCards[1][3] == handHistory.CommunityCards[1][5])
+                else if (handHistory.CommunityCards[1][1] == handHistory.CommunityCards[1][3] || handHistory.CommunityCards[1][1] == handHistory.CommunityCards[1][5] || handHistory.CommunityCards[1][3] == handHistory.CommunityCards[1][5] ||
+                         handHistory.CommunityCards[1][1] == handHistory.CommunityCards[2][1] || handHistory.CommunityCards[1][3] == handHistory.CommunityCards[2][1] || handHistory.CommunityCards[1][5] == handHistory.CommunityCards[2][1])
                     suited_cards = 2;
 
                 bool turn_unconnected =
@@ -614,7 +618,7 @@ namespace Calculator
                     {
                         if (GetActivePlayersNB(handHistory, action) - 1 <= 2)
                         {
-                            if (board1.madehand == postflophand.kFlush || board1.madehand == postflophand.kNoPair || PlayerHasOESD(handHistory, handHistory.HeroName, action.Street))
+                            if (board1.ifflushdraw || PlayerHasOESD(handHistory, handHistory.HeroName, action.Street))
                             {
                                 advancedAdvices.Add("This is generally a profitable semi-bluffing situation with your draw. Increase your EV in this hand by betting 2/3rds of the pot. The combination of your current equity, and fold equity in this hand makes it a profitable play.");
                                 handmet = true;
