@@ -395,14 +395,15 @@ namespace Calculator
 
         public static bool PlayerFoldedOnPreflop(HandHistory handHistory, string playerName)
         {
+            bool folded = true;
             foreach (Action action in handHistory.PreflopActions)
             {
-                if (action.PlayerName.Equals(playerName) && !action.SAction.Equals("Folds"))
+                if (action.PlayerName.Equals(playerName))
                 {
-                    return false;
+                    folded = action.SAction.Equals("Folds");
                 }
             }
-            return true;
+            return folded;
         }
 
         public static bool PlayerIsInPreflop(HandHistory handHistory, string playerName)
@@ -497,7 +498,7 @@ namespace Calculator
         private static bool FlopIsPaired(HandHistory handHistory)
         {
             string flopCards = handHistory.CommunityCards[1];
-            return (flopCards[0].Equals(flopCards[2]) || flopCards[0].Equals(flopCards[4]) || flopCards[1].Equals(flopCards[2]) || flopCards[1].Equals(flopCards[4]));
+            return (flopCards[0].Equals(flopCards[2]) || flopCards[0].Equals(flopCards[4]) || flopCards[2].Equals(flopCards[4]) || flopCards[1].Equals(flopCards[4]));
         }
 
         private static bool PotIsUnraisedPreflop(HandHistory handHistory)
@@ -758,7 +759,7 @@ namespace Calculator
             bool raiser = false;
             foreach (Action action in handHistory.PreflopActions)
             {
-                if (action.PlayerName == handHistory.HeroName)
+                if (object.ReferenceEquals(handHistory.Players[action.PlayerName], player))
                 {
                     raiser = action.SAction.Equals("Raises");
                     if (!noReraise)
