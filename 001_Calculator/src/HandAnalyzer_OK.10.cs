@@ -45,6 +45,7 @@ namespace Calculator
 
             Hashtable straightsPossible = new Hashtable();
             Hashtable flushesPossible = new Hashtable();
+            List<string> boardCardsDealt = GetBoardCards(handHistory, street);
 
             foreach (string card1 in Card.AllCardsList) {
 
@@ -58,9 +59,9 @@ namespace Calculator
                         {
                             string card2Str = card2 + suit2;
 
-                            // A card paired with itself is not a real holding, so it is skipped
-                            // before the evaluator is called.
-                            if (cardStr.Equals(card2Str)) {
+                            // A card paired with itself, or a card already on the board, is not a
+                            // real holding, so it is skipped before the evaluator is called.
+                            if (cardStr.Equals(card2Str) || boardCardsDealt.Contains(cardStr) || boardCardsDealt.Contains(card2Str)) {
                                 continue;
                             }
 
@@ -146,8 +147,7 @@ namespace Calculator
 
         /// <summary>
         /// A flush draw that is one card short, uses a hole card and is not already a flush
-        /// qualifies. The result then depends only on whether either hole card is an ace, whatever
-        /// its suit.
+        /// qualifies. The result then depends on whether a hole card is the ace of the draw suit.
         /// </summary>
         private bool HandIsNutFlushDraw(HandHistory handHistory, string oppCard1, string oppCard2, int street)
         {
@@ -165,7 +165,8 @@ namespace Calculator
 
             if (info.ifflushdraw && info.drawflushcardsmissing == 1 && info.drawflushholesused > 0 && info.madehand != postflophand.kFlush && info.madehand != postflophand.kStraightFlush)
             {
-                return oppCard1[0].Equals('A') || oppCard2[0].Equals('A');
+                string drawCards = boardString + oppCard1 + oppCard2;
+                return (oppCard1[0].Equals('A') && drawCards.Count(c => c == oppCard1[1]) >= 4) || (oppCard2[0].Equals('A') && drawCards.Count(c => c == oppCard2[1]) >= 4);
             }
             return false;
         }
@@ -293,9 +294,8 @@ namespace Calculator
         }
 
         /// <summary>
-        /// Counts how many of J, Q, K and A appear exactly once among all dealt board cards,
-        /// whatever the street. Example: A A K Q J gives 3, because the paired ace is excluded;
-        /// tens never count.
+        /// Counts how many of J, Q, K and A appear among all dealt board cards, whatever the
+        /// street. Example: A A K Q J gives 4; tens never count.
         /// </summary>
         private int GetBroadwayNBOnBoard(HandHistory handHistory)
         {
@@ -335,7 +335,7 @@ namespace Calculator
 
             foreach (string broadwayRank in broadwayCards.Keys)
             {
-                if ((int)broadwayCards[broadwayRank] == 1) nbBroadway++;
+                if ((int)broadwayCards[broadwayRank] >= 1) nbBroadway++;
             }
 
             return nbBroadway;
@@ -450,13 +450,14 @@ namespace Calculator
 
             // Works like a selection sort. The score of candidate j is the sum of its two rank
             // indexes, plus 50 for a straight draw and plus 80 when it pairs the board under the
-            // flagged three-suit scenario. It is compared against the unbonused rank sum of the
-            // current best, and the winner is swapped into position i.
+            // flagged three-suit scenario. It is compared against the same score of the current
+            // best, and the winner is swapped into position i.
             for (int i = 0; i < bluffList.Count - 1; i++)
             {
                 int lowestKeyIndexYet = i;
+                int bestOrderValue = int.MinValue;
 
-                for (int j = i + 1; j < bluffList.Count; j++)
+                for (int j = i; j < bluffList.Count; j++)
                 {
                     key = bluffList[j];
                     int orderValue = (Card.AllCardsList.IndexOf(bluffList[j][0].ToString()) + Card.AllCardsList.IndexOf(bluffList[j][2].ToString()));
@@ -478,11 +479,12 @@ namespace Calculator
 
                     
 
-                    int lowestKeyIndexYetOrderValue = Card.AllCardsList.IndexOf(bluffList[lowestKeyIndexYet][0].ToString()) + Card.AllCardsList.IndexOf(bluffList[lowestKeyIndexYet][2].ToString());
+                    int lowestKeyIndexYetOrderValue = bestOrderValue;
 
                     if (orderValue > lowestKeyIndexYetOrderValue)
                     {
                         lowestKeyIndexYet = j; //Including in compare
+                        bestOrderValue = orderValue;
                     }
                 }
                 //Swap
