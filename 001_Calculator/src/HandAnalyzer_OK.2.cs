@@ -557,7 +557,7 @@ namespace Calculator
 
               if (should_semi_bluff)
               {
-                if (pfa.call_range * 100 > hero_hand && pfa.raise_size * 100 > hero_hand)
+                if (pfa.call_range * 100 > hero_hand && pfa.optimal_raise_range * 100 > hero_hand)
                   should_semi_bluff = false;
 
 
@@ -653,7 +653,7 @@ namespace Calculator
               else if (street == 2)
               {
                 Action actionOnFlop = null;
-                foreach (Action flopAct in handHistory.PostflopActions[2])
+                foreach (Action flopAct in handHistory.PostflopActions[1])
                 {
                   if (flopAct.PlayerName.Equals(handHistory.HeroName))
                   {
@@ -1367,10 +1367,11 @@ namespace Calculator
 
               if (!pfa.callAllIn && should_flat) {
                 missed_bets = temp_missed_bets;
+                correct_action = "Fold";
                 player_advice = string.Format ("{0} <b> Fold</b></p>",
                                                player_advice);
                 handStreetResult.Advice = "Fold";
-                missed_bets -= handHistory.PreflopActions [actionIndex].Amount;
+                missed_bets -= handHistory.PostflopActions [street][actionIndex].Amount;
               }
               else if (should_flat)
               {
@@ -1720,7 +1721,7 @@ namespace Calculator
               missed_bets_final[street].Add (missed_bets - temp_missed_bets);
               if (!Settings.CurrentSettings.MissedEVCalculation_StreetByStreet)
               {
-                if ((handStreetResult.CorrectAction.Equals("Check") && handStreetResult.HeroAction.Equals("Check"))
+                if ((handStreetResult.CorrectAction.Equals("Check") && handStreetResult.HeroAction.Equals("Checks"))
                     || (handStreetResult.CorrectAction.Equals("Fold") && handStreetResult.HeroAction.Equals("Raises")))
                 {
                   bool isFold = true;
@@ -1749,9 +1750,10 @@ namespace Calculator
                         continue;
 
                       if (hss.Street != prev_street)
+                      {
                         count = 0;
-                      else
-                        count++;
+                        prev_street = hss.Street;
+                      }
 
                       if (missed_bets_final[hss.Street][count] > 0)
                       {
@@ -1927,7 +1929,7 @@ namespace Calculator
               }
             }
             if (firstOfTwoAction) {
-              bool heroFlopChecked = handHistory.CommunityCards [1] [1].Equals (handHistory.CommunityCards [1] [3]) || handHistory.CommunityCards [1] [1].Equals (handHistory.CommunityCards [1] [5])  || handHistory.CommunityCards [1] [3].Equals (handHistory.CommunityCards [1] [5]);
+              bool heroFlopChecked = handHistory.CommunityCards [1] [1].Equals (handHistory.CommunityCards [1] [3]) && handHistory.CommunityCards [1] [1].Equals (handHistory.CommunityCards [1] [5]);
 
               int playersCount = 0;
               foreach (Action act in handHistory.PreflopActions) if (act.SAction.Equals ("Raises")) playersCount++;
