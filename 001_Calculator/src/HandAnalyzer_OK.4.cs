@@ -259,10 +259,10 @@ namespace Calculator
                                                 GetLabelNumber(raise_advice.GametheoryCall * 100, 0, null));
                             }
 
-                            advice_msg = string.Format("{0}<bullet>  Raising range: Top {1}% (Raise to ${2})</bullet>", advice_msg, GetLabelNumber(raise_advice.OptimalRaiseRange * 100, 0, null), GetLabelNumber(raise_advice.RaiseSize / 100, 2, null));
+                            advice_msg = string.Format("{0}<bullet>  Raising range: Top {1}% (Raise to ${2})</bullet>", advice_msg, GetLabelNumber(raise_advice.OptimalRaiseRange * 100, 0, null), GetLabelNumber(raise_advice.RaiseSize / 100d, 2, null));
                             result.RaisingRangeTop = raise_advice.OptimalRaiseRange * 100;
                             result.RaisingRangeRaiseTo = raise_advice.RaiseSize / 100f;
-                            result.RaisingRangeMsg = string.Format("Raising range: Top {0}% (Raise to ${1})", GetLabelNumber(raise_advice.OptimalRaiseRange * 100, 0, null), GetLabelNumber(raise_advice.RaiseSize / 100, 2, null));
+                            result.RaisingRangeMsg = string.Format("Raising range: Top {0}% (Raise to ${1})", GetLabelNumber(raise_advice.OptimalRaiseRange * 100, 0, null), GetLabelNumber(raise_advice.RaiseSize / 100d, 2, null));
 
                             if (raise_advice.CallRange > raise_advice.OptimalRaiseRange)
                             {
@@ -400,9 +400,9 @@ namespace Calculator
 
                             if (raise_advice.StackDepth == GameRules.stack_depths.SHORT_STACK)
                             {
-                                aggregate_msg = string.Format("{0}<bullet>  Top {1}% hand based on pre-flop playability</bullet>", aggregate_msg, short_stack_percentile2 * 100f);
+                                aggregate_msg = string.Format("{0}<bullet>  Top {1}% hand based on pre-flop playability</bullet>", aggregate_msg, GetLabelNumber(short_stack_percentile2 * 100f, 0, null));
                                 result.TopHand = short_stack_percentile2 * 100f;
-                                result.TopHandMsg = string.Format("Top {0}% hand based on pre-flop playability", short_stack_percentile2 * 100f);
+                                result.TopHandMsg = string.Format("Top {0}% hand based on pre-flop playability", GetLabelNumber(short_stack_percentile2 * 100f, 0, null));
 
                                 if (equity_sims.strongest_man != "")
                                 {
@@ -945,7 +945,6 @@ namespace Calculator
                                             status_msg = string.Format("{0}<br/>(With deeper stacks this might not be worth a raise)", status_msg);
                                             result.Advice = string.Format("Raise due to short effective stacks - Raise to ${0}\r\n(With deeper stacks this might not be worth a raise)", GetLabelNumber(raise_advice.RaiseSize / 100d, 2, handHistory));
                                         }
-                                        handHistory.PreflopActions[i].ThisStreetCommitment[handHistory.HeroName] = 5300;
                                         missed_bets += raise_advice.RaiseSize - (int)handHistory.PreflopActions[i].ThisStreetCommitment[handHistory.HeroName] - handHistory.PreflopActions[i].Amount;
                                     }
                                     else
@@ -1322,10 +1321,10 @@ namespace Calculator
                             }
 
                             if (PreflopRow5.Equals("Fold") && PlayerIsPreflopRaiser(handHistory, playerHero, false) && PotIsReraisedPreflopBeforeAction(handHistory, handHistory.PreflopActions[i], out must_change_raising_range_bool, out to_call_for_change_raising_range)
-                                && GetPlayerStackOnStreet(handHistory, handHistory.HeroName, handHistory.PreflopActions[i]) > 7 * handHistory.BigBlindAmount)
+                                && GetPlayerStackOnStreet(handHistory, handHistory.HeroName, handHistory.PreflopActions[i]) > 70 * handHistory.BigBlindAmount)
                             {
                                 Player headsup_villain = HeadsUp(handHistory, handHistory.PreflopActions[i]);
-                                if (headsup_villain != null && GetPlayerStackOnStreet(handHistory, headsup_villain.PlayerName, handHistory.PreflopActions[i]) > 7 * handHistory.BigBlindAmount)
+                                if (headsup_villain != null && GetPlayerStackOnStreet(handHistory, headsup_villain.PlayerName, handHistory.PreflopActions[i]) > 70 * handHistory.BigBlindAmount)
                                 {
                                     Debug("Cannot fold to a 3-bet in this situation. If hero and opponent have at least 70bbs, and the re-raise is less than 3x hero's open raise size, then you must call.");
 
@@ -1731,7 +1730,7 @@ namespace Calculator
                     if (handHistory.PreflopActions[i].Amount % 100 == 0)
                     {
                         if (handHistory.PreflopActions[i].SAction == "Raises")
-                            PreflopRow4 = ((handHistory.PreflopActions[i].Amount + (int)handHistory.PreflopActions[i].ThisStreetCommitment[handHistory.PreflopActions[i].PlayerName]) / 100).ToString();
+                            PreflopRow4 = ((handHistory.PreflopActions[i].Amount + (int)handHistory.PreflopActions[i].ThisStreetCommitment[handHistory.PreflopActions[i].PlayerName]) / 100d).ToString();
                         else
                             PreflopRow4 = (handHistory.PreflopActions[i].Amount / 100).ToString();
                     }
