@@ -92,7 +92,7 @@ namespace Calculator
                     if (street == 0)
                     {
                         //binary range preflop
-                        for (int i = 1; i < 13; i++)
+                        for (int i = 0; i < 13; i++)
                         {
                             if ((float)HandHistory.deepstack_percentile[Card.AllCards[i] + Card.AllCards[i]] <= hand_strength)
                                 deepstackstrengths_paired[n, i, i] = true;
@@ -147,7 +147,7 @@ namespace Calculator
                     if (street == 0)
                     {
                         //probability distribution to from 1.0 preflop
-                        for (int i = 1; i < 13; i++)
+                        for (int i = 0; i < 13; i++)
                         {
                             if ((float)HandHistory.deepstack_percentile[Card.AllCards[i] + Card.AllCards[i]] >= 1f - (1f / hand_strength))
                                 deepstackstrengths_paired[n, i, i] = true;
@@ -218,6 +218,7 @@ namespace Calculator
             long total_postflop_simulations = 0;
             long total_win_OR_tie_vs_best = 0;
             long total_win_OR_tie = 0;
+            long total_counted_simulations = 0;
             long total_suckout_win_OR_tie_when_suckout = 0;
             long total_suckout = 0;
 
@@ -344,7 +345,7 @@ namespace Calculator
                 //hole cards of the strongest opponent, players start with card #8, #9
                 int[] opponent_cards = new int[2] { deck[ 7 + best_opponent_index * 2 ], deck[ 8 + best_opponent_index * 2 ] };
 
-                if( g > simulations - handsToUse.Count )
+                if( g >= simulations - handsToUse.Count )
                 {
                     opponent_cards[ 0 ] = GetNumberByCard( handsToUse[ ( int )g - ( ( int ) simulations - handsToUse.Count ) ].Substring( 0, 2 ), deck );
                     opponent_cards[ 1 ] = GetNumberByCard( handsToUse[ ( int )g - ( ( int ) simulations - handsToUse.Count ) ].Substring( 2, 2 ), deck );
@@ -747,8 +748,8 @@ namespace Calculator
                                     bool shouldKeepIt = false;
                                     if( HandIsTopPairOrBetter( handHistory, card1, card2, 2, false, false, out cardsPairedOnTheFlop, false, false ) == false )
                                     {
-                                        string flopMiddleCard = handHistory.CommunityCards[ 2 ];
-                                        if( ( card1[ 0 ].Equals( flopMiddleCard[ 0 ] ) || card2[ 0 ].Equals( flopMiddleCard[ 0 ] ) ) && ( card1[ 0 ].Equals( handHistory.CommunityCards[ 0 ][ 0 ] ) || card1[ 0 ].Equals( handHistory.CommunityCards[ 0 ][ 2 ] ) || card1[ 0 ].Equals( handHistory.CommunityCards[ 0 ][ 4 ] ) || card2[ 0 ].Equals( handHistory.CommunityCards[ 0 ][ 0 ] ) || card2[ 0 ].Equals( handHistory.CommunityCards[ 0 ][ 2 ] ) || card2[ 0 ].Equals( handHistory.CommunityCards[ 0 ][ 4 ] ) ) )
+                                        string flopMiddleCard = GetMiddleCardOnStreet( handHistory, 1 );
+                                        if( flopMiddleCard != null && ( card1[ 0 ].Equals( flopMiddleCard[ 0 ] ) || card2[ 0 ].Equals( flopMiddleCard[ 0 ] ) ) && ( card1[ 0 ].Equals( handHistory.CommunityCards[ 1 ][ 0 ] ) || card1[ 0 ].Equals( handHistory.CommunityCards[ 1 ][ 2 ] ) || card1[ 0 ].Equals( handHistory.CommunityCards[ 1 ][ 4 ] ) || card2[ 0 ].Equals( handHistory.CommunityCards[ 1 ][ 0 ] ) || card2[ 0 ].Equals( handHistory.CommunityCards[ 1 ][ 2 ] ) || card2[ 0 ].Equals( handHistory.CommunityCards[ 1 ][ 4 ] ) ) )
                                         {
                                             shouldKeepIt = true;
                                         }
@@ -1238,6 +1239,7 @@ namespace Calculator
 
                 if ( !ignoreSimulation )
                 {
+                    total_counted_simulations++;
                     if (hero_best < opp_best)
                         total_win_OR_tie += 2;
                     else if (hero_best == opp_best)
@@ -1301,7 +1303,9 @@ namespace Calculator
             c3bestequities.postflop_equity_all = 0f;
             c3bestequities.suckout_equity_all = 0f;
 
-            c3bestequities.random_equity_all = (float)(total_win_OR_tie / 2.0 / simulations);
+            c3bestequities.random_equity_all = 0f;
+            if (total_counted_simulations > 0)
+                c3bestequities.random_equity_all = (float)(total_win_OR_tie / 2.0 / total_counted_simulations);
 
             if (total_deep_simulations > 0)
                 c3bestequities.deep_equity_all = (float)(total_deep_win_OR_tie_when_deep / 2.0 / total_deep_simulations);
