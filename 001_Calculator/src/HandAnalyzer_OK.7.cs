@@ -107,7 +107,7 @@ namespace Calculator
         {
             foreach (Action action in handHistory.PostflopActions[street])
             {
-                if (action.SAction.Equals("Raises"))
+                if (action.PlayerName.Equals(player.PlayerName) && action.SAction.Equals("Raises"))
                 {
                     return true;
                 }
@@ -317,6 +317,8 @@ namespace Calculator
                 }
             }
 
+            if (cardCompleteListKind.Count <= 2)
+                return null;
             String middle = cardCompleteListKind[(int)Math.Floor((double)(cardCompleteListKind.Count / (double)2))];
             String realCard = null;
             int cnt1 = 0;
