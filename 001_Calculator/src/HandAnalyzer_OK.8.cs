@@ -454,7 +454,7 @@ namespace Calculator {
                         int tempCounter = 0;
                         for (int i = 0; i <= 4; i += 2)
                         {
-                            if (handHistory.CommunityCards[1][i].Equals('J') || handHistory.CommunityCards[1][i].Equals('Q') || handHistory.CommunityCards[1][i].Equals('K') || handHistory.CommunityCards[1][i].Equals('A'))
+                            if (handHistory.CommunityCards[1][i].Equals('T') || handHistory.CommunityCards[1][i].Equals('J') || handHistory.CommunityCards[1][i].Equals('Q') || handHistory.CommunityCards[1][i].Equals('K') || handHistory.CommunityCards[1][i].Equals('A'))
                                 tempCounter += 1;
                         }
                         bool tempBetting = false;
@@ -523,7 +523,7 @@ namespace Calculator {
                         p.custom_advice = "bet";
                     }
                 }
-                if (PotIsReraisedPostflopBeforeAction(handHistory, action, true) && (handHistory.CommunityCards[1][0].Equals('A') || handHistory.CommunityCards[1][2].Equals('A') || handHistory.CommunityCards[1][4].Equals('A') && boardinfoOfOpp.madehand == postflophand.kNoPair))
+                if (PotIsReraisedPostflopBeforeAction(handHistory, action, true) && (handHistory.CommunityCards[1][0].Equals('A') || handHistory.CommunityCards[1][2].Equals('A') || handHistory.CommunityCards[1][4].Equals('A')) && boardinfoOfOpp.madehand == postflophand.kNoPair)
                 {
                     List<Player> dictionaryOfListPlayers = GetPlayersInHand(handHistory, action, false);
                     bool isAF_AllPlayersLowerOrEqualTo24 = true;
