@@ -837,7 +837,7 @@ namespace Calculator
                 {
                     foreach (string suitCard1 in suits)
                         foreach (string suitCard2 in suits)
-                            if (!suitCard1.Equals(suitCard2)) {
+                            if (!suitCard1.Equals(suitCard2) && (groupedHand[0] != groupedHand[1] || string.CompareOrdinal(suitCard1, suitCard2) < 0)) {
                                 hands.Add(groupedHand[0] + suitCard1 + groupedHand[1] + suitCard2);
                             }
                 }
