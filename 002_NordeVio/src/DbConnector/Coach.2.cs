@@ -38,6 +38,7 @@ namespace DbConnector
             if (src == null || src == this) return;
             this.Id = src.Id;
             this.IdCoach = src.IdCoach;
+            this.Description = src.Description;
             this.Url = src.Url;
             if (src.VideoStream != null)
             {
@@ -59,7 +60,8 @@ namespace DbConnector
             }
             if (File.Exists(url))
             {
-                SetVideoStream(url);
+                if (!SetVideoStream(url))
+                    throw new ArgumentException("The video file exceeds the maximum size.", "url");
                 this.Url = Guid.NewGuid().ToString() + Path.GetExtension(url);
                 File.Copy(url, this.Url);
             }
