@@ -69,7 +69,8 @@ namespace DbConnector {
                 return false;
             }
             YearsCoachingRange inst = (obj as YearsCoachingRange);
-            return ((inst.Id == this.Id) 
+            return (((inst.Id == this.Id) 
+                                    && (this.Id != 0)) 
                         || (((inst.Id == 0) 
                                     || (this.Id == 0)) 
                                     && (inst.Range == this.Range)));
