@@ -194,6 +194,8 @@ namespace NordeVio.CoachesModule.Logic
         {
             _cache.Remove(id);
             _cacheDetailsState.Remove(id);
+
+            ResolveState();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
