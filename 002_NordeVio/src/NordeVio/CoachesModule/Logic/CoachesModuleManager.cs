@@ -170,6 +170,7 @@ namespace NordeVio.CoachesModule.Logic
             catch (Exception ex)
             {
                 Logger.Instance.Write(ex.Message);
+                retDlg(null);
             }
         }
         public void GetCoachByLogin(string login, Action<Coach> retDlg)
@@ -695,12 +696,16 @@ namespace NordeVio.CoachesModule.Logic
                         try
                         {
                             Int32 ret = proxy.EndAddVideo(res);
-                            Coach coach = CoachesCache.Instance.GetCachedCoach(coachVideo.IdCoach);
-                            if (coach != null)
+                            if (ret != -1)
                             {
-                                List<CoachVideo> lst = new List<CoachVideo>(coach.CoachVideos);
-                                lst.Add(coachVideo);
-                                coach.CoachVideos = lst.ToArray();
+                                coachVideo.Id = ret;
+                                Coach coach = CoachesCache.Instance.GetCachedCoach(coachVideo.IdCoach);
+                                if (coach != null)
+                                {
+                                    List<CoachVideo> lst = new List<CoachVideo>(coach.CoachVideos);
+                                    lst.Add(coachVideo);
+                                    coach.CoachVideos = lst.ToArray();
+                                }
                             }
                             CoachesModuleEnv.Instance.CoachesMainViewModel.ResponseEndWait<Int32>(ret, retDlg);
                         }
@@ -736,11 +741,11 @@ namespace NordeVio.CoachesModule.Logic
                             if (ret)
                             {
                                 Coach coach = CoachesCache.Instance.GetCachedCoach(vid.IdCoach);
-                                if (coach.CoachVideos.Length < 1)
+                                if (coach != null && coach.CoachVideos.Length < 1)
                                 {
                                     coach.CoachVideos = new List<CoachVideo>().ToArray();
                                 }
-                                else
+                                else if (coach != null)
                                 {
                                     List<CoachVideo> lst = new List<CoachVideo>(coach.CoachVideos.Length - 1);
                                     foreach (var v in coach.CoachVideos)
@@ -787,16 +792,18 @@ namespace NordeVio.CoachesModule.Logic
                             if (ret)
                             {
                                 Coach coach = CoachesCache.Instance.GetCachedCoach(art.IdCoach);
-
-                                List<CoachArticle> lst = new List<CoachArticle>(coach.CoachArticles.Length - 1);
-                                foreach (var v in coach.CoachArticles)
+                                if (coach != null)
                                 {
-                                    if (v.Id != art.Id)
+                                    List<CoachArticle> lst = new List<CoachArticle>(coach.CoachArticles.Length);
+                                    foreach (var v in coach.CoachArticles)
                                     {
-                                        lst.Add(v);
+                                        if (v.Id != art.Id)
+                                        {
+                                            lst.Add(v);
+                                        }
                                     }
+                                    coach.CoachArticles = lst.ToArray();
                                 }
-                                coach.CoachArticles = lst.ToArray();
                             }
                             CoachesModuleEnv.Instance.CoachesMainViewModel.ResponseEndWait<Boolean>(ret, retDlg);
                         }
