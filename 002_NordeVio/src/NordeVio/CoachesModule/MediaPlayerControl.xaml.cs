@@ -61,7 +61,8 @@ namespace NordeVio.CoachesModule
 
       private void player_MediaOpened(object sender, EventArgs e)
       {
-          timelineSlider.Maximum = player.NaturalDuration.TimeSpan.TotalMilliseconds;
+          if (player.NaturalDuration.HasTimeSpan)
+              timelineSlider.Maximum = player.NaturalDuration.TimeSpan.TotalMilliseconds;
           m_MediaOpend = true;
           pBar.Visibility = Visibility.Hidden;
           if (player.NaturalVideoHeight > 0)
@@ -162,7 +163,7 @@ namespace NordeVio.CoachesModule
             if (player.NaturalDuration.HasTimeSpan)
             {
                 if (player.Position.TotalMilliseconds == player.NaturalDuration.TimeSpan.TotalMilliseconds)
-                    stopBtn_MouseDown(null, null);
+                    stopBtn_MouseUp(null, null);
             }
          }
          catch (Exception ex)
