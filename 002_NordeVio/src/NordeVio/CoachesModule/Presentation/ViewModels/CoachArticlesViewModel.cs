@@ -214,6 +214,8 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels
                             return;
                         }
 
+                        newArticle.Id = val;
+                        _currentCoach.CoachArticles = _currentCoach.CoachArticles.Concat(new[] { newArticle }).ToArray();
                         AddArticleToViewModel(newArticle);
 
                     });
