@@ -58,7 +58,7 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels
         {
             get
             {
-                return _coach.Username.Length > 0; 
+                return !string.IsNullOrEmpty(_coach.Username); 
             }
         }
 
@@ -317,7 +317,7 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels
             }
             set
             {
-                if (_coach.YearCoachingRange != null)
+                if (_coach.YearCoachingRange == value)
                     return;
 
                 _coach.YearCoachingRange = value;
@@ -348,7 +348,7 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels
         {
             get
             {
-                return (int)Coach.Rating.Value;
+                return Coach.Rating != null ? (int)Coach.Rating.Value : 0;
             }
         }
 
@@ -492,7 +492,7 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels
             #endregion
 
             #region Update years coaching range according to selected range in checkboxes
-            Coach.YearCoachingRange = YearsCoachingList.Where(cb => cb.IsChecked).Select(cb => cb.Value).ToList()[0];
+            Coach.YearCoachingRange = YearsCoachingList.Where(cb => cb.IsChecked).Select(cb => cb.Value).FirstOrDefault() ?? Coach.YearCoachingRange;
             #endregion
 
             #region Update availiblity according to selected state in checkboxes
@@ -623,7 +623,7 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels
             {
                 _coachPricings = new List<CoachPricingViewModel>();
             }
-            if (data.PricingTypes != null)
+            if (Coach.CoachPricings != null && data.PricingTypes != null)
             {
                 foreach (var pricingTypes in data.PricingTypes)
                 {
@@ -645,7 +645,7 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels
             {
                 foreach (var yearRange in data.YearsCoachingRanges)
                 {
-                    _yearsCoachingCheckbox.Add(new CheckboxWithObjectPair<YearsCoachingRange>(yearRange.Id == _coach.YearCoachingRange.Id,
+                    _yearsCoachingCheckbox.Add(new CheckboxWithObjectPair<YearsCoachingRange>(_coach.YearCoachingRange != null && yearRange.Id == _coach.YearCoachingRange.Id,
                         new YearsCoachingRange() 
                         { 
                             Range = yearRange.Range, 
