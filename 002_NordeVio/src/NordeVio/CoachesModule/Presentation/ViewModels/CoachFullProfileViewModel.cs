@@ -278,7 +278,7 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels
 
         public int CoachRating
         {
-            get { return (int)Coach.Rating.Value; }
+            get { return (int)Coach.Rating.GetValueOrDefault(); }
         }
 
         public string CoachRatingStr
