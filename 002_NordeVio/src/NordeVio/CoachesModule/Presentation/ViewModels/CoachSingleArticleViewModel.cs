@@ -45,6 +45,7 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels
             try
             {
                 string tempFile = Path.GetTempFileName();
+                File.Delete(tempFile);
                 tempFile += ".pdf";
 
                 // write pdf content to file, set path
@@ -142,7 +143,13 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels
         /// </summary>
         private void ViewFullArticleExec()
         {
-            System.Diagnostics.Process.Start(ArticleFilePath);
+            string path = ArticleFilePath;
+            if (string.IsNullOrEmpty(path))
+            {
+                MessageBox.Show("Failed to open article!");
+                return;
+            }
+            System.Diagnostics.Process.Start(path);
         }
 
         /// <summary>
@@ -237,6 +244,7 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels
             {
                 // success case
                 _coachArticle.Id = articleId;
+                _isEditView = true;
                 OnPropertyChanged(nameof(IsEditView));
             }
         }
