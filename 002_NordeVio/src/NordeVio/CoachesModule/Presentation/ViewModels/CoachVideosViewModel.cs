@@ -243,6 +243,8 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels
                                 if (youtubeUrl.Length == 0)
                                 {
                                     System.Windows.Forms.MessageBox.Show("Video doesn't exist");
+                                    CoachesModuleEnv.Instance.CoachesMainViewModel.Dispatcher.Invoke(
+                                        System.Windows.Threading.DispatcherPriority.Normal, new Action(() => CoachesModuleEnv.Instance.CoachesMainViewModel.HideWaitView()));
                                     return;
                                 }
                             }
@@ -277,6 +279,8 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels
                         }
                         catch (Exception ex)
                         {
+                            CoachesModuleEnv.Instance.CoachesMainViewModel.Dispatcher.Invoke(
+                                System.Windows.Threading.DispatcherPriority.Normal, new Action(() => CoachesModuleEnv.Instance.CoachesMainViewModel.HideWaitView()));
                             System.Windows.MessageBox.Show(ex.Message);
                         }
                     });
