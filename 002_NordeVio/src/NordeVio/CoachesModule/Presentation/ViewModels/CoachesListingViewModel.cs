@@ -82,8 +82,9 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels
                     CoachesModuleEnv.Instance.CoachesMainViewModel.SwitchToCoachesListing();
                     });
 
-            } catch (Exception)
+            } catch (Exception e)
             {
+                MessageBox.Show(e.Message);
             }
         }
 
