@@ -324,8 +324,14 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels
         /// <param name="coachToView"></param>
         public void ShowFullEditProfile(Coach coachToView)
         {
-            DependentPropertiesResolver.ResolveDependentProperties(new Coach(coachToView));
-            CoachFullProfileEditViewModel = new CoachFullProfileEditViewModel(coachToView);
+            if (coachToView == null)
+            {
+                MessageBox.Show(CoachesModuleResources.CoachesIsNotFindMessage);
+                return;
+            }
+            Coach coachToEdit = new Coach(coachToView);
+            DependentPropertiesResolver.ResolveDependentProperties(coachToEdit);
+            CoachFullProfileEditViewModel = new CoachFullProfileEditViewModel(coachToEdit);
             SetAllVisibilityFalse();
             IsCoachFullProfileEditVisible = true;
             _waitTimer.Start();
