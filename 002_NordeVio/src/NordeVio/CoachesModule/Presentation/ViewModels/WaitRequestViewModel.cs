@@ -27,6 +27,8 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels
             {
                 if (value.Length > 0)
                     _message = value + ' ';
+                else
+                    _message = string.Empty;
                 _message += "...";
                 OnPropertyChanged("Message");
             }
@@ -51,7 +53,8 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels
         public void EndWaitForResponse()
         {
             lock (lockObj)
-                ResponseWaiters--;
+                if (ResponseWaiters > 0)
+                    ResponseWaiters--;
             if (HeightChangedEvent != null)
                 HeightChangedEvent();
             OnPropertyChanged("IsVisible");
