@@ -29,6 +29,7 @@ namespace EquityTrainer
         internal void FillHands(List<string> OpponentHands)
         {
             pnlHands.Controls.Clear();
+            pnlHands.Location = new Point(pnlHands.Location.X, 0);
             if (OpponentHands == null)
                 return;
             Hashtable htEffectiveHands = new Hashtable();
