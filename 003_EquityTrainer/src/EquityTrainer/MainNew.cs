@@ -146,6 +146,7 @@ namespace EquityTrainer
             game.StreetActions = new List<Action>(savedHand.StreetActions);
 
             game.is6Max = savedHand.Is6Max;
+            is6Max = savedHand.Is6Max;
             game.Street = savedHand.Street;
             showOpponentsCards = savedHand.KnownCards;
             game.ShowOpponentsCards = savedHand.KnownCards;
@@ -549,7 +550,7 @@ namespace EquityTrainer
                 Answer.RefreshAnswer(game, -1, null);
                 frmOHR.Fill(Answer.CorrectAnswer.StrongestOpponentHands, !answered && !questioningOnFoldEquity);
                 Label[] labels = new Label[] { lbAnswer1, lbAnswer2, lbAnswer3, lbAnswer4 };
-                for (int i = 0; i < labels.Length; i++)
+                for (int i = 0; i < labels.Length && !questioningOnFoldEquity; i++)
                 {
                     Label lb = labels[i];
                     lb.Text = Answer.CorrectAnswer.Ranges[i][0] + _(26766) + Answer.CorrectAnswer.Ranges[i][1];
