@@ -117,6 +117,8 @@ namespace EquityTrainer
                     this.pbLast.Image = this.pbImages[3][2];
                     this.pbPlay.Image = this.pbImages[4][2];
                 } // if
+                else
+                    this.Refresh();
 
                 this.enabled = this.Enabled;
             } // set
@@ -292,7 +294,8 @@ namespace EquityTrainer
 
         internal void Stop()
         {
-            this.tmrPlay.Stop();
+            this.Stop(true);
+            this.Refresh();
 
             while (this.tmrPlay.Enabled == true) ;
         } // Stop
