@@ -51,6 +51,8 @@ namespace NordeVio.Shared
 
                 string s_OlDbCommandSESSIONS = @"SELECT session.sessioncode, session.starttime, session.endtime FROM public.sessionsview AS session where session.gamecount > 0 order by session.starttime DESC " + LimitParam;
                 NpgsqlDataReader dR_session = PostgresConnection.Instance.f_OlDbReader(s_OlDbCommandSESSIONS, PokerSystemTypes.Pt3);
+                try
+                {
                 while (dR_session.Read())
                 {
                     Session session = new Session();
@@ -60,7 +62,11 @@ namespace NordeVio.Shared
                     session.PokerSystemType = PokerSystemTypes.Pt3;
                     sessions.Add(session);
                 }
+                }
+                finally
+                {
                 dR_session.Close();
+                }
 
                 foreach (Session session in sessions)
                 {
@@ -69,6 +75,8 @@ namespace NordeVio.Shared
 
                     string s_OlDbCommandHANDHISTORIES = @"SELECT * FROM public.handhistoriesview WHERE sessioncode = " + session.ID;
                     NpgsqlDataReader dR_hhs = PostgresConnection.Instance.f_OlDbReader(s_OlDbCommandHANDHISTORIES, PokerSystemTypes.Pt3);
+                    try
+                    {
                     while (dR_hhs.Read())
                     {
                         EquityTrainer.HandHistory hh = new EquityTrainer.HandHistory()
@@ -84,7 +92,11 @@ namespace NordeVio.Shared
                         session.NetAmountWon += hh.NetAmountWon;
                         session.AllHHsInSession.Add(hh);
                     }
+                    }
+                    finally
+                    {
                     dR_hhs.Close();
+                    }
                 }
             }
             catch (Exception e)
@@ -124,6 +136,7 @@ namespace NordeVio.Shared
             try
             {
                 string LimitParam = "Limit " + 1000;
+                DateTime? sessionStart = null;
 
                 while (sessions.Count < limit)
                 {
@@ -134,10 +147,12 @@ namespace NordeVio.Shared
                     };
 
 
-                    string s_OlDbCommandSESSIONS = "SELECT HandHistories.handTimestamp FROM handplayers INNER JOIN HandHistories ON handplayers.handId = HandHistories.handId WHERE handplayers.playerid=" + playerIDQuery + " ORDER BY HandHistories.handTimestamp DESC " + LimitParam;
+                    string s_OlDbCommandSESSIONS = "SELECT HandHistories.handTimestamp FROM handplayers INNER JOIN HandHistories ON handplayers.handId = HandHistories.handId WHERE handplayers.playerid=" + playerIDQuery + (sessionStart != null ? " AND HandHistories.handTimestamp < @sessionStart" : "") + " ORDER BY HandHistories.handTimestamp DESC " + LimitParam;
                     if (!optimized) s_OlDbCommandSESSIONS = s_OlDbCommandSESSIONS.Replace("ORDER BY", "");
 
-                    NpgsqlDataReader dR_session = PostgresConnection.Instance.f_OlDbReader(s_OlDbCommandSESSIONS, PokerSystemTypes.Hm);
+                    NpgsqlDataReader dR_session = sessionStart != null
+                        ? PostgresConnection.Instance.f_OlDbReader(s_OlDbCommandSESSIONS, PokerSystemTypes.Hm, new NpgsqlParameter("sessionStart", sessionStart.Value))
+                        : PostgresConnection.Instance.f_OlDbReader(s_OlDbCommandSESSIONS, PokerSystemTypes.Hm);
 
                     if (!dR_session.Read()) { dR_session.Close(); break; }
 
@@ -179,6 +194,8 @@ namespace NordeVio.Shared
                         firstLoop = false;
 
                         dR_session = PostgresConnection.Instance.f_OlDbReader(s_OlDbCommandSESSIONS, PokerSystemTypes.Hm);
+                        try
+                        {
                         while (dR_session.Read())
                         {
                             sessionEndTimeGE = (DateTime)dR_session["handTimestamp"];
@@ -190,7 +207,7 @@ namespace NordeVio.Shared
                                 + sessionEndTimeGE.Minute + ":"
                                 + sessionEndTimeGE.Second;
 
-                            LimitParam = sessionEndTimeLT;
+                            sessionStart = sessionEndTimeGE;
 
                             EquityTrainer.HandHistory hh = new EquityTrainer.HandHistory();
 
@@ -219,7 +236,11 @@ namespace NordeVio.Shared
 
                             counter++;
                         }
+                        }
+                        finally
+                        {
                         dR_session.Close();
+                        }
                     }
 
                     sessions.Add(session);
