@@ -131,6 +131,8 @@ namespace App.Combinations
         {
             LocaleOverride.ApplyInvariantLocale();
             this.Cursor = Cursors.WaitCursor;
+            try
+            {
             DatabaseQuery query;
             List<HandResult> hands;
             foreach (BorderedLabel card in holeCardLabels)
@@ -151,8 +153,12 @@ namespace App.Combinations
                     levelComboBox.Text.Equals(StringTable.StringTable.GetString2(770676)), Options.IncludeSuffix, Options.CustomAmount, Options.SelectedPreset, Options.RangeStart, Options.RangeEnd, true, query.Key));
             }
             FillResultsGrid(hands);
-            LocaleOverride.RestoreOriginalLocale();
-            this.Cursor = Cursors.Default;
+            }
+            finally
+            {
+                LocaleOverride.RestoreOriginalLocale();
+                this.Cursor = Cursors.Default;
+            }
         }
 
         private void FillResultsGrid(List<HandResult> allHands)
@@ -306,8 +312,10 @@ namespace App.Combinations
         private void OnPanelPaint(object sender, PaintEventArgs e)
         {
             Panel sndr = sender as Panel;
-            Pen pen = new Pen(Brushes.Black, 2);
-            e.Graphics.DrawRectangle(pen, new Rectangle(0, 0, sndr.Width - (int)pen.Width, sndr.Height - (int)pen.Width));
+            using (Pen pen = new Pen(Brushes.Black, 2))
+            {
+                e.Graphics.DrawRectangle(pen, new Rectangle(0, 0, sndr.Width - (int)pen.Width, sndr.Height - (int)pen.Width));
+            }
         }
 
         internal void RunAllAnalyses(Stake value, bool is6Max, bool is3Max, int villain_rank, string session_id, DateTime session_start, DateTime session_end)
