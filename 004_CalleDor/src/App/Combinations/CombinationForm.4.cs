@@ -272,7 +272,7 @@ namespace App.Combinations
         private void ReloadFromReport(vCjFvA34XscsvHesKk1.Leak report)
         {
             App.Advices.AdviceRecord record = report.Context as App.Advices.AdviceRecord;
-            ReloadStats(true, report, stake, report.isMarked, record.Origin.IncludeSuffix, record.Origin.CustomAmount, record.Origin.SelectedPreset, record.Origin.RangeStart, record.Origin.RangeEnd);
+            ReloadStats(true, report, report.StakeLevel, report.isMarked, record.Origin.IncludeSuffix, record.Origin.CustomAmount, record.Origin.SelectedPreset, record.Origin.RangeStart, record.Origin.RangeEnd);
             isLoaded = false;
         }
 
@@ -357,7 +357,7 @@ namespace App.Combinations
                 }
 
                 betLabel.Visible = radioSeat1.Checked && PlayerSession.SessionState.Registered;
-                double bbPer100 = (double)totalBigBlinds * 100 / handCount;
+                double bbPer100 = handCount == 0 ? 0 : (double)totalBigBlinds * 100 / handCount;
                 List<string> lines = GetSelectedHands(handCount, totalWon, bbPer100, spotWon, 0, 0, hands, new List<Categories.HandResult>());
                 List<object[]> rows = new List<object[]>();
                 foreach (string line in lines)
@@ -435,9 +435,11 @@ namespace App.Combinations
                     levelComboBox.SelectedIndexChanged -= OnStakeSelectionChanged;
                     levelComboBox.SelectedIndex = previousStakeIndex;
                     levelComboBox.SelectedIndexChanged += OnStakeSelectionChanged;
+                    picker.Dispose();
                     return;
                 }
                 stake = picker.SelectedStake;
+                picker.Dispose();
             }
             else
             {
@@ -475,6 +477,7 @@ namespace App.Combinations
             {
                 Dialogs4.MessageDialog dialog = new Dialogs4.MessageDialog();
                 dialog.ShowDialog();
+                dialog.Dispose();
                 return;
             }
             ClearStakeFilters();
