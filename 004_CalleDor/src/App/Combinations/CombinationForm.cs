@@ -175,6 +175,8 @@ namespace App.Combinations
 
             left = 0; top = 0; tileWidth = 39; tileHeight = 30; 
 
+            Font tileFont = new Font(StringTable.StringTable.GetString2(764664), 7, FontStyle.Bold);
+
             for (int column = DatabaseQuery.LookupKeys.Length - 1; column >= 0; column--)
             {
                 bool pairPassed = false; top = 0;
@@ -192,7 +194,7 @@ namespace App.Combinations
                     tile.Text = comboText; tile.Size = new Size(tileWidth, tileHeight);
                     tile.TextAlign = ContentAlignment.MiddleCenter;
                     tile.Location = new Point(left, top); tile.BackColor = Color.White;
-                    tile.Font = new Font(StringTable.StringTable.GetString2(764664), 7, FontStyle.Bold);
+                    tile.Font = tileFont;
                     tile.BorderStyle = BorderStyle.FixedSingle;
                     tile.MouseEnter += OnLabelMouseEnter;
                     tile.MouseLeave += OnLabelMouseLeave;
