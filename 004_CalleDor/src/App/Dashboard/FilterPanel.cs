@@ -265,9 +265,11 @@ namespace App.Dashboard {
         {
             PictureBox pictureBox = sender as PictureBox;
             Graphics graphics = e.Graphics;
-            Pen blackPen = new Pen(Brushes.Black, 1);
-            graphics.DrawLine(blackPen, 0, 0, 0, pictureBox.Height);
-            graphics.DrawLine(blackPen, pictureBox.Width, 0, pictureBox.Width, pictureBox.Height);
+            using (Pen blackPen = new Pen(Brushes.Black, 1))
+            {
+                graphics.DrawLine(blackPen, 0, 0, 0, pictureBox.Height);
+                graphics.DrawLine(blackPen, pictureBox.Width, 0, pictureBox.Width, pictureBox.Height);
+            }
         }
 
         private void OnPreviewClick(object sender, MouseEventArgs e)
