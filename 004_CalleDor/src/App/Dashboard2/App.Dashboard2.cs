@@ -36,8 +36,8 @@ namespace App.Dashboard2
             foreach (DataGridViewRow row in Instance.GridHost.Grid.Rows)
             {
                 PreflopHandFilters record = new PreflopHandFilters();
-                record.Metric79 = float.Parse(row.Cells[4].Value.ToString());
-                record.Metric01 = float.Parse(row.Cells[9].Value.ToString());
+                if (row.Cells[4].Value != null) record.Metric79 = float.Parse(row.Cells[4].Value.ToString());
+                if (row.Cells[9].Value != null) record.Metric01 = float.Parse(row.Cells[9].Value.ToString());
                 if (row.Cells[0].Value != null && row.Cells[1].Value != null)
                 {
                     if (row.Cells[0].Value.ToString().ToLower().Trim().Equals(stakeName.ToLower()))
@@ -59,7 +59,7 @@ namespace App.Dashboard2
                                 {
                                     int metricIndex = column - firstMetricColumn;
                                     float value = float.NaN;
-                                    float.TryParse(row.Cells[column].Value.ToString(), out value);
+                                    if (!float.TryParse(row.Cells[column].Value.ToString(), out value)) value = float.NaN;
                                     if (metricIndex == 0)
                                     {
                                         record.Metric80 = value;
@@ -552,9 +552,11 @@ namespace App.Dashboard2
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void OpenOptionsDialog()
         {
-            ModuleSelectorForm optionsForm = new ModuleSelectorForm(false, this.ShowDetails, this.IsPreviewMode);
-            optionsForm.ShowDialog();
-            this.ShowDetails = optionsForm.isVideoMode;
+            using (ModuleSelectorForm optionsForm = new ModuleSelectorForm(false, this.ShowDetails, this.IsPreviewMode))
+            {
+                optionsForm.ShowDialog();
+                this.ShowDetails = optionsForm.isVideoMode;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -589,7 +591,11 @@ namespace App.Dashboard2
 
             panel.Width = width;
 
-            SizeF size = panel.CreateGraphics().MeasureString(text, panel.Font);
+            SizeF size;
+            using (Graphics graphics = panel.CreateGraphics())
+            {
+                size = graphics.MeasureString(text, panel.Font);
+            }
 
             size.Width += 20f;
 
