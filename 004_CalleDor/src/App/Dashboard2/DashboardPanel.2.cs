@@ -48,6 +48,7 @@ namespace App.Dashboard2
                 else
                 {
                     Logger.Log(GetString2(753824));
+                    useSaved = false;
                     isBusy = true;
                     PreflopHandFilters filters = null;
                     try
@@ -261,7 +262,7 @@ namespace App.Dashboard2
                 this.StrongCountLabel.Text = strongCount.ToString();
                 this.WeakCountLabel.Text = weakCount.ToString();
                 this.TotalLabel.Text = ((int)Math.Round(total)).ToString();
-                string average = Math.Round((float)total / ratedCount, 2).ToString();
+                string average = ratedCount > 0 ? Math.Round((float)total / ratedCount, 2).ToString() : "0";
                 this.AverageLabel.Text = average;
                 this.GradeImage.Image = GetGradeImage(total, useAlternateGrading);
                 this.ResultLabel.Text = resultValue.ToString();
