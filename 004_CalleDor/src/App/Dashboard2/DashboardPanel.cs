@@ -247,6 +247,7 @@ namespace App.Dashboard2
 			Pen pen = new Pen(Brushes.Black, 1f);
 			graphics.DrawLine(pen, 0, 0, 0, pictureBox.Height);
 			graphics.DrawLine(pen, pictureBox.Width, 0, pictureBox.Width, pictureBox.Height);
+			pen.Dispose();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -372,9 +373,11 @@ namespace App.Dashboard2
                     this.Cursor = System.Windows.Forms.Cursors.Default;
                     if (picker.IsDisposed || picker.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                     {
+                        picker.Dispose();
                         return;
                     }
                     stake = picker.SelectedStake;
+                    picker.Dispose();
 			}
 			System.Windows.Forms.Application.DoEvents();
 			using (System.ComponentModel.BackgroundWorker backgroundWorker = new System.ComponentModel.BackgroundWorker())
@@ -392,7 +395,7 @@ namespace App.Dashboard2
 		private void OnLoadingWork(object e, System.ComponentModel.DoWorkEventArgs h)
 		{
 			SplashForm splash = new SplashForm(false);
-			System.Drawing.Point point = base.PointToScreen(this.Location);
+			System.Drawing.Point point = base.PointToScreen(System.Drawing.Point.Empty);
 			splash.Location = new System.Drawing.Point(point.X + this.Width / 2 - splash.Width / 2, point.Y + this.Height / 2 - splash.Height / 2);
 			splash.SetStatus((bool)h.Argument);
 			splash.Show();
