@@ -46,7 +46,7 @@ namespace App.Items
                 }
             }
             if (adviceText.EndsWith(Environment.NewLine + Environment.NewLine))
-                adviceText = adviceText.Substring(0, adviceText.Length - 2);
+                adviceText = adviceText.Substring(0, adviceText.Length - 2 * Environment.NewLine.Length);
             skillRatingLabel.Text = LocalizationManager.TranslateWithFallback("Skill Rating") + ": " + item.Category.ToString();
             skillRatingLabel.Location = new Point(advicePanel.Width - skillRatingLabel.Width - 1, skillRatingLabel.Top);
 
@@ -64,7 +64,7 @@ namespace App.Items
             if (item.Notes != null && !item.Notes.Trim().Equals(""))
             {
                 notesPicture.Visible = true;
-                notesPicture.Image = item.Notes.ToLower().EndsWith(".pdf") ? CalleDor._5.Properties.Resources.video8 : CalleDor._5.Properties.Resources.pdf_icon;
+                notesPicture.Image = item.Notes.ToLower().EndsWith(".pdf") ? CalleDor._5.Properties.Resources.pdf_icon : CalleDor._5.Properties.Resources.video8;
             }
             toolTip.SetToolTip(notesPicture, LocalizationManager.TranslateWithFallback(item.Label));
             if (!item.IsEnabled)
@@ -271,7 +271,7 @@ namespace App.Items
             this.throwawayLink.Dock = System.Windows.Forms.DockStyle.Fill;
             this.throwawayLink.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.throwawayLink.ForeColor = System.Drawing.Color.Black;
-            this.throwawayLink.LinkArea = new System.Windows.Forms.LinkArea(78, 107);
+            this.throwawayLink.LinkArea = new System.Windows.Forms.LinkArea(0, 17);
             this.throwawayLink.Location = new System.Drawing.Point(0, 0);
             this.throwawayLink.Name = "l9zwlVWpwVvIR1xDyu5";
             this.throwawayLink.Size = new System.Drawing.Size(639, 58);
@@ -286,7 +286,7 @@ namespace App.Items
             // skillRatingLabel
             // 
             this.skillRatingLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.skillRatingLabel.AutoSize = false;
+            this.skillRatingLabel.AutoSize = true;
             this.skillRatingLabel.BackColor = System.Drawing.Color.Transparent;
             this.skillRatingLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.skillRatingLabel.ForeColor = System.Drawing.Color.White;
@@ -313,7 +313,7 @@ namespace App.Items
             // 
             // adviceLabel
             // 
-            this.adviceLabel.AutoSize = false;
+            this.adviceLabel.AutoSize = true;
             this.adviceLabel.BackColor = System.Drawing.Color.Transparent;
             this.adviceLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.2F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.adviceLabel.ForeColor = System.Drawing.Color.Black;
