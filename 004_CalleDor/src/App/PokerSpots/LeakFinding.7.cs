@@ -140,7 +140,7 @@ namespace App.PokerSpots
                 {
                     return comboFinding;
                 }
-                if (comboFinding.Margin >= 0.0 && kickerFinding.Margin >= 0.0)
+                if (comboFinding.Margin >= 0.0)
                 {
                     return premiumFinding;
                 }
