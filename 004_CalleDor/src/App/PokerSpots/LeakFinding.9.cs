@@ -50,7 +50,7 @@ namespace App.PokerSpots
                 {
                     return second;
                 }
-                if (first.Margin >= 0d)
+                if (first.Margin < 0d)
                 {
                     return first;
                 }
@@ -233,7 +233,7 @@ namespace App.PokerSpots
                         result.PlayerHand = hand;
                         bigBlindsWon += (double)hand.NetBigBlindsWon;
                         finding.Margin += (double)hand.NetAmountWon;
-                        if (!hand.EquityPCTWhenAllin.Equals((object)""))
+                        if (hand.EquityPCTWhenAllin != 0)
                         {
                             finding.EquityCount++;
                             finding.Threshold3 += hand.EquityPCTWhenAllin;
