@@ -85,7 +85,8 @@ namespace CalleDor.Statistics
                     stats.Metric02 = actionTotal;
                     stats.Metric80 = (float)actionFoldAgainst / (float)actionTotal * 100f;
                     stats.Metric81 = (float)actionRaisedBeforeStreet / (float)actionTotal * 100f;
-                    stats.Metric83 = (float)actionHeeldToStreet / (float)numberFlops * 100f;
+                    if (numberFlops != 0)
+                        stats.Metric83 = (float)actionHeeldToStreet / (float)numberFlops * 100f;
 
                     if (opportunitiesHeldToStreet + opportunitiesBetWhenRaised + opportunitiesCheckWhenRaised != 0)
                         stats.Metric90 = (float)(numberHeldToStreet + numberOfBetsWhenRaised + numberOfChecksWhenRaised) / (float)(opportunitiesHeldToStreet + opportunitiesBetWhenRaised + opportunitiesCheckWhenRaised);
