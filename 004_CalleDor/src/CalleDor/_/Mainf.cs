@@ -360,6 +360,7 @@ namespace CalleDor._
                 registryKey = Registry.CurrentUser.CreateSubKey(StringTable.GetString2(614430));
             }
             registryKey.SetValue(StringTable.GetString2(614520), 1);
+            registryKey.Close();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -370,8 +371,10 @@ namespace CalleDor._
             {
                 registryKey = Registry.CurrentUser.CreateSubKey(StringTable.GetString2(614640));
             }
-            return registryKey.GetValue(StringTable.GetString2(614730)) == null || !registryKey.GetValue(StringTable.GetString2(614760)).ToString()
+            bool result = registryKey.GetValue(StringTable.GetString2(614730)) == null || !registryKey.GetValue(StringTable.GetString2(614760)).ToString()
                 .Equals(StringTable.GetString2(614790));
+            registryKey.Close();
+            return result;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -411,6 +414,10 @@ namespace CalleDor._
                 if (num2 > array2[num] || (num2 >= array2[num] && num == 3))
                 {
                     return false;
+                }
+                if (num2 < array2[num])
+                {
+                    return true;
                 }
                 num++;
             }
@@ -610,7 +617,7 @@ namespace CalleDor._
         private void OnSplashWorkerDoWork(object sender, DoWorkEventArgs e)
         {
             SplashForm waitForm = new SplashForm(false);
-            Point origin = PointToScreen(this.Location);
+            Point origin = PointToScreen(Point.Empty);
 
             waitForm.Location = new Point(origin.X + (this.Width / 2) - (waitForm.Width / 2), origin.Y + (this.Height / 2) - (waitForm.Height / 2));
             waitForm.SetStatus((bool)e.Argument);
@@ -640,18 +647,26 @@ namespace CalleDor._
 
             String sql_select = StringTable.GetString2(616658) + (playerID ?? "").Replace("'", "''");
 
-            Npgsql.NpgsqlDataReader idr = session.ExecuteReader(sql_select);
+            Npgsql.NpgsqlDataReader idr = null;
 
             List<string> list = new List<string>();
 
-            while (idr.Read())
+            try
             {
-                list.Add(idr[StringTable.GetString2(616764)].ToString());
+                idr = session.ExecuteReader(sql_select);
+                while (idr.Read())
+                {
+                    list.Add(idr[StringTable.GetString2(616764)].ToString());
+                }
             }
-            idr.Close();
-
-
-            session.Close();
+            finally
+            {
+                if (idr != null)
+                {
+                    idr.Close();
+                }
+                session.Close();
+            }
 
             return list;
         }
@@ -813,7 +828,8 @@ namespace CalleDor._
             {
 
                 StreamReader file = new StreamReader(LHfile);
-
+                try
+                {
                 file.ReadLine();
                 List<string> partsList = new List<string>();
                 string line;
@@ -880,7 +896,11 @@ namespace CalleDor._
                     
                 }
                 
-                file.Close();
+                }
+                finally
+                {
+                    file.Close();
+                }
                 DashboardPanel.Instance.GridHost.Grid.Sort(DashboardPanel.Instance.GridHost.Grid.Columns[StringTable.GetString2(617366)], ListSortDirection.Descending);
                 FilterPanel.Instance.ReportHost.Grid.Sort(FilterPanel.Instance.ReportHost.Grid.Columns[StringTable.GetString2(617380)], ListSortDirection.Descending);
 
