@@ -318,7 +318,7 @@ namespace CalleDor._5
             // 
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle7.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(244)))), ((int)(((byte)(244)))));
-            dataGridViewCellStyle7.NullValue = "dataGridViewCellStyle7.NullValue";
+            dataGridViewCellStyle7.NullValue = null;
             this.gameTypeColumn.DefaultCellStyle = dataGridViewCellStyle7;
             this.gameTypeColumn.HeaderText = "Game Type";
             this.gameTypeColumn.Name = "ghw2NaPBO2";
