@@ -73,7 +73,6 @@ namespace CalleDor._5 {
             cmbLanguages.Location = new Point(labLayoutTitle.Left+labLayoutTitle.Width+6, cmbLanguages.Top);
             tabPageDisplay.Text = LocalizationManager.TranslateWithFallback(StringTable.StringTable.GetString2(663124));
             labReportsQGTitle.Text = LocalizationManager.TranslateWithFallback(StringTable.StringTable.GetString2(663136)) + StringTable.StringTable.GetString2(663148);
-            labReportsNodeTitle.Text = labReportsQGTitle.Text;
             labStatsColumsTitle.Text = LocalizationManager.TranslateWithFallback(StringTable.StringTable.GetString2(663154));
             eWBStatsColumns.Location = new Point(labReportsNodeTitle.Left + labReportsNodeTitle.Width + 6, eWBStatsColumns.Top);
             tabPageHud.Text = LocalizationManager.TranslateWithFallback(StringTable.StringTable.GetString2(663166));
