@@ -306,8 +306,8 @@ namespace CalleDor._5
                 sRawHandIPNR = Hand.GetStandardizedHandString(sRawHandIPNR, string.Empty);
 
                 LBSettings _lbSettings = LBSettings.Load();
-                var frm = new LBEquityCalculator.FrmMain(sRawHandIPNR,_lbSettings.AutoCalculateOpponentsHandRangeInEquityCalc);
-                frm.ShowDialog();
+                using (var frm = new LBEquityCalculator.FrmMain(sRawHandIPNR,_lbSettings.AutoCalculateOpponentsHandRangeInEquityCalc))
+                    frm.ShowDialog();
             }
             catch (Exception exc)
             {
