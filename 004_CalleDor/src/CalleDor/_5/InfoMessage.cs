@@ -26,7 +26,7 @@ namespace CalleDor._5
 
         void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start("http://www.vendor-site.example","?utm_source=banner&utm_medium=banner&utm_campaign=748x90 ");
+            Process.Start("http://www.vendor-site.example/?utm_source=banner&utm_medium=banner&utm_campaign=748x90");
             this.Close();
         }
 
