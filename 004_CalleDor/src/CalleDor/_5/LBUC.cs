@@ -47,7 +47,7 @@ namespace CalleDor._5
       [MethodImpl(MethodImplOptions.NoInlining)]
       private void ControlRemoved(object sender, ControlEventArgs e)
       {
-         var control = sender as Control;
+         var control = e.Control;
          if (control == null) return;
          control.GotFocus -= SetDefCulture;
          control.ControlAdded -= ControlAdded;
