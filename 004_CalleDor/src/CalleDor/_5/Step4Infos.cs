@@ -82,11 +82,14 @@ namespace CalleDor._5
                 }
                 return result;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                CalleDor._.Logger.Log("Step4Infos.LoadDetails: " + ex.ToString());
             }
-            return new Step4Infos();
+            var empty = new Step4Infos();
+            empty.IsFinal = isHero;
+            empty.Source = stake;
+            return empty;
 
         }
 
