@@ -63,7 +63,8 @@ namespace PokerDrillBridge
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void FixDPI(Control ctrlParent)
         {
-            var dpix = ctrlParent.CreateGraphics().DpiX;
+            float dpix;
+            using (var g = ctrlParent.CreateGraphics()) { dpix = g.DpiX; }
 
             foreach (var control in FixControls(ctrlParent))
             {
