@@ -178,7 +178,9 @@ namespace CalleDor._5.Step_1 {
 		}
 
 		private static void SelectedNodePanelPaint(Graphics g, Color color) {
-			g.FillEllipse(new SolidBrush(color), new Rectangle(9, 5, 10, 10));
+			using (var brush = new SolidBrush(color)) {
+				g.FillEllipse(brush, new Rectangle(9, 5, 10, 10));
+			}
 		}
 
 		private void ListPanelClick(object sender, EventArgs e) {
