@@ -269,7 +269,7 @@ namespace CalleDor._5.Step_1.Simple
             this.label6.Name = "label6";
             this.label6.Size = new Size(50, 0x36);
             this.label6.TabIndex = 1;
-            this.label6.Text = "2";
+            this.label6.Text = "3";
             this.panelEx8.CanvasColor = SystemColors.Control;
             this.panelEx8.ColorSchemeStyle = eDotNetBarStyle.StyleManagerControlled;
             this.panelEx8.Controls.Add(this.label2);
@@ -290,7 +290,7 @@ namespace CalleDor._5.Step_1.Simple
             this.label2.Name = "label2";
             this.label2.Size = new Size(50, 0x36);
             this.label2.TabIndex = 1;
-            this.label2.Text = "3";
+            this.label2.Text = "2";
             this.panelEx9.CanvasColor = SystemColors.Control;
             this.panelEx9.ColorSchemeStyle = eDotNetBarStyle.StyleManagerControlled;
             this.panelEx9.Controls.Add(this.label4);
