@@ -79,7 +79,7 @@ namespace CalleDor._5.Step_1.Simple
         {
             ClearGroups();
 
-            lblEmpty.Visible = allLeaks.Count == 0;
+            lblEmpty.Visible = !allLeaks.Any(l => l.GetBucket() != Leak.Bucket.None);
 
             Dictionary<Leak.Bucket, List<Leak>> leaksGroups =
                     new Dictionary<Leak.Bucket, List<Leak>>();
