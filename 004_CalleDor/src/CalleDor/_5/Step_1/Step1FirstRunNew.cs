@@ -12,6 +12,8 @@ namespace CalleDor._5.Step_1
 
         internal bool connectToForum;
 
+        private readonly System.Collections.Generic.HashSet<System.Drawing.Font> createdFonts = new System.Collections.Generic.HashSet<System.Drawing.Font>();
+
         #region Ctor
         public Step1FirstRunNew()
         {
@@ -78,7 +80,13 @@ namespace CalleDor._5.Step_1
                       l == lblTutorialPT4 ? panelEx2 :
                       l == lblTutorialStov ? panelEx3 : panelEx5;
 
-            l.Font = new System.Drawing.Font(l.Font, (selected ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular));
+            var oldFont = l.Font;
+            l.Font = new System.Drawing.Font(oldFont, (selected ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular));
+            createdFonts.Add(l.Font);
+            if (createdFonts.Remove(oldFont))
+            {
+                oldFont.Dispose();
+            }
             l.ForeColor = selected ? Color.White : Color.White;
             pnl.Style.BackColor1.Color = (selected ? Color.Black : Color.DimGray);
         }
