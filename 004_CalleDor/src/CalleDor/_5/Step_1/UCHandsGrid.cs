@@ -207,6 +207,9 @@ namespace CalleDor._5.Step_1
 
         private void dataGridViewHands_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
+            if (e.RowIndex == -1)
+                return;
+
             PlayerHand playerHand = dataGridViewHands.Rows[e.RowIndex].DataBoundItem as PlayerHand;
 
             dataGridViewHands.Rows[e.RowIndex].DefaultCellStyle.BackColor = playerHand.NetAmountWon < 0M ? Color.FromArgb(247, 143, 143) : Color.FromArgb(170, 215, 189);
