@@ -234,7 +234,7 @@ namespace CalleDor._5.Step_1
             else
             {
                 pictureVideo.Image = CurrentLeak.Notes.ToLower().EndsWith("mp4") ? Resources.video8 :
-                                     CurrentLeak.Notes.ToLower().EndsWith("swf") ? Resources.pdf_icon :
+                                     CurrentLeak.Notes.ToLower().EndsWith("pdf") ? Resources.pdf_icon :
                                      Resources.web;
 
                 toolTip1.SetToolTip(pictureVideo, LocalizationManager.LookupTranslation(CurrentLeak.Label, true));
@@ -257,6 +257,8 @@ namespace CalleDor._5.Step_1
                     font = new Font(lblPdf.Font.FontFamily, fontSize);
                     textSize = TextRenderer.MeasureText(key, font, lblLeakIdentifier.Size, TextFormatFlags.WordBreak);
                     fontSize--;
+                    if (textSize.Height > lblLeakIdentifier.Height)
+                        font.Dispose();
                 } while (textSize.Height > lblLeakIdentifier.Height);
                 lblLeakIdentifier.Font = font;
                 lblLeakIdentifier.Text = key;
