@@ -63,9 +63,10 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
         }
 
         if (Item.EndsWith(Environment.NewLine + Environment.NewLine))
-          Item = Item.Substring(0, Item.Length - 2);
+          Item = Item.Substring(0, Item.Length - (Environment.NewLine.Length * 2));
 
         LblAdvice.Text = Item;
+        LblAdvice.Top = TopOffset;
         UpdateArrows();
 
         if (!SessionState.Registered)
@@ -79,6 +80,7 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
           }
         }
 
+        PnlAdvice.Show();
         MINIUpsell.Hide();
       }
       catch
