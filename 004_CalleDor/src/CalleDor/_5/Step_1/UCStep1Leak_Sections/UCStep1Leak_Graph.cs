@@ -50,11 +50,12 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
             Graphics g = Graphics.FromImage(bmp);
             g.DrawImage(Properties.Resources.water1_drop_small, new Rectangle(pbLeakDrop.Location,
                                                                                    pbLeakDrop.Size));
-            SizeF expSize = g.MeasureString(lblInnerDrop.Text, lblValue.Font);
+            SizeF expSize = g.MeasureString(lblInnerDrop.Text, lblInnerDrop.Font);
             int verticalMargin = 15;
             g.DrawString(lblInnerDrop.Text, lblInnerDrop.Font, Brushes.Black,
                          new PointF(pbLeakDrop.Left + pbLeakDrop.Width / 2 - expSize.Width / 2,
                                      pbLeakDrop.Bottom - verticalMargin));
+            g.Dispose();
             return bmp;
         }
 
@@ -221,6 +222,8 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
                 graphics.DrawLine(p, x1, y, x2, y);
             }
             graphics.FillEllipse(b, centerX - ellipseSize, y - ellipseSize, ellipseSize * 2, ellipseSize * 2);
+            p2.Dispose();
+            b.Dispose();
             Placement2 marker =
                 new Placement2(start, end, percent, new Point((int)centerX, y), ellipseSize);
             if (!_shftMarkerPoints.Contains(marker))
@@ -311,7 +314,7 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
                 }
                 else
                 {
-                    SetZoomAvailable(true, true);
+                    SetZoomAvailable(true, _progressBarMaxValue > 10);
                 }
             }
             if (tmp && !maxMin)
