@@ -255,8 +255,8 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
                 string rawHand = Hand.GetStandardizedHandString(LeakBusterModule.Instance.DatabaseContext.getRawHandHistoryFromGameIDAndSiteID(((IHM2PlayerHand)_dgvHandsReview.Rows[_dgvHandsReview.SelectedRows[0].Index].Tag).GameNumber.ToString(), ((IHM2PlayerHand)_dgvHandsReview.Rows[_dgvHandsReview.SelectedRows[0].Index].Tag).PokerSite.ToString()), string.Empty);
 
                 LBSettings lbSettings = LBSettings.Load();
-                FrmMain frm = new FrmMain(rawHand, lbSettings.AutoCalculateOpponentsHandRangeInEquityCalc);
-                frm.ShowDialog();
+                using (FrmMain frm = new FrmMain(rawHand, lbSettings.AutoCalculateOpponentsHandRangeInEquityCalc))
+                    frm.ShowDialog();
             }
             catch (Exception exc)
             {
