@@ -101,7 +101,11 @@ namespace CalleDor._5.Step_1
 
 		internal void SetIsOn(bool value)
 		{
-			if (value != GetIsOn())
+			if (animationTimer.Enabled)
+			{
+				slidingOn = value;
+			}
+			else if (value != GetIsOn())
 			{
 				OnSliderClick(null, null);
 				UpdateToolTip();
