@@ -70,7 +70,7 @@ namespace CalleDor._5
         public CalleDor._5.Step_1.FR6MaxSwitch FR6MaxSwitch1 { get { return fR6MaxSwitch1; } set { fR6MaxSwitch1 = value; } }
 
         public BackgroundWorker BwCompleteAnalysis { get { return bwCompleteAnalysis; } set { bwCompleteAnalysis = value; } }
-        public int SelectedStep { get { return cboStep.SelectedIndex + 1; } set { this.cboStep.SelectedIndex = value; } }
+        public int SelectedStep { get { return cboStep.SelectedIndex + 1; } set { this.cboStep.SelectedIndex = value - 1; } }
 
         #endregion
 
@@ -214,6 +214,7 @@ namespace CalleDor._5
                 }
 
             }
+            frm.Dispose();
         }
 
         private void pnlCoaches_Click(object sender, EventArgs e)
@@ -575,6 +576,8 @@ namespace CalleDor._5
             }
             finally
             {
+                RunningCompleteAnalysis = false;
+                UCStep1.instance.Enabled = true;
                 CompleteAnalysisFinished();
                 Mainf.instance.Enabled = true;
                 Thread.CurrentThread.CurrentCulture = previousCulture;
@@ -608,7 +611,10 @@ namespace CalleDor._5
             string text = cboStep.Items[e.Index].ToString();
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
             {
-                e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(184, 223, 248)), e.Bounds);
+                using (SolidBrush selBrush = new SolidBrush(Color.FromArgb(184, 223, 248)))
+                {
+                    e.Graphics.FillRectangle(selBrush, e.Bounds);
+                }
             }
 
             // Steps beyond the ninth are only available to registered users
