@@ -556,7 +556,7 @@ namespace CalleDor._5
         {
             List<Leak> leaks = new List<Leak>(); 
 
-            Logger.Log(StringTable.StringTable.GetString2(644606) + stake != null ? StringTable.StringTable.GetString2(644674) : gameType ? StringTable.StringTable.GetString2(644660) : StringTable.StringTable.GetString2(644652));
+            Logger.Log(StringTable.StringTable.GetString2(644606) + (stake != null ? StringTable.StringTable.GetString2(644674) : gameType ? StringTable.StringTable.GetString2(644660) : StringTable.StringTable.GetString2(644652)));
 
             int totalHands = 0;
             int otherHands = 0;
@@ -748,7 +748,10 @@ namespace CalleDor._5
 
         private void DrawLeakStatus(Graphics g, Color color)
         {
-            g.FillEllipse(new SolidBrush(color), new Rectangle(9, 10, 10, 10));
+            using (SolidBrush brush = new SolidBrush(color))
+            {
+                g.FillEllipse(brush, new Rectangle(9, 10, 10, 10));
+            }
         }
         
 
