@@ -94,39 +94,39 @@ namespace CalleDor._5
             {
                 prediction = 10d;
             }
-            else if ((average >= -150) && (average <= -51))
+            else if ((average >= -150) && (average <= -50))
             {
                 prediction = 9d;
             }
-            else if ((average >= -200) && (average <= -151))
+            else if ((average >= -200) && (average <= -150))
             {
                 prediction = 8d;
             }
-            else if ((average >= -250) && (average <= -201))
+            else if ((average >= -250) && (average <= -200))
             {
                 prediction = 7d;
             }
-            else if ((average >= -350) && (average <= -251))
+            else if ((average >= -350) && (average <= -250))
             {
                 prediction = 6d;
             }
-            else if ((average >= -450) && (average <= -351))
+            else if ((average >= -450) && (average <= -350))
             {
                 prediction = 5d;
             }
-            else if ((average >= -600) && (average <= -451))
+            else if ((average >= -600) && (average <= -450))
             {
                 prediction = 4d;
             }
-            else if ((average >= -750) && (average <= -601))
+            else if ((average >= -750) && (average <= -600))
             {
                 prediction = 3d; ;
             }
-            else if ((average >= -900) && (average <= -751))
+            else if ((average >= -900) && (average <= -750))
             {
                 prediction = 2d;
             }
-            else if ((average >= -1100) && (average <= -901))
+            else if ((average >= -1100) && (average <= -900))
             {
                 prediction = 1d;
             }
@@ -292,7 +292,9 @@ namespace CalleDor._5
 
             Bitmap bitmap = newpane.GetImage();
             bitmap.MakeTransparent(bitmap.GetPixel(1, 1));
+            Image oldImage = this.equityGaugePicture.Image;
             this.equityGaugePicture.Image = bitmap;
+            if (oldImage != null) oldImage.Dispose();
 
             equityValueLabel.Text = ((int)Math.Round(avgEquity)).ToString() + "%";
         }
@@ -701,6 +703,8 @@ namespace CalleDor._5
                 {
                     if (finding != null && (finding.Hands2.Count > 0 || (finding.Hands != null && finding.Hands.Count > 0)))
                     {
+                        if (finding.Hands2.Count == 0 && finding.Hands != null)
+                            finding.Hands2 = HandResult.FromHands(finding.Hands);
                         bool findplayer = false;
                         foreach (KeyValuePair<string, string[]> generalPlayerData in finding.MessageLines)
                         {
