@@ -123,8 +123,9 @@ namespace CalleDor._5
                 writer = new System.IO.StreamWriter(StringTable.StringTable.GetString2(673552), false);
                 serializer.Serialize(writer, this);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ExceptionReporting.ExceptionDialog.ShowException(ex);
             }
             finally
             {
