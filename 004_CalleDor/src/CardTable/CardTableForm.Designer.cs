@@ -317,7 +317,7 @@ namespace CardTable
             // 
             // HistoryText
             // 
-            this.HistoryText.AutoSize = false;
+            this.HistoryText.AutoSize = true;
             this.HistoryText.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(833758), 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.HistoryText.Location = new System.Drawing.Point(0, 0);
             this.HistoryText.MaximumSize = new System.Drawing.Size(686, 0);
