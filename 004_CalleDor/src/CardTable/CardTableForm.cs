@@ -251,9 +251,12 @@ namespace CardTable
 
         private int MeasureTextWidth(string text, PanelEx panel)
         {
-            Graphics graphics = panel.CreateGraphics();
             int minWidth = 200;
-            SizeF sizeF = graphics.MeasureString(text, panel.Font);
+            SizeF sizeF;
+            using (Graphics graphics = panel.CreateGraphics())
+            {
+                sizeF = graphics.MeasureString(text, panel.Font);
+            }
             bool tooNarrow = sizeF.Width < (float)minWidth;
             int result;
             if (tooNarrow)
