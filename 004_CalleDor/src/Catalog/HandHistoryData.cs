@@ -135,7 +135,7 @@ namespace Catalog
         {
             if (!this.IsSecondaryFilterActive)
             {
-                return this.RawHandBlocksC;
+                return this.RawHandBlocksB;
             }
             return this.FilteredHandBlocksA;
         }
