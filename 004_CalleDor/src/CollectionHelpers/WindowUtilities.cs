@@ -46,9 +46,15 @@ namespace CollectionHelpers
                     flag = true;
                     break;
                 }
+                if (fontSize <= 0.5f)
+                {
+                    break;
+                }
                 fontSize -= 0.5f;
+                font.Dispose();
                 font = new Font(label.Font.FontFamily, fontSize, label.Font.Style);
             }
+            graphics.Dispose();
             label.Font = font;
             label.Text = text;
         }
@@ -83,7 +89,7 @@ namespace CollectionHelpers
                 if (text2.Length + text3.Length > 70)
                 {
                     text1 = text1 + Environment.NewLine + text3;
-                    text2 = "";
+                    text2 = text3;
                 }
                 else
                 {
@@ -117,6 +123,7 @@ namespace CollectionHelpers
                 }
                 panel.Height++;
             }
+            graphics.Dispose();
             panel.Text = text;
         }
     }
