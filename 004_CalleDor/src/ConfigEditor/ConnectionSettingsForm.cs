@@ -179,7 +179,15 @@ namespace ConfigEditor
 			string text = FindConfigFile();
 			if (text != "")
 			{
-				LoadSettings(text);
+				try
+				{
+					LoadSettings(text);
+				}
+				catch (ArgumentOutOfRangeException ex)
+				{
+					MessageBox.Show(ex.Message);
+					return;
+				}
 				hostTextBox.Text = SessionState.DbHost;
 				portTextBox.Text = SessionState.DbPort;
 				passwordTextBox.Text = SessionState.DbPassword;
