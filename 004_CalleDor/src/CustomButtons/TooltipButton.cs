@@ -103,6 +103,7 @@ namespace CustomButtons
                     CalleDor._5.Properties.Resources.button_normal))));
             captionLabel.ForeColor = Selected ? Color.White : captionLabel.ForeColor;
             e.Graphics.DrawImage(image, 0, 0, this.Width, this.Height);
+            image.Dispose();
             if (this.BackgroundImage != null)
                 e.Graphics.DrawImage(this.BackgroundImage, this.Width / 2 - (this.Width / 4), this.Height / 2 - (this.Height * 2 / 6), this.Width / 2, this.Height * 2 / 3);
             captionLabel.Text = this.Text;
