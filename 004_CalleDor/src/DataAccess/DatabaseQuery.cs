@@ -27,16 +27,26 @@ namespace DataAccess
 		public static string LoadValue(string e)
 		{
 			Persistence2.DataSession p = new Persistence2.DataSession();
-			string h = StringTable.StringTable.GetString2(671388) + (e ?? string.Empty).Replace("'", "''") + StringTable.StringTable.GetString2(671504);
-			Npgsql.NpgsqlDataReader i = p.ExecuteReader(h);
-			string o = null;
-			if (i.Read())
+			Npgsql.NpgsqlDataReader i = null;
+			try
 			{
-				o = i[StringTable.StringTable.GetString2(671510)].ToString();
+				string h = StringTable.StringTable.GetString2(671388) + (e ?? string.Empty).Replace("'", "''") + StringTable.StringTable.GetString2(671504);
+				i = p.ExecuteReader(h);
+				string o = null;
+				if (i.Read())
+				{
+					o = i[StringTable.StringTable.GetString2(671510)].ToString();
+				}
+				return o;
 			}
-			i.Close();
-			p.Close();
-			return o;
+			finally
+			{
+				if (i != null)
+				{
+					i.Close();
+				}
+				p.Close();
+			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		static DatabaseQuery()
