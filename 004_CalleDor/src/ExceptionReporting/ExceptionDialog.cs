@@ -37,9 +37,11 @@ namespace ExceptionReporting
 
         public static void ShowException(Exception e)
         {
-            ExceptionDialog dialog=new ExceptionDialog(e);
-            CalleDor._.Logger.Log("Captured exception: " + e.ToString());
-            dialog.ShowDialog();
+            using (ExceptionDialog dialog=new ExceptionDialog(e))
+            {
+                CalleDor._.Logger.Log("Captured exception: " + e.ToString());
+                dialog.ShowDialog();
+            }
         }
 
         void copyLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
