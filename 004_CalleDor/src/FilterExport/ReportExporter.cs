@@ -140,8 +140,10 @@ namespace FilterExport
                             leak.SetKey(finding.Label);
                             leak.StakeLevel = selectedStake;
                             leak.isMarked = selectedStake == null ? isH : selectedStake.Is6Max;
-                            context.GroupIndex = groupIndex;
-                            leak.Context = context;
+                            ReportExporter leakContext = new ReportExporter();
+                            leakContext.Metadata = context.Metadata;
+                            leakContext.GroupIndex = groupIndex;
+                            leak.Context = leakContext;
                             foreach (KeyValuePair<String, String[]> kvp in finding.MessageLines)
                             {
                                 leak.Advice.Add(String.Format(LocalizationManager.LookupTranslation(kvp.Key, true), (object[])kvp.Value));
@@ -200,7 +202,7 @@ namespace FilterExport
                         finding.Threshold3 = double.Parse(XmlStore.FindAttributeValue(leakNode, StringTable.StringTable.GetString2(750414), StringTable.StringTable.GetString2(750432)));
                         finding.Category = XmlStore.FindAttributeValue(leakNode, StringTable.StringTable.GetString2(750454), StringTable.StringTable.GetString2(750472));
                         finding.Hands = new List<String>();
-                        foreach (String handId in XmlStore.FindAttributeValue(leakNode, StringTable.StringTable.GetString2(750492), StringTable.StringTable.GetString2(750510)).Split(new char[] { ',' }))
+                        foreach (String handId in XmlStore.FindAttributeValue(leakNode, StringTable.StringTable.GetString2(750492), StringTable.StringTable.GetString2(750510)).Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
                         {
                             finding.Hands.Add(handId);
                         }
