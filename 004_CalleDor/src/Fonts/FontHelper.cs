@@ -25,13 +25,9 @@ namespace Fonts
                     byte[] data = new byte[stream.Length];
                     stream.Read(data, 0, (int)stream.Length);
                     stream.Close();
-                    unsafe
-                    {
-                        fixed (byte* pData = data)
-                        {
-                            privateFonts.AddMemoryFont((IntPtr)pData, data.Length);
-                        }
-                    }
+                    IntPtr pData = Marshal.AllocCoTaskMem(data.Length);
+                    Marshal.Copy(data, 0, pData, data.Length);
+                    privateFonts.AddMemoryFont(pData, data.Length);
 
 
                 }
