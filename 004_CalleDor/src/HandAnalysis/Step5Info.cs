@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;
 using System.Xml;
+using System.Globalization;
 
 
 using System.ServiceModel;
@@ -55,8 +56,8 @@ namespace HandAnalysis
                 foreach (XmlNode node in handsElement.ChildNodes)
                 {
                     Categories.HandResult hand = new Categories.HandResult();
-                    hand.NetAmountWon = float.Parse(node.InnerText.Split(',')[0]);
-                    hand.EvAmountWon = float.Parse(node.InnerText.Split(',')[1]);
+                    hand.NetAmountWon = float.Parse(node.InnerText.Split(',')[0], CultureInfo.InvariantCulture);
+                    hand.EvAmountWon = float.Parse(node.InnerText.Split(',')[1], CultureInfo.InvariantCulture);
                     hands.Add(hand);
                 }
                 return hands;
@@ -158,7 +159,7 @@ namespace HandAnalysis
                 info.RaiseFrequency = Math.Round(Double.Parse(groupElement.ChildNodes[2].InnerText), 2);
                 info.BetFrequency = Math.Round(Double.Parse(groupElement.ChildNodes[3].InnerText), 2);
                 info.AllInFrequency = Math.Round(Double.Parse(groupElement.ChildNodes[4].InnerText), 2);
-                info.FoldEquity = Math.Round(Double.Parse(groupElement.ChildNodes[0].Attributes[0].Value), 2);
+                info.FoldEquity = Math.Round(Double.Parse(groupElement.ChildNodes[0].Attributes[StringTable.StringTable.GetString2(748938)].Value), 2);
                 info.CallEquity = Math.Round(Double.Parse(groupElement.ChildNodes[1].Attributes[0].Value), 2);
                 info.RaiseEquity = Math.Round(Double.Parse(groupElement.ChildNodes[2].Attributes[0].Value), 2);
                 info.BetEquity = Math.Round(Double.Parse(groupElement.ChildNodes[3].Attributes[0].Value), 2);
@@ -317,7 +318,7 @@ namespace HandAnalysis
                     foreach (Categories.HandResult hand in allHands)
                     {
                         XmlElement handElement = document.CreateElement(StringTable.StringTable.GetString2(749166));
-                        handElement.InnerText = hand.NetAmountWon.ToString() + StringTable.StringTable.GetString2(749178) + hand.EvAmountWon.ToString();
+                        handElement.InnerText = hand.NetAmountWon.ToString(CultureInfo.InvariantCulture) + StringTable.StringTable.GetString2(749178) + hand.EvAmountWon.ToString(CultureInfo.InvariantCulture);
                         handsElement.AppendChild(handElement);
                     }
                     LeakReport.Persistence.XmlStore.SaveDocument(document);
