@@ -117,7 +117,7 @@ namespace HandBarDisplay
 				num += this.hands[i].BigBlindsWon;
 				num2++;
 			}
-			return num * 100.0 / (double)num2;
+			return (num2 == 0) ? 0.0 : num * 100.0 / (double)num2;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -151,9 +151,10 @@ namespace HandBarDisplay
 				for (int i = 0; i < this.milestoneImage.Controls.Count; i++)
 				{
 					Control control = this.milestoneImage.Controls[i];
-					if (control is Label && !control.Name.Equals("m_BBIncrement"))
+					if (control is Label && !control.Name.Equals("m_BBIncrementLabel"))
 					{
 						this.milestoneImage.Controls.RemoveAt(i);
+						control.Dispose();
 						flag2 = true;
 						break;
 					}
@@ -164,7 +165,7 @@ namespace HandBarDisplay
 			int num2 = this.winningsColorBar.Location.X + this.winningsColorBar.Size.Width + width;
 			int num3 = 20;
 			Pen pen = new Pen(Brushes.Black, 2f);
-			Font font = new Font(FontFamily.GenericSansSerif, 7f, FontStyle.Bold);
+			Font font = this.normalFont;
 			if (flag)
 			{
 				this.milestoneImage.BorderStyle = BorderStyle.None;
@@ -193,15 +194,15 @@ namespace HandBarDisplay
 			{
 				double num5 = (double)((hand.HandsPlayed == 0) ? 0 : Math.Round(hand.BigBlindsWon * 100.0 / hand.HandsPlayed, 2));
 				double num6 = (double)(UCHeader.ShowBB100 ? num5 : Math.Round(hand.NetAmountWon, 2));
-				if (num6 < 0.0)
+				if (flag && num6 < 0.0)
 				{
 					this.winningsColorBar.ColorList.Add(Color.Red);
 				}
-				else if (num6 >= 0.0 && num6 <= 0.5)
+				else if (flag && num6 >= 0.0 && num6 <= 0.5)
 				{
 					this.winningsColorBar.ColorList.Add(Color.Yellow);
 				}
-				else
+				else if (flag)
 				{
 					this.winningsColorBar.ColorList.Add(Color.Green);
 				}
@@ -258,20 +259,21 @@ namespace HandBarDisplay
 				this.winningsColorBar.Value = 100;
 				this.winningsColorBar.Smoothness = 4;
 			}
+			pen.Dispose();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void Label_MouseLeave(object e, EventArgs h)
 		{
 			base.Cursor = Cursors.Default;
-			(e as Label).Font = new Font(FontFamily.GenericSansSerif, 7f, FontStyle.Bold);
+			(e as Label).Font = this.normalFont;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void Label_MouseEnter(object e, EventArgs h)
 		{
 			base.Cursor = Cursors.Hand;
-			(e as Label).Font = new Font(FontFamily.GenericSansSerif, 9f, FontStyle.Bold);
+			(e as Label).Font = this.hoverFont;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -331,6 +333,11 @@ namespace HandBarDisplay
 				this.components.Dispose();
 			}
 			base.Dispose(e);
+			if (e)
+			{
+				this.normalFont.Dispose();
+				this.hoverFont.Dispose();
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -437,6 +444,10 @@ namespace HandBarDisplay
 		private ColorBar.ColorBar winningsColorBar;
 
 		private ToolTip toolTip;
+
+		private readonly Font normalFont = new Font(FontFamily.GenericSansSerif, 7f, FontStyle.Bold);
+
+		private readonly Font hoverFont = new Font(FontFamily.GenericSansSerif, 9f, FontStyle.Bold);
 
 		public delegate void ItemClickedHandler(object sender, EventArgs e);
 	}
