@@ -152,7 +152,7 @@ namespace HandEquity
 		/// <returns></returns>
 		private string ReformatXml(string xml, string theHero, int action)
 		{
-			xml = xml.Replace(string.Format("hero=\"{0}\"", theHero), "hero");
+			xml = xml.Replace(string.Format("hero=\"{0}\"", theHero), "hero=\"hero\"");
 			xml = xml.Replace("heroGroup=\"4bet-BBvEP+.CO-all\"", "heroGroup=\"FishRES\"");
 			XmlDocument doc = new XmlDocument();
 			doc.XmlResolver = null;
