@@ -50,7 +50,12 @@ namespace Launcher
 			if (!File.Exists(text2))
 			{
 				text2 = null;
-				string[] valueNames = Registry.CurrentUser.OpenSubKey(StringTable.StringTable.GetString2(606), writable: true).GetValueNames();
+				RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(StringTable.StringTable.GetString2(606), writable: true);
+				string[] valueNames = (registryKey == null) ? new string[0] : registryKey.GetValueNames();
+				if (registryKey != null)
+				{
+					registryKey.Close();
+				}
 				foreach (string text3 in valueNames)
 				{
 					if (text3.ToLower().EndsWith(StringTable.StringTable.GetString2(756)))
@@ -152,6 +157,7 @@ namespace Launcher
 			catch (Exception ex)
 			{
 				ex.GetType().ToString();
+				AppendLogEntry(ex.ToString(), append: true);
 			}
 			mainControl.InitializePlayer(playerQuery, mode);
 			modeLabel.Text = mode.ToString();
