@@ -67,7 +67,7 @@ namespace LeakTracking
         {
             int num = this.Position();
             this.SetPosition(num + 1);
-            if (!this.HasNext())
+            if (this.buckets[vCjFvA34XscsvHesKk1.Leak.Bucket.None].Count <= this.Position())
             {
                 return null;
             }
@@ -115,10 +115,10 @@ namespace LeakTracking
             };
             foreach (vCjFvA34XscsvHesKk1.Leak leak in this.GetLeaks())
             {
-                vCjFvA34XscsvHesKk1.Leak.Bucket bucket = vCjFvA34XscsvHesKk1.Leak.Bucket.None;
+                vCjFvA34XscsvHesKk1.Leak.Bucket bucket = leak.GetBucket();
                 if (bucket != vCjFvA34XscsvHesKk1.Leak.Bucket.NoWinnerSoIdeterminable)
                 {
-                    this.buckets[bucket].Add(leak);
+                    this.buckets[vCjFvA34XscsvHesKk1.Leak.Bucket.None].Add(leak);
                 }
             }
         }
@@ -152,7 +152,7 @@ namespace LeakTracking
 
         public vCjFvA34XscsvHesKk1.Leak.Bucket StepForward()
         {
-            vCjFvA34XscsvHesKk1.Leak.Bucket result = this.GetBoundaryKind(true);
+            vCjFvA34XscsvHesKk1.Leak.Bucket result = (this.Position() + 1 < this.buckets[vCjFvA34XscsvHesKk1.Leak.Bucket.None].Count) ? this.GetBoundaryKind(true) : vCjFvA34XscsvHesKk1.Leak.Bucket.NoWinnerSoIdeterminable;
             if (this.Position() + 1 < this.buckets[vCjFvA34XscsvHesKk1.Leak.Bucket.None].Count)
             {
                 int num = this.Position();
@@ -174,7 +174,7 @@ namespace LeakTracking
 
         public vCjFvA34XscsvHesKk1.Leak.Bucket StepBack()
         {
-            vCjFvA34XscsvHesKk1.Leak.Bucket result = this.GetBoundaryKind(false);
+            vCjFvA34XscsvHesKk1.Leak.Bucket result = (this.Position() > 0) ? this.GetBoundaryKind(false) : vCjFvA34XscsvHesKk1.Leak.Bucket.NoWinnerSoIdeterminable;
             if (this.Position() > 0)
             {
                 int num = this.Position();
