@@ -67,7 +67,7 @@ namespace ModuleSelection
 			foreach (string moduleNameKey in dictionary.Keys)
       {
 				HandHistoryData templateModule = dictionary[moduleNameKey];
-				if (((isProfessionalModule && templateModule.CurrencyData.ToLower().EndsWith("pro\\default.html")) || (!isProfessionalModule && !templateModule.CurrencyData.ToLower().EndsWith("std\\default.html"))) 
+				if (((isProfessionalModule && templateModule.CurrencyData.ToLower().EndsWith("pro\\default.html")) || (!isProfessionalModule && templateModule.CurrencyData.ToLower().EndsWith("std\\default.html"))) 
 					&& !templateModule.CurrencyData.Trim().Equals("") && !templateModule.GetCurrency().Trim().Equals("") 
 					&& !ModuleInfo.ContainsKey(list, templateModule.CurrencyData))
 				{
