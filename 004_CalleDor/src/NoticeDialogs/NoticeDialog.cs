@@ -200,6 +200,7 @@ internal class NoticeDialog : Form
 		leftButton.TabIndex = 14;
 		leftButton.Text = StringTable.StringTable.GetString2(538828);
 		this.ClientSize = new Size(284, 264);
+		this.Controls.Add(groupPanel);
 		this.Name = StringTable.StringTable.GetString2(538856);
 		groupPanel.ResumeLayout(false);
 		this.ResumeLayout(false);
