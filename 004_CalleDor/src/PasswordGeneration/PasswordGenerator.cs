@@ -280,9 +280,14 @@ namespace PasswordGeneration
         public string GenerateFromPattern(string pattern)
         {
             Pattern = pattern;
-            string result = BuildString(pattern.Length);
-            Pattern = "";
-            return result;
+            try
+            {
+                return BuildString(pattern.Length);
+            }
+            finally
+            {
+                Pattern = "";
+            }
         }
 
         public string GenerateInRange(int minLength, int maxLength)
@@ -294,7 +299,7 @@ namespace PasswordGeneration
 
             int length = minLength == maxLength
                 ? minLength
-                : minLength + NextRandom() % (maxLength - minLength);
+                : minLength + NextRandom() % (maxLength - minLength + 1);
             return BuildString(length);
         }
 
@@ -495,6 +500,11 @@ namespace PasswordGeneration
         private char PickChar(char[] source, List<char> existentItems)
         {
             char picked = ' ';
+
+            if (!AllowDuplicates && source.All(c => existentItems.Contains(c)))
+            {
+                throw new ArgumentException(StringTable.StringTable.GetString2(5092));
+            }
 
             do
             {
