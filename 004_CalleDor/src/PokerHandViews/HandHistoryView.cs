@@ -27,7 +27,7 @@ namespace PokerHandViews
     {
         internal static HandHistoryView Instance;
 
-        private bool isLoading;
+        private volatile bool isLoading;
         private bool useDefaultRange;
         private bool includeSuffix;
         private DateTime rangeStart;
@@ -126,8 +126,9 @@ namespace PokerHandViews
             Application.DoEvents();
             BackgroundWorker worker1 = new BackgroundWorker();
             worker1.DoWork += new DoWorkEventHandler(this.ShowProgressWorker);
-            worker1.RunWorkerAsync();
             this.isLoading = true;
+            Point origin = base.PointToScreen(this.opponentsGrid.Location);
+            worker1.RunWorkerAsync(new Rectangle(origin.X, origin.Y, base.Width, this.opponentsGrid.Height));
             this.Cursor = Cursors.WaitCursor;
             this.useDefaultRange = this.reportOptionsForm.UseDefaultRange;
             this.includeSuffix = FilterOptions.IncludeSuffix;
@@ -158,14 +159,15 @@ namespace PokerHandViews
         private void ShowProgressWorker(object e, DoWorkEventArgs h)
         {
             SplashForm splash = new SplashForm(false);
-            Point point = base.PointToScreen(this.opponentsGrid.Location);
-            splash.Location = new Point(point.X + (base.Width / 2) - (splash.Width / 2), point.Y + (this.opponentsGrid.Height / 2) - (splash.Height / 2));
+            Rectangle area = (Rectangle) h.Argument;
+            Point point = area.Location;
+            splash.Location = new Point(point.X + (area.Width / 2) - (splash.Width / 2), point.Y + (area.Height / 2) - (splash.Height / 2));
             splash.SetStatus(true);
             splash.Show();
-            splash.Location = new Point(point.X + (base.Width / 2) - (splash.Width / 2), point.Y + (this.opponentsGrid.Height / 2) - (splash.Height / 2));
+            splash.Location = new Point(point.X + (area.Width / 2) - (splash.Width / 2), point.Y + (area.Height / 2) - (splash.Height / 2));
             while (this.isLoading)
             {
-                splash.Location = new Point(point.X + (base.Width / 2) - (splash.Width / 2), point.Y + (this.opponentsGrid.Height / 2) - (splash.Height / 2));
+                splash.Location = new Point(point.X + (area.Width / 2) - (splash.Width / 2), point.Y + (area.Height / 2) - (splash.Height / 2));
                 Application.DoEvents();
             }
             splash.Close();
