@@ -79,6 +79,7 @@ namespace PokerStatistics2
         public float WonWhenSawFlopPercent()
         {
             int div = hands.Where(h => h.SawFlop).Select(h => h.HandPokerGameAsInt).Count();
+            if (div == 0) return 0f;
             return (hands.Where(h => h.SawFlop && h.WonHand).Select(h => h.HandPokerGameAsInt).Count())
                 / (float)div;
         }
