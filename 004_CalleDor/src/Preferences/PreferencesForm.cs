@@ -302,13 +302,13 @@ namespace Preferences
             this.startupAnalysisOffLabel.Name = "phBXuw2rGj";
             this.startupAnalysisOffLabel.Size = new System.Drawing.Size(23, 13);
             this.startupAnalysisOffLabel.TabIndex = 31;
-            this.startupAnalysisOffLabel.Text = "On";
+            this.startupAnalysisOffLabel.Text = "Off";
             this.startupAnalysisOnLabel.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.startupAnalysisOnLabel.Location = new System.Drawing.Point(21, 9);
             this.startupAnalysisOnLabel.Name = "QHeXhsrFFh";
             this.startupAnalysisOnLabel.Size = new System.Drawing.Size(28, 13);
             this.startupAnalysisOnLabel.TabIndex = 29;
-            this.startupAnalysisOnLabel.Text = "Off";
+            this.startupAnalysisOnLabel.Text = "On";
             this.mainPanel.CanvasColor = System.Drawing.SystemColors.Control;
             this.mainPanel.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.mainPanel.Controls.Add(this.currencyLabel);
