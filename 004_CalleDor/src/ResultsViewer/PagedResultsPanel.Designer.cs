@@ -215,7 +215,7 @@ namespace ResultsViewer
             // 
             // _ucDescriptor
             // 
-            this._ucDescriptor.AutoSize = false;
+            this._ucDescriptor.AutoSize = true;
             this._ucDescriptor.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(829932), 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this._ucDescriptor.Location = new System.Drawing.Point(0, 0);
             this._ucDescriptor.MaximumSize = new System.Drawing.Size(686, 0);
