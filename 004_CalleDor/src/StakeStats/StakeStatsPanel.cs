@@ -107,6 +107,14 @@ namespace StakeStats
 			System.Windows.Forms.Panel panel = first ? this.firstEntriesStrip : this.secondEntriesStrip;
 			panel.Width = 0;
 			panel.SendToBack();
+			for (int j = panel.Controls.Count - 1; j >= 0; j--)
+			{
+				Control control = panel.Controls[j];
+				if (control != this.firstTemplateLabel && control != this.secondTemplateLabel && control != this.firstTemplateCheckBox && control != this.secondTemplateCheckBox && control != this.firstTemplateIcon)
+				{
+					control.Dispose();
+				}
+			}
 			panel.Controls.Clear();
 			int num = first ? this.firstTemplateLabel.Location.X : this.secondTemplateLabel.Location.X;
 			int y = first ? this.firstTemplateLabel.Location.Y : this.secondTemplateLabel.Location.Y;
@@ -140,6 +148,7 @@ namespace StakeStats
 							toolTip.AutomaticDelay = this.hintToolTip.AutomaticDelay;
 							toolTip.AutoPopDelay = this.hintToolTip.AutoPopDelay;
 							toolTip.SetToolTip(pictureBox, item.GetAdviceText());
+							pictureBox.Disposed += (tipSender, tipArgs) => toolTip.Dispose();
 						}
 						pictureBox.Tag = item;
 						pictureBox.Click += this.LinkIcon_Click;
@@ -247,9 +256,9 @@ namespace StakeStats
 				return;
 			}
 			panel.Location = new Point(panel.Location.X + (forward ? -80 : 80), panel.Location.Y);
-			if (panel.Left > panel2.Width)
+			if (panel.Left > 0)
 			{
-				panel.Left = panel2.Width;
+				panel.Left = 0;
 			}
 			if (panel2.Right < 0)
 			{
@@ -741,7 +750,7 @@ namespace StakeStats
 			this.tipScrollPanel.Name = StringTable.StringTable.GetString2(728380);
 			this.tipScrollPanel.Size = new System.Drawing.Size(744, 49);
 			this.tipScrollPanel.TabIndex = 11;
-			this.tipLabel.AutoSize = false;
+			this.tipLabel.AutoSize = true;
 			this.tipLabel.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(728414), 8f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.tipLabel.Location = new System.Drawing.Point(0, 0);
 			this.tipLabel.MaximumSize = new System.Drawing.Size(686, 0);
