@@ -10,8 +10,8 @@ namespace Statistics
         {
             if (ShowBorder == true)
             {   
-                Pen p = new Pen(Brushes.Black);
-                e.Graphics.DrawRectangle(p, 0, 0, this.Width - 3, this.Height - 3);
+                using (Pen p = new Pen(Brushes.Black))
+                    e.Graphics.DrawRectangle(p, 0, 0, this.Width - 3, this.Height - 3);
             }
 
             base.OnPaint(e);
