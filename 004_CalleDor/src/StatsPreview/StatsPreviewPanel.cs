@@ -241,6 +241,7 @@ namespace StatsPreview
                 ClearSelection(e != null); return;
             }
             var e3 = e.Data;
+            listBox1.Show();
             listBox1.Items.Clear();
             foreach (int i in e3.SeatIndexes)
             {
