@@ -294,7 +294,7 @@ namespace Ticker.Controls
             // 
             // lblQuestions
             // 
-            this.lblQuestions.AutoSize = false;
+            this.lblQuestions.AutoSize = true;
             this.lblQuestions.Font = new System.Drawing.Font("MS UI Gothic", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblQuestions.Location = new System.Drawing.Point(0, 0);
             this.lblQuestions.MaximumSize = new System.Drawing.Size(686, 0);
