@@ -538,6 +538,8 @@ namespace ZalvoTra.Controls
                     o.DrawLine(lightGray, x, (float) p, num3, (float) p);
                 }
                 o.FillEllipse(brush, num4 - num5, (float) (p - num5), num5 * 2f, num5 * 2f);
+                pen2.Dispose();
+                brush.Dispose();
                 App.Placement.Placement2 item = new App.Placement.Placement2(e, h, i, new System.Drawing.Point((int) num4, p), (float) num5);
                 if (!this.placements.Contains(item))
                 {
@@ -702,6 +704,7 @@ namespace ZalvoTra.Controls
         {
             CalleDor._5.FrmLeakHands hands1 = new CalleDor._5.FrmLeakHands(this.student);
             hands1.ShowDialog();
+            hands1.Dispose();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
