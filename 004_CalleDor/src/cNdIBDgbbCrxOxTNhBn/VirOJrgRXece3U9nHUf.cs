@@ -148,6 +148,7 @@ namespace cNdIBDgbbCrxOxTNhBn
 			Pen pen = new Pen(Brushes.Black, 1f);
 			graphics.DrawLine(pen, 0, 0, 0, Height);
 			graphics.DrawLine(pen, Width, 0, Width, Height);
+			pen.Dispose();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -182,6 +183,7 @@ namespace cNdIBDgbbCrxOxTNhBn
 			Pen pen = new Pen(Brushes.Black, 1f);
 			graphics.DrawLine(pen, 0, 0, 0, Height);
 			graphics.DrawLine(pen, Width, 0, Width, Height);
+			pen.Dispose();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -410,6 +412,8 @@ namespace cNdIBDgbbCrxOxTNhBn
 				o.DrawLine(black, num2, p, num3, p);
 			}
 			o.FillEllipse(brush, num4 - num5, (float)p - num5, num5 * 2f, num5 * 2f);
+			pen.Dispose();
+			brush.Dispose();
 			PlacedItem placedItem = new PlacedItem(e, h, i, new Point((int)num4, p), num5);
 			if (!markers.Contains(placedItem))
 			{
