@@ -76,7 +76,7 @@ namespace HandOdds
                 Instance.Payout = hand.Street == 1 ? 4 * dOuts : 2 * dOuts;
                 if (hand.Enabled)
                 {
-                    if (dOuts > 8)
+                    if (dOuts > 8 && hand.Street == 1)
                     {
                         // Above eight outs the flop figure is reduced by the excess, so 10 outs
                         // gives 40 minus 2, which is 38.
@@ -135,7 +135,7 @@ namespace HandOdds
                  
                     s2 += space;
                 }
-                s1 = startInt - 3;
+                s1 = startInt;
                 s2 = end;
                 // Same check for the lower side: a range that would drop under zero moves its
                 // count back to the upper side.
