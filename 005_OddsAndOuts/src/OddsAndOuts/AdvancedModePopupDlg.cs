@@ -35,6 +35,7 @@ namespace OddsAndOuts
                 key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(ResourceStrings.Decoder.GetString(12260));
             }
             object objectValue = key.GetValue(ResourceStrings.Decoder.GetString(12354));
+            key.Close();
             // An absent value means the setting was never saved, and the popup is shown by
             // default. A saved value is compared by its text form, because it is stored as an
             // integer.
@@ -50,6 +51,7 @@ namespace OddsAndOuts
             }
             // Written as 1 or 0, whose text form is what ShouldShowPopup compares against.
             key.SetValue(ResourceStrings.Decoder.GetString(12354), bChecked ? 1 : 0);
+            key.Close();
         }
 
         internal void BeginDrag()
