@@ -58,8 +58,10 @@ namespace OddsAndOuts
         private void debugger_FormClosing(object sender, FormClosingEventArgs e)
         {
 
-            // Closing only hides the window and cancels the close, so Instance stays usable and
+            // A user close only hides the window and cancels the close, so Instance stays usable and
             // keeps its log text.
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             this.Hide();
             e.Cancel = true;
         }
