@@ -67,6 +67,7 @@ namespace OddsAndOuts
             }
 
             object value = key.GetValue("showStartPopup");
+            key.Close();
             // A missing value counts as "show"; any stored value other than one whose text is "1"
             // hides the popup.
             return (value == null || value.ToString().Equals("1"));
@@ -89,6 +90,7 @@ namespace OddsAndOuts
                 key.SetValue("showStartPopup", 1);
             else
                 key.SetValue("showStartPopup", 0);
+            key.Close();
         }
 
         private void MouseLeft(object sender, MouseEventArgs e)
