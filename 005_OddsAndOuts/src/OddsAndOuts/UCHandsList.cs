@@ -48,7 +48,11 @@ namespace OddsAndOuts
                 {
                     if (pnHands.Controls[i] is PictureBox)
                     {
+                        Control removed = pnHands.Controls[i];
                         pnHands.Controls.RemoveAt(i);
+                        if (((PictureBox)removed).Image != null)
+                            ((PictureBox)removed).Image.Dispose();
+                        removed.Dispose();
                         break;
                     }
                 }
@@ -101,7 +105,7 @@ namespace OddsAndOuts
             if (showAll && listB.Count > 0)
                 labelX2.Text = string.Format("total: {0}%{1} are folds", oB, oB > 1 ? "s" : "");
             else if (!showAll&&listA.Count > 0)
-                labelX2.Text = string.Format("total: {0} outs", listA.Count, listA.Count > 1 ? "s" : "");
+                labelX2.Text = string.Format("total: {0} out{1}", listA.Count, listA.Count > 1 ? "s" : "");
             
         }
         internal void AddOuts(List<Out> Outs)
