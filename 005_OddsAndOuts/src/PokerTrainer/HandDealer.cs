@@ -143,13 +143,24 @@ namespace PokerTrainer
         public void DrawTable(System.Windows.Forms.PictureBox pictureBox, bool showCards, System.Collections.Generic.List<OddsAndOuts.Action> actions, int actionIndex)
         {
             System.Drawing.Graphics s = System.Drawing.Graphics.FromImage(pictureBox.Image);
+            while (pictureBox.Controls.Count > 0)
+            {
+                System.Windows.Forms.Control old = pictureBox.Controls[0];
+                Font oldFont = old.Font;
+                old.Dispose();
+                if (oldFont != pictureBox.Font)
+                    oldFont.Dispose();
+            }
             pictureBox.Controls.Clear();
             SetSeatPositions();
 
             // Seat positions are set before this return, so they are filled even when nothing is
             // drawn.
             if (actions.Count == 0)
+            {
+                s.Dispose();
                 return; // Wenn noch nichts gesetzt ist, gleich abbrechen!
+            }
 
             #region Show Cards
             // Spieler        
@@ -213,7 +224,15 @@ namespace PokerTrainer
                 // Jetzt der Turn
                 s.DrawImage(Board[3].GetCardImage(), num3, num);
             }
+
+            if (Street >= 3) // River
+            {
+                int num4 = ((pictureBox.Width / 2) - (OddsAndOuts.GameRules.CARDW / 2)) - (((10 + OddsAndOuts.GameRules.CARDW) * 2));
+                num4 += 4 * (OddsAndOuts.GameRules.CARDW + 10); // 4 Karten weitergehen -> River-Karte
+                s.DrawImage(Board[4].GetCardImage(), num4, num);
+            }
             #endregion
+            s.Dispose();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -385,7 +404,7 @@ namespace PokerTrainer
             }
 
             // Board-Karten
-            for (int i2 = 0; i2 < 4; i2++)
+            for (int i2 = 0; i2 < (Street >= 3 ? 5 : 4); i2++)
             {
                 OddsAndOuts.Card c = new OddsAndOuts.Card();
                 int flop = deck[NextRandom(0, deck.Count)];
@@ -431,22 +450,28 @@ namespace PokerTrainer
                 // 100 ms, so eleven tries take at least 1.1 seconds.
                 if (noCount > 10)
                 {
-                    // This call also takes the new opponent cards out of the deck, but only the
-                    // last pair kept is ever put back.
+                    // The old opponent cards go back into the deck first, and this call then takes
+                    // the new opponent cards out of the deck.
+                    System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>(OddsAndOuts.GameRules.card_names);
+                    foreach (string name in new string[] { p2.Hand.Card1.Name, p2.Hand.Card2.Name })
+                    {
+                        int id = names.IndexOf(name);
+                        if (id >= 0 && !deck.Contains(id) && !Board.Exists(b => b.Name == name))
+                            deck.Add(id);
+                    }
                     DealOpponentHand(); // Gegnerkarten
                 }
 
                 num = deck[NextRandom(0, deck.Count)];
                 p1.Hand.Card1.Name = OddsAndOuts.GameRules.card_names[num];
-                // The lower bound is 1, so deck[0] can never be drawn as the second card, while
-                // the first card can take any index. If both draws land on the same card, the
+                // Both cards can take any index. If both draws land on the same card, the
                 // check below rejects the try.
-                num2 = deck[NextRandom(1, deck.Count)];
+                num2 = deck[NextRandom(0, deck.Count)];
                 p1.Hand.Card2.Name = OddsAndOuts.GameRules.card_names[num2];
-                // Only the first character of each card name is joined, so the pair is tested in
-                // both orders, rank of Card1 then Card2 and the reverse. Two cards of one rank
-                // give a key like "AA", which never equals the "AAo" entries in the list.
-                foundHand = ((num != num2) && !excludedHands.Contains(p1.Hand.Card1.Name[0].ToString() + p1.Hand.Card2.Name[0].ToString())) && !excludedHands.Contains(p1.Hand.Card2.Name[0].ToString() + p1.Hand.Card1.Name[0].ToString());
+                // The ranks are joined in both orders, rank of Card1 then Card2 and the reverse,
+                // followed by "s" when the suits match and "o" otherwise, so a pair gives "AAo".
+                string suited = p1.Hand.Card1.Name[1] == p1.Hand.Card2.Name[1] ? "s" : "o";
+                foundHand = ((num != num2) && !excludedHands.Contains(p1.Hand.Card1.Name[0].ToString() + p1.Hand.Card2.Name[0].ToString() + suited)) && !excludedHands.Contains(p1.Hand.Card2.Name[0].ToString() + p1.Hand.Card1.Name[0].ToString() + suited);
 
                 // Alle Karten zusammenbasteln für Hand-Check
                 string allCards = "";
@@ -454,10 +479,11 @@ namespace PokerTrainer
                 {
                     allCards += Board[i2].Name;
                 }
-                // Board[3] is joined only when Street is 2. On the river (Street 3) the evaluation
-                // sees just the three flop cards.
-                if (Street == 2)
+                // Board[3] is joined from Street 2 on, and Board[4] on the river (Street 3).
+                if (Street >= 2)
                     allCards += Board[3].Name;
+                if (Street >= 3)
+                    allCards += Board[4].Name;
 
                 if (foundHand)
                 {
@@ -649,9 +675,8 @@ namespace PokerTrainer
                         "4",
                         "3"
                     };
-                    // NextRandom(0, 4) reaches only the first four entries, so only J, T, 9 or 8
-                    // can be chosen for the low pair.
-                    SetCardRank(true, p_CE, trashRanks[NextRandom(0, 4)]);
+                    // Any entry of the list can be chosen for the low pair.
+                    SetCardRank(true, p_CE, trashRanks[NextRandom(0, trashRanks.Length)]);
                     SetCardRank(false, p_CE, p_CE.Hand.Card1.Name[0].ToString());
                 }
             }
@@ -681,7 +706,7 @@ namespace PokerTrainer
             string v = null;
 
             // Tries random suits until rank plus suit is not held by the other player, by this
-            // player's other card, or by the flop (or by the turn when Street is 2). A suit that
+            // player's other card, or by the board cards dealt up to the current street. A suit that
             // fails is dropped from the list.
             while (!done)
             {
@@ -700,8 +725,10 @@ namespace PokerTrainer
                 list.Add(Board[0].Name);
                 list.Add(Board[1].Name);
                 list.Add(Board[2].Name);
-                if (Street == 2)
+                if (Street >= 2)
                     list.Add(Board[3].Name);
+                if (Street >= 3)
+                    list.Add(Board[4].Name);
 
                 if (list.Contains(rank + v))
                 {
