@@ -333,7 +333,7 @@ namespace App.Bootstrap
                     try
                     {
                         int[,] next = (int[,])table[keys[k + 1]];
-                        if (next[0, 0] == cells[0, 0] && next[0, 1] == cells[0, 1] && next[1, 0] == cells[1, 0] && next[1, 1] == cells[1, 1] && next[2, 0] == cells[2, 0] && next[2, 1] == cells[2, 1]
+                        if (Int32.Parse(keys[k + 1].Split(',')[1]) == group && next[0, 0] == cells[0, 0] && next[0, 1] == cells[0, 1] && next[1, 0] == cells[1, 0] && next[1, 1] == cells[1, 1] && next[2, 0] == cells[2, 0] && next[2, 1] == cells[2, 1]
                             && next[3, 0] == cells[3, 0] && next[3, 1] == cells[3, 1] && next[4, 0] == cells[4, 0] && next[4, 1] == cells[4, 1])
                         {
                             more = true;
