@@ -204,6 +204,15 @@ namespace PreflopSimulation
             Graphics graphics = Graphics.FromImage(box.Image);
             // Removes the action labels of the previous draw; without this, labels from earlier
             // hands would pile up over the table.
+            for (int c = box.Controls.Count - 1; c >= 0; c--)
+                {
+                Control old = box.Controls[c];
+                if (old is Label)
+                    {
+                    old.Font.Dispose();
+                    old.Dispose();
+                    }
+                }
             box.Controls.Clear();
             LayoutSeats();
 
@@ -221,6 +230,8 @@ namespace PreflopSimulation
                     Bitmap secondCard = (Bitmap)Seats[i].Status.SecondCard.LoadImage();
                     graphics.DrawImage(card, sixMax ? Seats[i].TimerBounds : Seats[i].FirstCardBounds);
                     graphics.DrawImage(secondCard, sixMax ? Seats[i].AvatarBounds : Seats[i].CardBounds);
+                    card.Dispose();
+                    secondCard.Dispose();
                     } //my image
                 else
                     {
@@ -230,6 +241,7 @@ namespace PreflopSimulation
                         {
                         card = (Bitmap)CardImages.CardImage.CardBackImage();
                         graphics.DrawImage(card, sixMax ? Seats[i].TimerBounds : Seats[i].FirstCardBounds);
+                        card.Dispose();
                         }
                     //holder image for others
                     }
@@ -244,22 +256,26 @@ namespace PreflopSimulation
                     // colour made transparent; larger amounts are drawn at the image's own size at
                     // the rectangle's corner, without a colour key.
                     if (Seats[i].Seat < 4)
+                        using (ImageAttributes chipKey = CreateColorKey(chips))
                         graphics.DrawImage(chips, sixMax == true ? Seats[i].ActionBounds : Seats[i].StackBounds, 0, 0,
                         Seats[i].Seat == 1 ? Bootstrapper.CurrentLevel : Bootstrapper.ErrorCode,
                         Seats[i].Seat == 1 ? Bootstrapper.SkipCount : Bootstrapper.LineCount,
-                        GraphicsUnit.Pixel, CreateColorKey(chips));
+                        GraphicsUnit.Pixel, chipKey);
                     else
                         graphics.DrawImage(chips, sixMax == true ? Seats[i].ActionBounds.X : Seats[i].StackBounds.X,
                             sixMax == true ? Seats[i].ActionBounds.Y : Seats[i].StackBounds.Y);
+                    chips.Dispose();
                     }
                 // The dealer button goes to whichever seat holds position 0 after Deal's rotation.
                 if (Seats[i].Position == 0)
                     {
                     Bitmap button = (Bitmap)CardImages.CardImage.DealerImage();
+                    using (ImageAttributes buttonKey = CreateColorKey(button))
                     graphics.DrawImage(button, sixMax ? Seats[i].ButtonBounds : Seats[i].NameBounds, 0, 0,
                         Bootstrapper.BaseOffset,
                         Bootstrapper.FlagMask,
-                        GraphicsUnit.Pixel, CreateColorKey(button));
+                        GraphicsUnit.Pixel, buttonKey);
+                    button.Dispose();
                     }
                 // Only opponents get an action label; the trainee's decision is the question being
                 // asked.
@@ -317,6 +333,7 @@ namespace PreflopSimulation
                         }
                     }
                 }
+            graphics.Dispose();
             }
         /// <summary>
         /// Builds drawing attributes that make exactly one colour transparent: the colour of the
@@ -846,24 +863,27 @@ namespace PreflopSimulation
                     deck.Add(label);
                     }
 
-                // Random.Next excludes its upper bound, so pick runs from 1 to deck.Count - 1;
+                // Random.Next excludes its upper bound, so pick runs from 1 to deck.Count;
                 // pick - 1 indexes LabelNames and TemplateGrid with the same number, keeping the
                 // name, Slot and Index of a card together.
-                pick = RandomBetween(1, deck.Count);
+                pick = RandomBetween(1, deck.Count + 1);
                 hero.Status.FirstCard.ResourceName = Bootstrapper.LabelNames[pick - 1];
                 hero.Status.FirstCard.Index = Bootstrapper.
                     TemplateGrid[pick - 1, 1];
                 hero.Status.FirstCard.Slot = Bootstrapper.
                     TemplateGrid[pick - 1, 0];
                 deck.RemoveAt(pick - 1);
+                int firstPick = pick;
 
-                pick = RandomBetween(1, deck.Count);
+                pick = RandomBetween(1, deck.Count + 1);
+                deck.RemoveAt(pick - 1);
+                // Steps over the first card's place so pick - 1 again matches LabelNames.
+                if (pick >= firstPick) pick++;
                 hero.Status.SecondCard.ResourceName = Bootstrapper.LabelNames[pick - 1];
                 hero.Status.SecondCard.Index = Bootstrapper.
                     TemplateGrid[pick - 1, 1];
                 hero.Status.SecondCard.Slot = Bootstrapper.
                     TemplateGrid[pick - 1, 0];
-                deck.RemoveAt(pick - 1);
 
                 // The pair is accepted only when the two cards differ in Slot or Index and neither
                 // order of first characters is in the excluded list; otherwise the loop deals
