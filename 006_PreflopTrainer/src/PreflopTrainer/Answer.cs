@@ -359,8 +359,9 @@ public class Answer
 	}
 	
 	/// <summary>
-	/// Same 76-class mapping as GetHoleCardIndex. From 75s downward, the suit test covers both card
-	/// orders, so an offsuit pair of those ranks in either order drops through to 73, 74 or 75.
+	/// Same 76-class mapping as GetHoleCardIndex. For Q8s, 97s, 96s, 86s, 85s and from 75s downward,
+	/// the suit test covers both card orders, so an offsuit pair of those ranks in either order
+	/// drops through to 73, 74 or 75.
 	/// This is the classifier used with GetRowIndex to index CellGrid and ScratchGrid, so any
 	/// change to class numbers must match those grids' columns.
 	/// </summary>
@@ -425,7 +426,7 @@ public class Answer
 		else if ((rhi==12 && rlo==9) || (rlo==12 && rhi==9))
 			a = chi==clo ? 27 : 28;
 		//Q8s
-		else if ((rhi==12 && rlo==8) || (rlo==12 && rhi==8 && chi==clo))
+		else if (((rhi==12 && rlo==8) || (rlo==12 && rhi==8)) && chi==clo)
 			a = 29;
 		//JJ
 		else if (rhi==11 && rlo==11)
@@ -461,10 +462,10 @@ public class Answer
 		else if ((rhi==9 && rlo==8) || (rlo==9 && rhi==8))
 			a = chi==clo ? 45 : 46;
 		//97s
-		else if ((rhi==9 && rlo==7) || (rlo==9 && rhi==7 && chi==clo))
+		else if (((rhi==9 && rlo==7) || (rlo==9 && rhi==7)) && chi==clo)
 			a = 47;
 		//96s
-		else if ((rhi==9 && rlo==6) || (rlo==9 && rhi==6 && chi==clo))
+		else if (((rhi==9 && rlo==6) || (rlo==9 && rhi==6)) && chi==clo)
 			a = 48;
 		//88
 		else if (rhi==8 && rlo==8)
@@ -473,10 +474,10 @@ public class Answer
 		else if ((rhi==8 && rlo==7) || (rlo==8 && rhi==7))
 			a = chi==clo ? 50 : 51;
 		//86s
-		else if ((rhi==8 && rlo==6) || (rlo==8 && rhi==6 && chi==clo))
+		else if (((rhi==8 && rlo==6) || (rlo==8 && rhi==6)) && chi==clo)
 			a = 52;
 		//85s
-		else if ((rhi==8 && rlo==5) || (rlo==8 && rhi==5 && chi==clo))
+		else if (((rhi==8 && rlo==5) || (rlo==8 && rhi==5)) && chi==clo)
 			a = 53;
 		//77
 		else if (rhi==7 && rlo==7)
