@@ -44,7 +44,9 @@ namespace PreflopTrainer {
             if (key == null) {
                 key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(Resources2.StringTable.KB3vBS8y2b(3226));
             }
-            return key.GetValue(Resources2.StringTable.KB3vBS8y2b(3320)) == null || key.GetValue(Resources2.StringTable.KB3vBS8y2b(3320)).ToString().Equals(Resources2.StringTable.KB3vBS8y2b(2026));
+            using (key) {
+                return key.GetValue(Resources2.StringTable.KB3vBS8y2b(3320)) == null || key.GetValue(Resources2.StringTable.KB3vBS8y2b(3320)).ToString().Equals(Resources2.StringTable.KB3vBS8y2b(2026));
+            }
         }
 
         private void SaveShowOnStartup(bool enabled) {
@@ -55,7 +57,9 @@ namespace PreflopTrainer {
                 key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(Resources2.StringTable.KB3vBS8y2b(3226));
             }
             // The setting is stored as the integer 1 or 0.
-            key.SetValue(Resources2.StringTable.KB3vBS8y2b(3320), enabled ? 1 : 0);
+            using (key) {
+                key.SetValue(Resources2.StringTable.KB3vBS8y2b(3320), enabled ? 1 : 0);
+            }
         }
 
         internal void BeginDrag() {
