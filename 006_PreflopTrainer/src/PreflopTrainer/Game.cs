@@ -144,8 +144,16 @@ namespace PreflopTrainer
       [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.NoInlining )]
       public void DrawTableState( PictureBox pbTable, bool is6Max )
       {
+         using ( Graphics g = Graphics.FromImage( pbTable.Image ) )
          {
-            Graphics g = Graphics.FromImage( pbTable.Image );
+            while ( pbTable.Controls.Count > 0 )
+            {
+               Control c = pbTable.Controls[0];
+               Font f = c.Font;
+               c.Dispose();
+               if ( f != pbTable.Font )
+                  f.Dispose();
+            }
             pbTable.Controls.Clear();
             SetRectanglesPositions();
             for ( int i = 0; i < num_players; i++ )
@@ -167,7 +175,8 @@ namespace PreflopTrainer
                {
                   Bitmap bet = (Bitmap)Card.GetBetImage( Players[i].Bet );
                   if ( Players[i].Bet < 4 )
-                     g.DrawImage( bet, is6Max ? Players[i].p6MaxBet : Players[i].pBet, 0, 0, Players[i].Bet == 1 ? GameRules.BETW : GameRules.BET2W, Players[i].Bet == 1 ? GameRules.BETH : GameRules.BET2H, GraphicsUnit.Pixel, GetImageAttributes( bet ) );
+                     using ( System.Drawing.Imaging.ImageAttributes attr = GetImageAttributes( bet ) )
+                        g.DrawImage( bet, is6Max ? Players[i].p6MaxBet : Players[i].pBet, 0, 0, Players[i].Bet == 1 ? GameRules.BETW : GameRules.BET2W, Players[i].Bet == 1 ? GameRules.BETH : GameRules.BET2H, GraphicsUnit.Pixel, attr );
                   else
                      g.DrawImage( bet, is6Max ? Players[i].p6MaxBet.X : Players[i].pBet.X, is6Max ? Players[i].p6MaxBet.Y : Players[i].pBet.Y );
                }
@@ -176,7 +185,8 @@ namespace PreflopTrainer
                if ( Players[i].Position == 0 )
                {
                   Bitmap deal = (Bitmap)Card.GetDealerButtonImage();
-                  g.DrawImage( deal, is6Max ? Players[i].p6MaxDeal : Players[i].pDeal, 0, 0, GameRules.DEALW, GameRules.DEALH, GraphicsUnit.Pixel, GetImageAttributes( deal ) );
+                  using ( System.Drawing.Imaging.ImageAttributes attr = GetImageAttributes( deal ) )
+                     g.DrawImage( deal, is6Max ? Players[i].p6MaxDeal : Players[i].pDeal, 0, 0, GameRules.DEALW, GameRules.DEALH, GraphicsUnit.Pixel, attr );
                }
 
                if ( i != 0 )
@@ -637,16 +647,16 @@ namespace PreflopTrainer
                string cardName = GameRules.card_names[i];
                deck.Add( cardName );
             }
-            int rndm = GetRandom( 1, deck.Count );
+            int rndm = GetRandom( 1, deck.Count + 1 );
             p.Hand.Card1.Name = GameRules.card_names[rndm - 1];
             p.Hand.Card1.Suit = GameRules.card_data[rndm - 1, 1];
             p.Hand.Card1.Value = GameRules.card_data[rndm - 1, 0];
             deck.RemoveAt( rndm - 1 );
-            rndm = GetRandom( 1, deck.Count );
+            rndm = GetRandom( 1, deck.Count + 2 );
             p.Hand.Card2.Name = GameRules.card_names[rndm - 1];
             p.Hand.Card2.Suit = GameRules.card_data[rndm - 1, 1];
             p.Hand.Card2.Value = GameRules.card_data[rndm - 1, 0];
-            deck.RemoveAt( rndm - 1 );
+            deck.Remove( p.Hand.Card2.Name );
             isInOmit = ( p.Hand.Card1.Value == p.Hand.Card2.Value && p.Hand.Card1.Suit == p.Hand.Card2.Suit ) || ( omit.Contains( p.Hand.Card1.Name[0].ToString() + p.Hand.Card2.Name[0].ToString() ) || omit.Contains( p.Hand.Card2.Name[0].ToString() + p.Hand.Card1.Name[0].ToString() ) );
          } while ( isInOmit );
          if ( DefaultCard1 != null )
