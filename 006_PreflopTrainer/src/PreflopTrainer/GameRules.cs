@@ -216,7 +216,7 @@ namespace PreflopTrainer
                 return 11;
             else if (s.ToLower().Equals("all-in"))
                 return 5;
-            else if (s.ToLower().Equals("raise 3bb"))
+            else if (s.ToLower().Equals("raise x3") || s.ToLower().Equals("raise 3bb"))
                 return 8;
             else if (s.ToLower().Equals(""))
                 return 2;
@@ -283,7 +283,8 @@ namespace PreflopTrainer
                     try
                     {
                         int[,] tmp5 = (int[,])tmp[key_list[i + 1]];
-                        if (tmp5[0, 0] == value[0, 0] &&
+                        if (int.Parse(key_list[i + 1].Split(',')[1]) == pos &&
+                            tmp5[0, 0] == value[0, 0] &&
                             tmp5[0, 1] == value[0, 1] &&
                             tmp5[1, 0] == value[1, 0] &&
                             tmp5[1, 1] == value[1, 1] &&
