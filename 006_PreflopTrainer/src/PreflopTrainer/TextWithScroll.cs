@@ -28,7 +28,9 @@ namespace PreflopTrainer
     {
       // Wrapping at the panel width makes the height count every wrapped line; a measured 27.3
       // rounds up to 28, so the label becomes 48 pixels tall.
-      SizeF sizeF = this.CreateGraphics().MeasureString(msg, this.lbTxt.Font, this.pnlTextParent.Width);
+      SizeF sizeF;
+      using (Graphics graphics = this.CreateGraphics())
+        sizeF = graphics.MeasureString(msg, this.lbTxt.Font, this.pnlTextParent.Width);
       int num = (int) Math.Ceiling((double) sizeF.Height);
       this.lbTxt.Text = msg;
       this.lbTxt.Width = this.pnlTextParent.Width;
