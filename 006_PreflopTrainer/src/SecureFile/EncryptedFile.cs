@@ -34,6 +34,7 @@ namespace SecureFile
 
             // The whole text is read and the reader closed before the output is opened, because
             // FileMode.Create truncates this same path.
+            byte[] original = File.ReadAllBytes(path);
             StreamReader file = new StreamReader(path);
             string data = file.ReadToEnd();
             file.Close();
@@ -43,7 +44,7 @@ namespace SecureFile
                 output = new FileStream(path, FileMode.Create, FileAccess.Write);
                 DESCryptoServiceProvider des = new DESCryptoServiceProvider();
                 // DES needs an 8-byte key and IV, so the key string must be 8 ASCII characters.
-                // Otherwise this throws and the method returns early.
+                // Otherwise this throws, the original content is written back and the error reaches the caller.
                 des.Key = Encoding.ASCII.GetBytes(desKey);
                 des.IV = Encoding.ASCII.GetBytes(desKey);
                 ICryptoTransform desencrypt = des.CreateEncryptor();
@@ -61,7 +62,13 @@ namespace SecureFile
             }
             catch (Exception)
             {
-                return;
+                if (output != null)
+                {
+                    try { output.Close(); } catch (IOException) { }
+                    output = null;
+                }
+                File.WriteAllBytes(path, original);
+                throw;
             }
             finally
             {
