@@ -31,6 +31,7 @@ namespace SlidingHeader {
             // The text is wrapped to the panel width and the measured height is rounded up; the
             // label gets 20 extra pixels, and resetting it to the top makes the up button hide.
             SizeF size = graphics.MeasureString(text, this.headerLabel.Font, this.headerPanel.Width);
+            graphics.Dispose();
             int height = (int)Math.Ceiling((double)size.Height);
             this.headerLabel.Text = text;
             this.headerLabel.Width = this.headerPanel.Width;
