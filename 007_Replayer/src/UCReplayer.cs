@@ -213,7 +213,12 @@ namespace Replayer
             Control control;
             this.pnlShowOpponentsCards.Visible = this.ucNewRemote1.Visible = this.pnlStats.Visible = this.ucPlayersList1.Visible = true;
             Size size = this.pbTable.Size;
+            Image previousImage = this.pbTable.Image;
             this.pbTable.Image = (game.Players.Count <= 6) ? Properties.Resources._6_MAX_TABLE : Properties.Resources.table;
+            if (previousImage != null)
+            {
+                previousImage.Dispose();
+            }
             List<Action> streetActions = game.StreetActions;
             Graphics graphics = Graphics.FromImage(this.pbTable.Image);
             while (this.pbTable.Controls.Count > 1)
@@ -296,7 +301,10 @@ namespace Replayer
                     if ((player.GetPosition(game) == Hand.hand_position.POS_BTN) || ((game.Players.Count == 2) && (player.GetPosition(game) == Hand.hand_position.POS_BB)))
                     {
                         Bitmap dealer = Properties.Resources.dealer;
-                        graphics.DrawImage(dealer, new Rectangle((Point) player.DealerPosition, (Size) TableConfig.DealerSize), 0, 0, TableConfig.DealerSize.Width, TableConfig.DealerSize.Height, GraphicsUnit.Pixel, this.GetImageAttributes(dealer));
+                        ImageAttributes dealerAttributes = this.GetImageAttributes(dealer);
+                        graphics.DrawImage(dealer, new Rectangle((Point) player.DealerPosition, (Size) TableConfig.DealerSize), 0, 0, TableConfig.DealerSize.Width, TableConfig.DealerSize.Height, GraphicsUnit.Pixel, dealerAttributes);
+                        dealerAttributes.Dispose();
+                        dealer.Dispose();
                     }
                 }
                 if (actionIndex < streetActions.Count)
@@ -366,6 +374,7 @@ namespace Replayer
                                     }
                                     Font font = new Font(this.Font.FontFamily, 8f, FontStyle.Bold);
                                     SizeF ef = graphics.MeasureString(box.Text, font);
+                                    font.Dispose();
                                     box.Font = new Font("Arial", 8f, FontStyle.Bold);
                                     box.Location = (Point)player2.ActionPosition;
                                     box.BackColor = Color.Black;
@@ -383,6 +392,7 @@ namespace Replayer
                 }
                 this.pbTable.Refresh();
             }
+            graphics.Dispose();
         }
 
         private ImageAttributes GetImageAttributes(Bitmap bmp)
