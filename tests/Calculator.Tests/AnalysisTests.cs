@@ -41,15 +41,14 @@ namespace Calculator.Tests
             Assert.Equal(3, river.Street);
             Assert.Equal("Villain", analyzer.StrongestOpponentName);
 
-            // each hand of the range against hero's top pair; pairs stand twice in the ungrouped range
+            // each hand of the range against hero's top pair
             int hero = Talvotor.AnalyzeHand("Qh", "7c", "2d", "5s", "9h", "As", "Qd").weight;
             double won = 0, count = 0;
             foreach (string h in analyzer.StrongestOpponentHands)
             {
                 int villain = Talvotor.AnalyzeHand("Qh", "7c", "2d", "5s", "9h", h.Substring(0, 2), h.Substring(2, 2)).weight;
-                int weight = h[0] == h[2] ? 2 : 1;
-                count += weight;
-                won += weight * (hero > villain ? 1 : hero == villain ? 0.5 : 0);
+                count++;
+                won += hero > villain ? 1 : hero == villain ? 0.5 : 0;
             }
             Assert.True(count > 20);
             Assert.Equal(100 * won / count, river.PotEquityOpponent, 3);
