@@ -292,10 +292,14 @@ namespace Calculator
                 if (handHistory.CommunityCards[1][1] == handHistory.CommunityCards[1][3] && handHistory.CommunityCards[1][3] == handHistory.CommunityCards[1][5] && handHistory.CommunityCards[1][5] ==
                     handHistory.CommunityCards[2][1])
                     num_paired_cards = 4;
-                else if (handHistory.CommunityCards[1][1] == handHistory.CommunityCards[1][3] && handHistory.CommunityCards[1][3] == handHistory.CommunityCards[1][5])
+                else if ((handHistory.CommunityCards[1][1] == handHistory.CommunityCards[1][3] && handHistory.CommunityCards[1][3] == handHistory.CommunityCards[1][5]) ||
+                    (handHistory.CommunityCards[1][1] == handHistory.CommunityCards[1][3] && handHistory.CommunityCards[1][3] == handHistory.CommunityCards[2][1]) ||
+                    (handHistory.CommunityCards[1][1] == handHistory.CommunityCards[1][5] && handHistory.CommunityCards[1][5] == handHistory.CommunityCards[2][1]) ||
+                    (handHistory.CommunityCards[1][3] == handHistory.CommunityCards[1][5] && handHistory.CommunityCards[1][5] == handHistory.CommunityCards[2][1]))
                     num_paired_cards = 3;
                 else if (handHistory.CommunityCards[1][1] == handHistory.CommunityCards[1][3] || handHistory.CommunityCards[1][1] == handHistory.CommunityCards[1][5] ||
-                    handHistory.CommunityCards[1][3] == handHistory.CommunityCards[1][5])
+                    handHistory.CommunityCards[1][3] == handHistory.CommunityCards[1][5] || handHistory.CommunityCards[1][1] == handHistory.CommunityCards[2][1] ||
+                    handHistory.CommunityCards[1][3] == handHistory.CommunityCards[2][1] || handHistory.CommunityCards[1][5] == handHistory.CommunityCards[2][1])
                     num_paired_cards = 2;
                 bool is_connected_card = Math.Abs((int)Card.CardValues[handHistory.CommunityCards[1][0].ToString()] - (int)Card.CardValues[handHistory.CommunityCards[1][2].ToString()]) == 1 ||
                     Math.Abs((int)Card.CardValues[handHistory.CommunityCards[1][0].ToString()] - (int)Card.CardValues[handHistory.CommunityCards[1][4].ToString()]) == 1 ||
@@ -499,7 +503,7 @@ namespace Calculator
                         int num_high_cards = 0;
                         for (int i = 0; i <= 4; i += 2)
                         {
-                            if (handHistory.CommunityCards[1][i].Equals('J') || handHistory.CommunityCards[1][i].Equals('Q') ||
+                            if (handHistory.CommunityCards[1][i].Equals('T') || handHistory.CommunityCards[1][i].Equals('J') || handHistory.CommunityCards[1][i].Equals('Q') ||
                                 handHistory.CommunityCards[1][i].Equals('K') || handHistory.CommunityCards[1][i].Equals('A'))
                                 num_high_cards++;
                         }
@@ -578,7 +582,7 @@ namespace Calculator
 
                 if (PotIsReraisedPostflopBeforeAction(handHistory, action, true) &&
                     (handHistory.CommunityCards[1][0].Equals('A') || handHistory.CommunityCards[1][2].Equals('A') ||
-                    (handHistory.CommunityCards[1][4].Equals('A') && board_hand.madehand == postflophand.kNoPair)))
+                    handHistory.CommunityCards[1][4].Equals('A')) && board_hand.madehand == postflophand.kNoPair)
                 {
                     List<Player> opponents = GetPlayersInHand(handHistory, action, false);
                     bool all_opponents_passive = true;
