@@ -19,6 +19,28 @@ namespace Calculator.Tests
             Assert.Matches(@"^[\d.]+% pot equity against Player\d, [\d.]+% against all\r?\n$", output);
         }
 
+        public class Copyable : BaseObject
+        {
+            public string Name;
+            public int[] Numbers;
+            public List<string> Items = new List<string>();
+            public Dictionary<string, string> Map = new Dictionary<string, string>();
+        }
+
+        [Fact]
+        public void CloneCopiesNullFieldsListsAndDictionaries()
+        {
+            Copyable source = new Copyable();
+            source.Items.AddRange(new[] { "a", "b" });
+            source.Map["k"] = "v";
+            Copyable copy = (Copyable)source.Clone();
+            Assert.Null(copy.Name);
+            Assert.Null(copy.Numbers);
+            Assert.Equal(new[] { "a", "b" }, copy.Items);
+            Assert.NotSame(source.Items, copy.Items);
+            Assert.Equal("v", copy.Map["k"]);
+        }
+
         [Fact]
         public void EntryPointsRefuseAnotherHostAndKey()
         {
