@@ -335,7 +335,11 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels {
                 //Okno wyœwietlania dialogu
                 var inputDialog = new NewVideoDialog();
                 if (inputDialog.ShowDialog()) {
-                    CoachVideo = new CoachVideo(null, inputDialog.VideoUrl, inputDialog.Description);
+                    try {
+                        CoachVideo = new CoachVideo(null, inputDialog.VideoUrl, inputDialog.Description);
+                    } catch (ArgumentException ex) {
+                        MessageBox.Show(ex.Message);
+                    }
                 }
                 OnPropertyChanged("VideoDescription");
                 OnPropertyChanged("VideoButtonText");
