@@ -50,7 +50,7 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels
 
         public bool HasUsername
         {
-            get { return mCoach.Username.Length > 0; }
+            get { return !string.IsNullOrEmpty(mCoach.Username); }
         }
 
         public BitmapImage CoachPhoto
@@ -325,6 +325,11 @@ namespace NordeVio.CoachesModule.Presentation.ViewModels
                     {
                         CoachesModuleManager.Instance.GetFullProfile(mCoach, coach =>
                         {
+                            if (coach == null)
+                            {
+                                MessageBox.Show(CommonModule.CoachesModuleResources.CoachesIsNotFindMessage);
+                                return;
+                            }
                             mCoach = coach;
 
                             if (Coach.CoachVideos.Length < 1)
