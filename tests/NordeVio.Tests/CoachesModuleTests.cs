@@ -103,6 +103,20 @@ namespace NordeVio.Tests
         }
 
         [Fact]
+        public void WaitShowsAgainWhenARequestEndsAfterTheWaitWasFinished()
+        {
+            var wait = new WaitRequestViewModel();
+            wait.WaitForResponse("Adding video");
+            wait.FinishWait();
+            wait.EndWaitForResponse();
+
+            wait.WaitForResponse("");
+
+            Assert.True(wait.IsVisible);
+            Assert.Equal("...", wait.Message);
+        }
+
+        [Fact]
         public void ReferenceListsComeFromTheService()
         {
             StaticData data = Proxy.GetAllStaticData();
