@@ -58,6 +58,29 @@ public class OddsReportTests
         Assert.DoesNotContain(report.Outs, o => o.CardName.Length == 4 && o.CardName.Contains("h"));
     }
 
+    [Fact]
+    public void AdvancedMode_OnTheTurn_KeepsTheRuleOfTwoAboveEightOuts()
+    {
+        OddsReport report = Report("5h6h", "KsQd", "Kh9h2c3d", true);    // flush draw and the 4s
+
+        Assert.True(report.BaseValue > 8);
+        Assert.Equal(2 * report.BaseValue, report.Payout);
+    }
+
+    [Fact]
+    public void TheDebuggerWindowHidesOnAUserClose_ButLetsTheProgramExit()
+    {
+        Debugger debugger = new Debugger();
+        MethodInfo closing = typeof(Debugger).GetMethod("debugger_FormClosing", BindingFlags.Instance | BindingFlags.NonPublic);
+        FormClosingEventArgs user = new FormClosingEventArgs(CloseReason.UserClosing, false);
+        FormClosingEventArgs exit = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+        closing.Invoke(debugger, new object[] { debugger, user });
+        closing.Invoke(debugger, new object[] { debugger, exit });
+
+        Assert.True(user.Cancel);
+        Assert.False(exit.Cancel);
+    }
+
     static object Call(object target, string method, params object[] args)
     {
         return typeof(MainNew).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
