@@ -77,6 +77,19 @@ namespace EquityTrainer.Tests
         }
 
         [Fact]
+        public void AutoPlayReplaysEveryHandThatIsLoaded()
+        {
+            using (MainNew main = new MainNew(false))
+            {
+                ((ToolStripMenuItem)MenuItem(Find<MenuStrip>(main, "menuBar").Items, "btMenuSettingsAutoPlayOn")).Checked = true;
+                main.LoadSavedHand(Dealt(Street.Turn));
+                main.LoadSavedHand(Dealt(Street.Flop));
+                ReplayerRemote remote = Find<ReplayerRemote>(main, "replayer1");
+                Assert.True(((Timer)typeof(ReplayerRemote).GetField("tmrPlay", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(remote)).Enabled);
+            }
+        }
+
+        [Fact]
         public void TheLicenceStaysRefusedAndTheDisplayFileCheckStaysInForce()
         {
             Assert.ThrowsAny<Exception>(() => new RegistrationHelper().CheckSecurity());
