@@ -39,13 +39,16 @@ namespace OddsAndOuts
 
         internal static bool ShouldShowPopup()
         {
-            object value = Registry.CurrentUser.CreateSubKey("Software\\OddsAndOuts").GetValue("showSimpleModePopup");
+            object value;
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\OddsAndOuts"))
+                value = key.GetValue("showSimpleModePopup");
             return value == null || value.ToString().Equals("1");
         }
 
         private void chk_donotshow_CheckedChanged(object sender, EventArgs e)
         {
-            Registry.CurrentUser.CreateSubKey("Software\\OddsAndOuts").SetValue("showSimpleModePopup", chk_donotshow.Checked ? 0 : 1);
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\OddsAndOuts"))
+                key.SetValue("showSimpleModePopup", chk_donotshow.Checked ? 0 : 1);
         }
     }
 }
