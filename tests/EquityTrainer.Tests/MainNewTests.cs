@@ -25,14 +25,14 @@ namespace EquityTrainer.Tests
             return null;
         }
 
-        static SavedHand Dealt(Street street)
+        static SavedHand Dealt(Street street, int seats = 6)
         {
             Game game = new Game();
-            game.Deal(6, street, false);
+            game.Deal(seats, street, false);
             Answer.RefreshAnswer(game, -1, null);
             Answer a = Answer.CorrectAnswer;
             Player hero = game.Players.Find(p => p.Human);
-            SavedHand hand = new SavedHand() { Is6Max = true, Players = game.Players, HeroCard1 = hero.Hand.Card1.Name, HeroCard2 = hero.Hand.Card2.Name, StreetActions = game.StreetActions, Street = street, Equity = a.CorrectEquity, CommunityCards = game.CommunityCards, StrongestOpponentName = a.StrongestOpponentName, StrongestOpponentCards = a.StrongestOpponentHands, FoldEquity = a.CorrectFoldEquity, FoldEquityQuestion = a.CorrectFoldEquityQuestion, ShouldQuestionFoldEquity = a.ShoudQuestionFoldEquity };
+            SavedHand hand = new SavedHand() { Is6Max = seats != 9, Players = game.Players, HeroCard1 = hero.Hand.Card1.Name, HeroCard2 = hero.Hand.Card2.Name, StreetActions = game.StreetActions, Street = street, Equity = a.CorrectEquity, CommunityCards = game.CommunityCards, StrongestOpponentName = a.StrongestOpponentName, StrongestOpponentCards = a.StrongestOpponentHands, FoldEquity = a.CorrectFoldEquity, FoldEquityQuestion = a.CorrectFoldEquityQuestion, ShouldQuestionFoldEquity = a.ShoudQuestionFoldEquity };
             hand.EquityRanges.AddRange(a.Ranges);
             hand.FoldEquityRanges.AddRange(a.CorrectFoldEquityRanges);
             return hand;
@@ -72,6 +72,22 @@ namespace EquityTrainer.Tests
                 Assert.True(main.Enabled);
                 Assert.Equal(equity, Answer.CorrectAnswer.CorrectEquity);
                 Assert.Equal(saved.EquityRanges[0][0] + "#26546" + saved.EquityRanges[0][1] + "#26556", labels[0].Text);
+            }
+            File.Delete(FrmSavedHands.FileName);
+        }
+
+        [Fact]
+        public void ALoadedHandIsSavedAgainWithItsOwnTableSize()
+        {
+            FrmSavedHands.FileName = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dat");
+            using (MainNew main = new MainNew(false))
+            {
+                foreach (int seats in new int[] { 9, 6 })
+                {
+                    main.LoadSavedHand(Dealt(Street.Flop, seats));
+                    MenuItem(Find<MenuStrip>(main, "menuBar").Items, "btMenuSaveHand").PerformClick();
+                }
+                Assert.Equal(new bool[] { false, true }, FrmSavedHands.ReadHands().ConvertAll(h => h.Is6Max).ToArray());
             }
             File.Delete(FrmSavedHands.FileName);
         }
