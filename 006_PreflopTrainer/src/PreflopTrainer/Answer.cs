@@ -359,9 +359,8 @@ public class Answer
 	}
 	
 	/// <summary>
-	/// Same 76-class mapping as GetHoleCardIndex. For Q8s, 97s, 96s, 86s, 85s and from 75s downward,
-	/// the suit test covers both card orders, so an offsuit pair of those ranks in either order
-	/// drops through to 73, 74 or 75.
+	/// Same 76-class mapping as GetHoleCardIndex, except that every suited-only test covers both
+	/// card orders, so an offsuit pair of those ranks in either order drops through to 73, 74 or 75.
 	/// This is the classifier used with GetRowIndex to index CellGrid and ScratchGrid, so any
 	/// change to class numbers must match those grids' columns.
 	/// </summary>
@@ -441,7 +440,7 @@ public class Answer
 		else if ((rhi==11 && rlo==8) || (rlo==11 && rhi==8))
 			a = chi==clo ? 35 : 36;
 		//J7s
-		else if ((rhi==11 && rlo==7) || (rlo==11 && rhi==7 && chi==clo))
+		else if (((rhi==11 && rlo==7) || (rlo==11 && rhi==7)) && chi==clo)
 			a = 37;
 		//TT
 		else if (rhi==10 && rlo==10)
@@ -453,7 +452,7 @@ public class Answer
 		else if ((rhi==10 && rlo==8) || (rlo==10 && rhi==8))
 			a = chi==clo ? 41 : 42;
 		//T7s
-		else if ((rhi==10 && rlo==7) || (rlo==10 && rhi==7 && chi==clo))
+		else if (((rhi==10 && rlo==7) || (rlo==10 && rhi==7)) && chi==clo)
 			a = 43;
 		//99
 		else if (rhi==9 && rlo==9)
