@@ -63,6 +63,21 @@ public class PreflopTests
     }
 
     [Fact]
+    public void OffsuitHandsTakeNoSuitedOnlyColumn()
+    {
+        UseChartFolder("line 0\r");
+        for (int row = 0; row < Bootstrapper.CellGrid.GetLength(0); row++)
+            for (int col = 0; col < 76; col++)
+                Bootstrapper.CellGrid[row, col] = 150;
+        Bootstrapper.CellGrid[5, 75] = 0;     // early position, no raise, offsuit trash: fold
+
+        // Q8o and 97o with the higher card dealt first fold; Q8s and 97s raise.
+        Assert.Equal(2, Answer.GetAnswer(Spot(3, 12, 0, 8, 2, 0, 0), false).CorrectActions[0]);
+        Assert.Equal(2, Answer.GetAnswer(Spot(3, 9, 1, 7, 3, 0, 0), false).CorrectActions[0]);
+        Assert.Equal(5, Answer.GetAnswer(Spot(3, 12, 0, 8, 0, 0, 0), false).CorrectActions[0]);
+    }
+
+    [Fact]
     public void NoLimitWithoutChartEntryFoldsButBigBlindChecks()
     {
         UseChartFolder("");
@@ -87,6 +102,22 @@ public class PreflopTests
         Assert.Equal(new[] { 2, 1 }, new[] { seats.Single(s => s.Position == 2).Seat, seats.Single(s => s.Position == 2).Hands });
         CardImage first = seats[0].Status.FirstCard, second = seats[0].Status.SecondCard;
         Assert.True(first.Slot != second.Slot || first.Index != second.Index);
+    }
+
+    [Fact]
+    public void DealReachesTheLastCardOfTheDeck()
+    {
+        UseChartFolder("");
+        PreflopTable table = new PreflopTable();
+        table.InitializeSeats(0, true);
+        bool aceOfDiamonds = false;
+        for (int hand = 0; hand < 500 && !aceOfDiamonds; hand++)
+        {
+            table.Deal(false, true);
+            foreach (CardImage card in new[] { table.Seats[0].Status.FirstCard, table.Seats[0].Status.SecondCard })
+                aceOfDiamonds |= card.ResourceName == Bootstrapper.LabelNames[51];
+        }
+        Assert.True(aceOfDiamonds);
     }
 
     [Fact]
