@@ -13,7 +13,7 @@ public class Step10Tests
         HostHands.Install(HostHands.Hand(1, -10, h => { }));
         new Mainf().CheckLicence(true);
 
-        UCHeader.Instance.SelectedStep = 9;
+        UCHeader.Instance.SelectedStep = 10;
 
         Assert.False(SessionState.Registered);
         Assert.Equal(1, UCHeader.Instance.SelectedStep);
