@@ -37,6 +37,27 @@ public class PlainStartTests
         Assert.False(UCHeader.Instance.Is6Max);
     }
 
+    // Turned on a second time while its slider is still on the way there, the 6-max switch ends on.
+    [Fact]
+    public void SixMaxSwitchTurnedOnTwiceWhileSlidingEndsOn()
+    {
+        FR6MaxSwitch sixMax = new FR6MaxSwitch();
+        sixMax.SetIsOn(false);
+        Slide(sixMax, 1000);
+        sixMax.SetIsOn(true);
+        Slide(sixMax, 1);
+        sixMax.SetIsOn(true);
+        Slide(sixMax, 1000);
+        Assert.True(sixMax.GetIsOn());
+    }
+
+    // Runs the switch's slide animation for at most that many ticks of its timer.
+    private static void Slide(FR6MaxSwitch sixMax, int ticks)
+    {
+        for (int i = 0; i < ticks && HostHands.Field<Timer>(sixMax, "animationTimer").Enabled; i++)
+            HostHands.Call(sixMax, "OnAnimationTimerTick", null, EventArgs.Empty);
+    }
+
     [Fact]
     public void ReplayingABigPotReachesTheHostsReplayer()
     {
