@@ -24,8 +24,8 @@ namespace App.Dashboard
             foreach (DataGridViewRow row in Instance.ReportHost.Grid.Rows)
             {
                 var xValX = new PreflopHandFilters();
-                xValX.Metric79 = float.Parse(row.Cells[4].Value.ToString());
-                xValX.Metric01 = float.Parse(row.Cells[9].Value.ToString());
+                if (row.Cells[4].Value != null) xValX.Metric79 = float.Parse(row.Cells[4].Value.ToString());
+                if (row.Cells[9].Value != null) xValX.Metric01 = float.Parse(row.Cells[9].Value.ToString());
                 if (row.Cells[0].Value != null && row.Cells[1].Value != null)
                 {
                     if (row.Cells[0].Value.ToString().ToLower().Trim().Equals(playerName.ToLower()))
@@ -47,7 +47,7 @@ namespace App.Dashboard
                                 {
                                     int metricIndex = column - firstMetricColumn;
                                     float val = float.NaN;
-                                    float.TryParse(row.Cells[column].Value.ToString(), out val);
+                                    if (!float.TryParse(row.Cells[column].Value.ToString(), out val)) val = float.NaN;
                                     if (metricIndex == 0) { xValX.Metric80 = val; }
                                     if (metricIndex == 1) { xValX.Metric81 = val; }
                                     if (metricIndex == 2) { xValX.Metric82 = val; }
