@@ -532,7 +532,7 @@ namespace HandAnalysis2
         private void progressWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             SplashForm splash = new SplashForm(true);
-            Point origin = this.PointToScreen(this.Location);
+            Point origin = this.PointToScreen(Point.Empty);
             splash.Location = new Point(origin.X + this.Width / 2 - splash.Width / 2, origin.Y + this.Height / 2 - splash.Height / 2);
             splash.SetStatus(true);
             splash.Show();

@@ -104,7 +104,7 @@ namespace App.Dashboard
         void ShowWaitForm(object sender, DoWorkEventArgs e)
         {
             SplashForm wait = new SplashForm(false);
-            Point p = this.PointToScreen(this.Location);
+            Point p = this.PointToScreen(Point.Empty);
             wait.Location = new Point(p.X + (this.Width / 2) - (wait.Width / 2), p.Y + (this.Height / 2) - (wait.Height / 2));
             wait.SetStatus((bool)e.Argument);
             wait.Show();
