@@ -1,11 +1,13 @@
 // Step 1's leak cards (UCStep1Leak): the Hands tab loads a leak's losing hands from the step its category names
 // (UCStep1Leak_HandsReview.GetLosingHands), here a step 5 leak: the first range's cutoff lost.
+using System.Collections.Generic;
 using System.Linq;
 using CalleDor._5;
 using CalleDor._5.Step_1.UCStep1Leak_Sections;
 using DateRangeDialog;
 using HandAnalysis;
 using HandAnalysis2;
+using LeakTracking;
 using vCjFvA34XscsvHesKk1;
 using Xunit;
 
@@ -25,5 +27,18 @@ public class Step1LeakCardTests
 
 
         Assert.Equal(new long[] { 3, 1 }, UCStep1Leak_HandsReview.GetLosingHands(leak).Select(h => h.GameNumber));
+    }
+
+    // Step 1 lists its leaks through the cursor: the last leak is listed too, and stepping on from it stays there.
+    [Fact]
+    public void LeakCursorReachesTheLastLeak()
+    {
+        Leak first = new Leak(true), last = new Leak(true);
+        LeakCursor cursor = new LeakCursor(new List<Leak> { first, last });
+
+        Assert.Same(first, cursor.CurrentLeak());
+        Assert.Same(last, cursor.NextLeak());
+        cursor.StepForward();
+        Assert.Equal(1, cursor.Position());
     }
 }
