@@ -192,8 +192,7 @@ namespace Calculator
                     }
                 }
             }
-            int[] ret = new int[] { nbFlushes, nbStraights };
-            return ret;
+            return new int[] { nbFlushes, nbStraights };
         }
 
 
@@ -671,13 +670,11 @@ namespace Calculator
 
             if (playerCalled4BetPreflop)
             {
-                List<string> hands = GetHandsToCall4BetWith();
-                return hands;
+                return GetHandsToCall4BetWith();
             }
             else if (playerDid4BetPreflop)
             {
-                List<string> hands = GetHandsTo4BetWith();
-                return hands;
+                return GetHandsTo4BetWith();
             }
             else if (playerCalled3BetPreflop)
             {
@@ -687,8 +684,7 @@ namespace Calculator
             }
             else if (playerDid3BetPreflop)
             {
-                List<string> hands = GetHandsTo3BetWith();
-                return hands;
+                return GetHandsTo3BetWith();
             }
             else if (playerIsPreflopRaiser)
             {
@@ -697,8 +693,7 @@ namespace Calculator
 
                 if (openRaiseRange.ContainsKey(playerPosition))
                 {
-                    List<string> range = openRaiseRange[playerPosition] as List<string>;
-                    return range;
+                    return openRaiseRange[playerPosition] as List<string>;
                 }
             }
             else
@@ -707,13 +702,11 @@ namespace Calculator
                 // hero or a blind as the preflop raiser and is calling us
                 if (playerLimpedThenCallPreflop)
                 {
-                    List<string> hands = GetHandsToLimpCallWith();
-                    return hands;
+                    return GetHandsToLimpCallWith();
                 }
                 else if (PotIsUnraisedPreflop(handHistory))
                 {
-                    List<string> hands = GetHandsCallUnraisedPotWith();
-                    return hands;
+                    return GetHandsCallUnraisedPotWith();
                 }
                 else if (opponentPreflopRaiser != null)
                 {
@@ -724,8 +717,7 @@ namespace Calculator
                         Hashtable callWhenOpenRaisedRangeBlinds = GetHandsToCallWithWhenBlindsOpenRaised();
                         if (callWhenOpenRaisedRangeBlinds.ContainsKey(preflopRaisedPosition))
                         {
-                            List<string> hands = callWhenOpenRaisedRangeBlinds[preflopRaisedPosition] as List<string>;
-                            return hands;
+                            return callWhenOpenRaisedRangeBlinds[preflopRaisedPosition] as List<string>;
                         }
                     }
                     else
@@ -733,8 +725,7 @@ namespace Calculator
                         Hashtable callWhenOpenRaisedRangeNonBlinds = GetHandsToCallWithWhenNonBlindsOpenRaised();
                         if (callWhenOpenRaisedRangeNonBlinds.ContainsKey(preflopRaisedPosition))
                         {
-                            List<string> hands = callWhenOpenRaisedRangeNonBlinds[preflopRaisedPosition] as List<string>;
-                            return hands;
+                            return callWhenOpenRaisedRangeNonBlinds[preflopRaisedPosition] as List<string>;
                         }
                     }
                 }
