@@ -1,5 +1,4 @@
 using System;
-using vfmi4K7ytFL9G7Hf08;
 
 namespace HoleCardModels
 {

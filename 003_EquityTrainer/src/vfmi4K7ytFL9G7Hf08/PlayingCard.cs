@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace vfmi4K7ytFL9G7Hf08
+namespace HoleCardModels
 {
     class PlayingCard
     {
