@@ -205,7 +205,7 @@ namespace HandPicker
             this.titlePanel.Controls.Add(this.titleLabel);
             this.titlePanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.titlePanel.Location = new System.Drawing.Point(0, 0);
-            this.titlePanel.Name = "TNKQ8eJUa7";
+            this.titlePanel.Name = "titlePanel";
             this.titlePanel.Size = new System.Drawing.Size(611, 21);
             this.titlePanel.TabIndex = 4;
             this.titlePanel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnTitleMouseMove);
@@ -217,7 +217,7 @@ namespace HandPicker
             this.titleSplitter.BackColor = System.Drawing.Color.Gray;
             this.titleSplitter.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.titleSplitter.Location = new System.Drawing.Point(0, 20);
-            this.titleSplitter.Name = "GVqQiSt6lA";
+            this.titleSplitter.Name = "titleSplitter";
             this.titleSplitter.Size = new System.Drawing.Size(611, 1);
             this.titleSplitter.TabIndex = 10;
             this.titleSplitter.TabStop = false;
@@ -225,9 +225,9 @@ namespace HandPicker
             // closePictureBox
             // 
             this.closePictureBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.closePictureBox.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("CeOQq57fFL.Image")));
+            this.closePictureBox.Image = ((System.Drawing.Image)(componentResourceManager.GetObject("closePictureBox.Image")));
             this.closePictureBox.Location = new System.Drawing.Point(600, 3);
-            this.closePictureBox.Name = "CeOQq57fFL";
+            this.closePictureBox.Name = "closePictureBox";
             this.closePictureBox.Size = new System.Drawing.Size(7, 7);
             this.closePictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.closePictureBox.TabIndex = 0;
@@ -241,7 +241,7 @@ namespace HandPicker
             this.titleLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.titleLabel.ForeColor = System.Drawing.SystemColors.ControlLightLight;
             this.titleLabel.Location = new System.Drawing.Point(3, 4);
-            this.titleLabel.Name = "v3OQvfWD5T";
+            this.titleLabel.Name = "titleLabel";
             this.titleLabel.Size = new System.Drawing.Size(245, 13);
             this.titleLabel.TabIndex = 1;
             this.titleLabel.Text = "Hand Histories Download Manager";
@@ -284,7 +284,7 @@ namespace HandPicker
             this.handsGrid.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(208)))), ((int)(((byte)(215)))), ((int)(((byte)(229)))));
             this.handsGrid.HighlightSelectedColumnHeaders = false;
             this.handsGrid.Location = new System.Drawing.Point(0, 21);
-            this.handsGrid.Name = "mSyQoTQnxZ";
+            this.handsGrid.Name = "handsGrid";
             this.handsGrid.ReadOnly = true;
             this.handsGrid.RowHeadersVisible = false;
             dataGridViewCellStyle3.SelectionForeColor = System.Drawing.Color.Black;
@@ -299,7 +299,7 @@ namespace HandPicker
             // 
             this.dateColumn.FillWeight = 30F;
             this.dateColumn.HeaderText = "Time and Date";
-            this.dateColumn.Name = "lJuQ90EuvB";
+            this.dateColumn.Name = "dateColumn";
             this.dateColumn.ReadOnly = true;
             this.dateColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
@@ -307,7 +307,7 @@ namespace HandPicker
             // 
             this.handIdColumn.FillWeight = 17.7665F;
             this.handIdColumn.HeaderText = "Hand ID";
-            this.handIdColumn.Name = "lYpQTGXmpd";
+            this.handIdColumn.Name = "handIdColumn";
             this.handIdColumn.ReadOnly = true;
             this.handIdColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
@@ -315,7 +315,7 @@ namespace HandPicker
             // 
             this.heroColumn.FillWeight = 17.7665F;
             this.heroColumn.HeaderText = "Hero";
-            this.heroColumn.Name = "ht6QsJD1mH";
+            this.heroColumn.Name = "heroColumn";
             this.heroColumn.ReadOnly = true;
             this.heroColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.heroColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
@@ -324,7 +324,7 @@ namespace HandPicker
             // 
             this.flopColumn.FillWeight = 17.7665F;
             this.flopColumn.HeaderText = "Flop";
-            this.flopColumn.Name = "ggLQGUOt3Y";
+            this.flopColumn.Name = "flopColumn";
             this.flopColumn.ReadOnly = true;
             this.flopColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.flopColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
@@ -333,7 +333,7 @@ namespace HandPicker
             // 
             this.turnColumn.FillWeight = 17.7665F;
             this.turnColumn.HeaderText = "Turn";
-            this.turnColumn.Name = "kPyQLuYMLv";
+            this.turnColumn.Name = "turnColumn";
             this.turnColumn.ReadOnly = true;
             this.turnColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.turnColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
@@ -342,7 +342,7 @@ namespace HandPicker
             // 
             this.riverColumn.FillWeight = 17.7665F;
             this.riverColumn.HeaderText = "River";
-            this.riverColumn.Name = "YZTQ26herH";
+            this.riverColumn.Name = "riverColumn";
             this.riverColumn.ReadOnly = true;
             this.riverColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.riverColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
@@ -351,7 +351,7 @@ namespace HandPicker
             // 
             this.potColumn.FillWeight = 17.7665F;
             this.potColumn.HeaderText = "Size of Pot";
-            this.potColumn.Name = "KTQQ4m35Xv";
+            this.potColumn.Name = "potColumn";
             this.potColumn.ReadOnly = true;
             this.potColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
@@ -365,7 +365,7 @@ namespace HandPicker
             this.Controls.Add(this.titlePanel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Icon = ((System.Drawing.Icon)(componentResourceManager.GetObject("$this.Icon")));
-            this.Name = "RERtc1PsSP2U7WvaBm";
+            this.Name = "HandPickerForm";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Choose Hand History";
