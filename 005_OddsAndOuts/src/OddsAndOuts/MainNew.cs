@@ -329,7 +329,7 @@ namespace OddsAndOuts
         /// </summary>
         private void OnProblemSetFinished()
         {
-            FrmEndQuiz f = new FrmEndQuiz(3, avgHCorr, (double)GetNumberOfQuestionsInQuiz());
+            FrmEndQuiz f = new FrmEndQuiz(3, avgHCorr, GetNumberOfQuestionsInQuiz());
             f.ShowDialog();
 
             RestartProblemSet();
@@ -353,7 +353,7 @@ namespace OddsAndOuts
         /// </summary>
         private void UpdateProblemNum()
         {
-            lblProbNum.Text = "Problem " + ((double)cComboCount + (double)1) + " of " + GetNumberOfQuestionsInQuiz() ;
+            lblProbNum.Text = "Problem " + (cComboCount + 1) + " of " + GetNumberOfQuestionsInQuiz() ;
             DisplayScore();
         }
 
@@ -361,7 +361,7 @@ namespace OddsAndOuts
         {
             // draws is replaced by 1 when it is zero, so the first display shows 0 % instead of
             // dividing by zero.
-            lblScore.Text = (Math.Round((double)hcorrCount / ((double)(draws == 0 ? 1 : draws)) * 100)).ToString() + " %";
+            lblScore.Text = (Math.Round(hcorrCount / (draws == 0 ? 1 : draws) * 100)).ToString() + " %";
         }
     	/// <summary>
     	/// Deals a new hand, resets to the first stage and fills the answer labels. hidePrevious

@@ -90,7 +90,7 @@ namespace OddsAndOuts
                 
             }
             
-            double oA = (double)listA.Count;
+            double oA = listA.Count;
             double oB = 0;
             foreach (Out ot in listB)
             {
