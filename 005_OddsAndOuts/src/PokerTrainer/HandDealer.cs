@@ -333,8 +333,7 @@ namespace PokerTrainer
                 card4 = Board[4].Name;
             }
 
-            bool result = false;
-            return result;
+            return false;
         }
 
         /// <summary>
