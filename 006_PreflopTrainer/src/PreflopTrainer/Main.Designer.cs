@@ -118,7 +118,7 @@ namespace PreflopTrainer {
 			this.splitContainer.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
 			this.splitContainer.IsSplitterFixed = true;
 			this.splitContainer.Location = new System.Drawing.Point(0, 0);
-			this.splitContainer.Name = "ONTXK8Y63X";
+			this.splitContainer.Name = "splitContainer";
 			this.splitContainer.Orientation = System.Windows.Forms.Orientation.Horizontal;
 			// 
 			// splitContainer.Panel1
@@ -165,7 +165,7 @@ namespace PreflopTrainer {
 			this.statusLabel.AutoSize = true;
 			this.statusLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.statusLabel.Location = new System.Drawing.Point(675, 534);
-			this.statusLabel.Name = "iclozcpk83";
+			this.statusLabel.Name = "statusLabel";
 			this.statusLabel.Size = new System.Drawing.Size(52, 18);
 			this.statusLabel.TabIndex = 9;
 			this.statusLabel.Text = "label1";
@@ -176,7 +176,7 @@ namespace PreflopTrainer {
 			this.positionLabel.AutoSize = true;
 			this.positionLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.positionLabel.Location = new System.Drawing.Point(675, 507);
-			this.positionLabel.Name = "DAjoK6y8i2";
+			this.positionLabel.Name = "positionLabel";
 			this.positionLabel.Size = new System.Drawing.Size(52, 18);
 			this.positionLabel.TabIndex = 8;
 			this.positionLabel.Text = "label1";
@@ -196,7 +196,7 @@ namespace PreflopTrainer {
 			this.playHandGroup.Controls.Add(this.pickRandomButton);
 			this.playHandGroup.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.playHandGroup.Location = new System.Drawing.Point(6, 449);
-			this.playHandGroup.Name = "AYJoidRSRJ";
+			this.playHandGroup.Name = "playHandGroup";
 			this.playHandGroup.Size = new System.Drawing.Size(282, 121);
 			this.playHandGroup.TabIndex = 7;
 			this.playHandGroup.TabStop = false;
@@ -206,7 +206,7 @@ namespace PreflopTrainer {
 			// playSelectedHandButton
 			// 
 			this.playSelectedHandButton.Location = new System.Drawing.Point(83, 85);
-			this.playSelectedHandButton.Name = "YBRoQbgPsM";
+			this.playSelectedHandButton.Name = "playSelectedHandButton";
 			this.playSelectedHandButton.Size = new System.Drawing.Size(108, 23);
 			this.playSelectedHandButton.TabIndex = 14;
 			this.playSelectedHandButton.Text = "Play selected hand";
@@ -223,7 +223,7 @@ namespace PreflopTrainer {
             "h",
             "c"});
 			this.secondSuitCombo.Location = new System.Drawing.Point(140, 60);
-			this.secondSuitCombo.Name = "BGLoA1vRhq";
+			this.secondSuitCombo.Name = "secondSuitCombo";
 			this.secondSuitCombo.Size = new System.Drawing.Size(51, 21);
 			this.secondSuitCombo.TabIndex = 13;
 			// 
@@ -237,7 +237,7 @@ namespace PreflopTrainer {
             "h",
             "c"});
 			this.firstSuitCombo.Location = new System.Drawing.Point(140, 29);
-			this.firstSuitCombo.Name = "H7UoTt7nY4";
+			this.firstSuitCombo.Name = "firstSuitCombo";
 			this.firstSuitCombo.Size = new System.Drawing.Size(51, 21);
 			this.firstSuitCombo.TabIndex = 12;
 			// 
@@ -245,7 +245,7 @@ namespace PreflopTrainer {
 			// 
 			this.secondCardLabel.AutoSize = true;
 			this.secondCardLabel.Location = new System.Drawing.Point(6, 63);
-			this.secondCardLabel.Name = "wLloUcaeM6";
+			this.secondCardLabel.Name = "secondCardLabel";
 			this.secondCardLabel.Size = new System.Drawing.Size(48, 13);
 			this.secondCardLabel.TabIndex = 11;
 			this.secondCardLabel.Text = "2nd card";
@@ -254,7 +254,7 @@ namespace PreflopTrainer {
 			// 
 			this.firstCardLabel.AutoSize = true;
 			this.firstCardLabel.Location = new System.Drawing.Point(6, 32);
-			this.firstCardLabel.Name = "D3OorjIqni";
+			this.firstCardLabel.Name = "firstCardLabel";
 			this.firstCardLabel.Size = new System.Drawing.Size(48, 13);
 			this.firstCardLabel.TabIndex = 10;
 			this.firstCardLabel.Text = "1st Card";
@@ -278,7 +278,7 @@ namespace PreflopTrainer {
             "3",
             "2"});
 			this.secondRankCombo.Location = new System.Drawing.Point(83, 60);
-			this.secondRankCombo.Name = "R8WoejdPi0";
+			this.secondRankCombo.Name = "secondRankCombo";
 			this.secondRankCombo.Size = new System.Drawing.Size(51, 21);
 			this.secondRankCombo.TabIndex = 9;
 			// 
@@ -301,7 +301,7 @@ namespace PreflopTrainer {
             "3",
             "2"});
 			this.firstRankCombo.Location = new System.Drawing.Point(83, 29);
-			this.firstRankCombo.Name = "Hk5o3vNJcY";
+			this.firstRankCombo.Name = "firstRankCombo";
 			this.firstRankCombo.Size = new System.Drawing.Size(51, 21);
 			this.firstRankCombo.TabIndex = 8;
 			// 
@@ -310,7 +310,7 @@ namespace PreflopTrainer {
 			this.hiddenLabel.AutoSize = true;
 			this.hiddenLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.hiddenLabel.Location = new System.Drawing.Point(39, 63);
-			this.hiddenLabel.Name = "afqolwRDQg";
+			this.hiddenLabel.Name = "hiddenLabel";
 			this.hiddenLabel.Size = new System.Drawing.Size(0, 13);
 			this.hiddenLabel.TabIndex = 7;
 			this.hiddenLabel.Visible = false;
@@ -318,7 +318,7 @@ namespace PreflopTrainer {
 			// pickRandomButton
 			// 
 			this.pickRandomButton.Location = new System.Drawing.Point(197, 85);
-			this.pickRandomButton.Name = "LGdoJVibbj";
+			this.pickRandomButton.Name = "pickRandomButton";
 			this.pickRandomButton.Size = new System.Drawing.Size(77, 23);
 			this.pickRandomButton.TabIndex = 4;
 			this.pickRandomButton.Text = "Pick random";
@@ -329,7 +329,7 @@ namespace PreflopTrainer {
 			// 
 			this.cribPicture.Image = global::PreflopTrainer.Properties.Resources.crib;
 			this.cribPicture.Location = new System.Drawing.Point(-4, 24);
-			this.cribPicture.Name = "t8XoYsxNMh";
+			this.cribPicture.Name = "cribPicture";
 			this.cribPicture.Size = new System.Drawing.Size(800, 294);
 			this.cribPicture.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
 			this.cribPicture.TabIndex = 3;
@@ -341,7 +341,7 @@ namespace PreflopTrainer {
 			this.tablePicture.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tablePicture.Image = global::PreflopTrainer.Properties.Resources.table;
 			this.tablePicture.Location = new System.Drawing.Point(0, 24);
-			this.tablePicture.Name = "X5ZXz1ACI7";
+			this.tablePicture.Name = "tablePicture";
 			this.tablePicture.Size = new System.Drawing.Size(794, 560);
 			this.tablePicture.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 			this.tablePicture.TabIndex = 1;
@@ -367,13 +367,13 @@ namespace PreflopTrainer {
 			// 
 			this.fileMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.exitMenuItem});
-			this.fileMenu.Name = "foOokB9s0C";
+			this.fileMenu.Name = "fileMenu";
 			this.fileMenu.Size = new System.Drawing.Size(37, 20);
 			this.fileMenu.Text = "File";
 			// 
 			// exitMenuItem
 			// 
-			this.exitMenuItem.Name = "lKao2n1sI6";
+			this.exitMenuItem.Name = "exitMenuItem";
 			this.exitMenuItem.Size = new System.Drawing.Size(97, 22);
 			this.exitMenuItem.Text = "Exit";
 			this.exitMenuItem.Click += new EventHandler(ExitMenuItem_Click);
@@ -383,7 +383,7 @@ namespace PreflopTrainer {
 			this.tableMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.normalTableMenuItem,
             this.cribbageTableMenuItem});
-			this.tableMenu.Name = "zPpof8CFhb";
+			this.tableMenu.Name = "tableMenu";
 			this.tableMenu.Size = new System.Drawing.Size(44, 20);
 			this.tableMenu.Text = "Table";
 			// 
@@ -391,7 +391,7 @@ namespace PreflopTrainer {
 			// 
 			this.normalTableMenuItem.Checked = true;
 			this.normalTableMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.normalTableMenuItem.Name = "QupodUcwQK";
+			this.normalTableMenuItem.Name = "normalTableMenuItem";
 			this.normalTableMenuItem.Size = new System.Drawing.Size(128, 22);
 			this.normalTableMenuItem.Text = "Normal";
 			this.normalTableMenuItem.Click += new EventHandler(TableStyleMenuItem_Click);
@@ -399,7 +399,7 @@ namespace PreflopTrainer {
 			// cribbageTableMenuItem
 			// 
 			this.cribbageTableMenuItem.CheckOnClick = true;
-			this.cribbageTableMenuItem.Name = "rY7o9xasVJ";
+			this.cribbageTableMenuItem.Name = "cribbageTableMenuItem";
 			this.cribbageTableMenuItem.Size = new System.Drawing.Size(128, 22);
 			this.cribbageTableMenuItem.Text = "Cribbage";
 			this.cribbageTableMenuItem.Click += new EventHandler(TableStyleMenuItem_Click);
@@ -412,7 +412,7 @@ namespace PreflopTrainer {
             this.looseAggressiveMenuItem,
             this.tightPassiveMenuItem,
             this.tightAggressiveMenuItem});
-			this.playerTableMenu.Name = "gpZoRUjoxW";
+			this.playerTableMenu.Name = "playerTableMenu";
 			this.playerTableMenu.Size = new System.Drawing.Size(90, 20);
 			this.playerTableMenu.Text = "Player table";
 			// 
@@ -421,7 +421,7 @@ namespace PreflopTrainer {
 			this.normalPlayersMenuItem.Checked = true;
 			this.normalPlayersMenuItem.CheckOnClick = true;
 			this.normalPlayersMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.normalPlayersMenuItem.Name = "iSloNsohJw";
+			this.normalPlayersMenuItem.Name = "normalPlayersMenuItem";
 			this.normalPlayersMenuItem.Size = new System.Drawing.Size(167, 22);
 			this.normalPlayersMenuItem.Text = "Normal";
 			this.normalPlayersMenuItem.Click += new EventHandler(PlayerTableMenuItem_Click);
@@ -429,7 +429,7 @@ namespace PreflopTrainer {
 			// loosePassiveMenuItem
 			// 
 			this.loosePassiveMenuItem.CheckOnClick = true;
-			this.loosePassiveMenuItem.Name = "urko8wcqCn";
+			this.loosePassiveMenuItem.Name = "loosePassiveMenuItem";
 			this.loosePassiveMenuItem.Size = new System.Drawing.Size(167, 22);
 			this.loosePassiveMenuItem.Text = "Loose Passive";
 			this.loosePassiveMenuItem.Click += new EventHandler(PlayerTableMenuItem_Click);
@@ -437,7 +437,7 @@ namespace PreflopTrainer {
 			// looseAggressiveMenuItem
 			// 
 			this.looseAggressiveMenuItem.CheckOnClick = true;
-			this.looseAggressiveMenuItem.Name = "hf7oDmwWAK";
+			this.looseAggressiveMenuItem.Name = "looseAggressiveMenuItem";
 			this.looseAggressiveMenuItem.Size = new System.Drawing.Size(167, 22);
 			this.looseAggressiveMenuItem.Text = "Loose Aggressive";
 			this.looseAggressiveMenuItem.Click += new EventHandler(PlayerTableMenuItem_Click);
@@ -445,7 +445,7 @@ namespace PreflopTrainer {
 			// tightPassiveMenuItem
 			// 
 			this.tightPassiveMenuItem.CheckOnClick = true;
-			this.tightPassiveMenuItem.Name = "VthoGyOonE";
+			this.tightPassiveMenuItem.Name = "tightPassiveMenuItem";
 			this.tightPassiveMenuItem.Size = new System.Drawing.Size(167, 22);
 			this.tightPassiveMenuItem.Text = "Tight Passive";
 			this.tightPassiveMenuItem.Click += new EventHandler(PlayerTableMenuItem_Click);
@@ -453,7 +453,7 @@ namespace PreflopTrainer {
 			// tightAggressiveMenuItem
 			// 
 			this.tightAggressiveMenuItem.CheckOnClick = true;
-			this.tightAggressiveMenuItem.Name = "tlVojQwuYA";
+			this.tightAggressiveMenuItem.Name = "tightAggressiveMenuItem";
 			this.tightAggressiveMenuItem.Size = new System.Drawing.Size(167, 22);
 			this.tightAggressiveMenuItem.Text = "Tight Aggressive";
 			this.tightAggressiveMenuItem.Click += new EventHandler(PlayerTableMenuItem_Click);
@@ -465,14 +465,14 @@ namespace PreflopTrainer {
             this.fullRingNoLimitMenuItem,
             this.sixMaxLimitMenuItem,
             this.fullRingLimitMenuItem});
-			this.gameTypeMenu.Name = "vZson3xYRW";
+			this.gameTypeMenu.Name = "gameTypeMenu";
 			this.gameTypeMenu.Size = new System.Drawing.Size(79, 20);
 			this.gameTypeMenu.Text = "Game type";
 			// 
 			// sixMaxNoLimitMenuItem
 			// 
 			this.sixMaxNoLimitMenuItem.CheckOnClick = true;
-			this.sixMaxNoLimitMenuItem.Name = "IbdousIF8C";
+			this.sixMaxNoLimitMenuItem.Name = "sixMaxNoLimitMenuItem";
 			this.sixMaxNoLimitMenuItem.Size = new System.Drawing.Size(171, 22);
 			this.sixMaxNoLimitMenuItem.Text = "6 MAX - No Limit";
 			this.sixMaxNoLimitMenuItem.Click += new EventHandler(GameTypeMenuItem_Click);
@@ -482,7 +482,7 @@ namespace PreflopTrainer {
 			this.fullRingNoLimitMenuItem.Checked = true;
 			this.fullRingNoLimitMenuItem.CheckOnClick = true;
 			this.fullRingNoLimitMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.fullRingNoLimitMenuItem.Name = "FSwoW1Q56N";
+			this.fullRingNoLimitMenuItem.Name = "fullRingNoLimitMenuItem";
 			this.fullRingNoLimitMenuItem.Size = new System.Drawing.Size(171, 22);
 			this.fullRingNoLimitMenuItem.Text = "Full Ring - No Limit";
 			this.fullRingNoLimitMenuItem.Click += new EventHandler(GameTypeMenuItem_Click);
@@ -490,7 +490,7 @@ namespace PreflopTrainer {
 			// sixMaxLimitMenuItem
 			// 
 			this.sixMaxLimitMenuItem.CheckOnClick = true;
-			this.sixMaxLimitMenuItem.Name = "oWboH9Eg8p";
+			this.sixMaxLimitMenuItem.Name = "sixMaxLimitMenuItem";
 			this.sixMaxLimitMenuItem.Size = new System.Drawing.Size(171, 22);
 			this.sixMaxLimitMenuItem.Text = "6 MAX - Limit";
 			this.sixMaxLimitMenuItem.Click += new EventHandler(GameTypeMenuItem_Click);
@@ -498,7 +498,7 @@ namespace PreflopTrainer {
 			// fullRingLimitMenuItem
 			// 
 			this.fullRingLimitMenuItem.CheckOnClick = true;
-			this.fullRingLimitMenuItem.Name = "DhioSNej2e";
+			this.fullRingLimitMenuItem.Name = "fullRingLimitMenuItem";
 			this.fullRingLimitMenuItem.Size = new System.Drawing.Size(171, 22);
 			this.fullRingLimitMenuItem.Text = "Full Ring - Limit";
 			this.fullRingLimitMenuItem.Click += new EventHandler(GameTypeMenuItem_Click);
@@ -508,7 +508,7 @@ namespace PreflopTrainer {
 			this.continuationMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.manualMenuItem,
             this.alwaysDealMenuItem});
-			this.continuationMenu.Name = "rReom70fcv";
+			this.continuationMenu.Name = "continuationMenu";
 			this.continuationMenu.Size = new System.Drawing.Size(87, 20);
 			this.continuationMenu.Text = "Continuation";
 			// 
@@ -517,7 +517,7 @@ namespace PreflopTrainer {
 			this.manualMenuItem.Checked = true;
 			this.manualMenuItem.CheckOnClick = true;
 			this.manualMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.manualMenuItem.Name = "oC3oVWZGBF";
+			this.manualMenuItem.Name = "manualMenuItem";
 			this.manualMenuItem.Size = new System.Drawing.Size(130, 22);
 			this.manualMenuItem.Text = "Manual";
 			this.manualMenuItem.Click += new EventHandler(ContinuationMenuItem_Click);
@@ -525,7 +525,7 @@ namespace PreflopTrainer {
 			// alwaysDealMenuItem
 			// 
 			this.alwaysDealMenuItem.CheckOnClick = true;
-			this.alwaysDealMenuItem.Name = "risoBLiltc";
+			this.alwaysDealMenuItem.Name = "alwaysDealMenuItem";
 			this.alwaysDealMenuItem.Size = new System.Drawing.Size(130, 22);
 			this.alwaysDealMenuItem.Text = "Always Deal";
 			this.alwaysDealMenuItem.Click += new EventHandler(ContinuationMenuItem_Click);
@@ -535,13 +535,13 @@ namespace PreflopTrainer {
 			this.advanceMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.playSpecificHandMenuItem,
             this.openDebuggerMenuItem});
-			this.advanceMenu.Name = "w1DoOITbeU";
+			this.advanceMenu.Name = "advanceMenu";
 			this.advanceMenu.Size = new System.Drawing.Size(61, 20);
 			this.advanceMenu.Text = "Advance";
 			// 
 			// playSpecificHandMenuItem
 			// 
-			this.playSpecificHandMenuItem.Name = "dqyoMmawHU";
+			this.playSpecificHandMenuItem.Name = "playSpecificHandMenuItem";
 			this.playSpecificHandMenuItem.Size = new System.Drawing.Size(199, 22);
 			this.playSpecificHandMenuItem.Text = "Play specific hand";
 			this.playSpecificHandMenuItem.Click += new EventHandler(PlaySpecificHandMenuItem_Click);
@@ -549,7 +549,7 @@ namespace PreflopTrainer {
 			// openDebuggerMenuItem
 			// 
 			this.openDebuggerMenuItem.CheckOnClick = true;
-			this.openDebuggerMenuItem.Name = "v4Uo4fRSlB";
+			this.openDebuggerMenuItem.Name = "openDebuggerMenuItem";
 			this.openDebuggerMenuItem.Size = new System.Drawing.Size(199, 22);
 			this.openDebuggerMenuItem.Text = "Open Debugger at startup";
 			this.openDebuggerMenuItem.Click += new EventHandler(ToggleHandPanel_Click);
@@ -561,7 +561,7 @@ namespace PreflopTrainer {
 			this.answerPanel.Controls.Add(this.resultLabel);
 			this.answerPanel.Controls.Add(this.adviceLabel);
 			this.answerPanel.Location = new System.Drawing.Point(89, 49);
-			this.answerPanel.Name = "JeAog1nOhY";
+			this.answerPanel.Name = "answerPanel";
 			this.answerPanel.Size = new System.Drawing.Size(326, 136);
 			this.answerPanel.TabIndex = 22;
 			// 
@@ -571,7 +571,7 @@ namespace PreflopTrainer {
 			this.resultLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.resultLabel.ForeColor = System.Drawing.Color.Black;
 			this.resultLabel.Location = new System.Drawing.Point(3, 7);
-			this.resultLabel.Name = "J9fo6s8GHW";
+			this.resultLabel.Name = "resultLabel";
 			this.resultLabel.Size = new System.Drawing.Size(320, 21);
 			this.resultLabel.TabIndex = 1;
 			this.resultLabel.Text = "---";
@@ -582,7 +582,7 @@ namespace PreflopTrainer {
 			this.adviceLabel.BackColor = System.Drawing.Color.Transparent;
 			this.adviceLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.adviceLabel.Location = new System.Drawing.Point(3, 40);
-			this.adviceLabel.Name = "jLyocHXj9p";
+			this.adviceLabel.Name = "adviceLabel";
 			this.adviceLabel.Size = new System.Drawing.Size(320, 92);
 			this.adviceLabel.TabIndex = 0;
 			this.adviceLabel.Text = "---";
@@ -594,7 +594,7 @@ namespace PreflopTrainer {
 			this.scoreValueLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.scoreValueLabel.ForeColor = System.Drawing.Color.Black;
 			this.scoreValueLabel.Location = new System.Drawing.Point(729, 152);
-			this.scoreValueLabel.Name = "HsQoZ2HPIx";
+			this.scoreValueLabel.Name = "scoreValueLabel";
 			this.scoreValueLabel.Size = new System.Drawing.Size(27, 15);
 			this.scoreValueLabel.TabIndex = 14;
 			this.scoreValueLabel.Text = "0/0";
@@ -606,7 +606,7 @@ namespace PreflopTrainer {
 			this.scoreLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.scoreLabel.ForeColor = System.Drawing.Color.Black;
 			this.scoreLabel.Location = new System.Drawing.Point(665, 152);
-			this.scoreLabel.Name = "zsRoqLRvUh";
+			this.scoreLabel.Name = "scoreLabel";
 			this.scoreLabel.Size = new System.Drawing.Size(48, 15);
 			this.scoreLabel.TabIndex = 13;
 			this.scoreLabel.Text = "Score";
@@ -617,7 +617,7 @@ namespace PreflopTrainer {
 			this.playerTableLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.playerTableLabel.ForeColor = System.Drawing.Color.Red;
 			this.playerTableLabel.Location = new System.Drawing.Point(460, 3);
-			this.playerTableLabel.Name = "uEyotmILkl";
+			this.playerTableLabel.Name = "playerTableLabel";
 			this.playerTableLabel.Size = new System.Drawing.Size(109, 17);
 			this.playerTableLabel.TabIndex = 7;
 			this.playerTableLabel.Text = "Player table";
@@ -626,7 +626,7 @@ namespace PreflopTrainer {
 			// 
 			this.buttonsPicture.Image = global::PreflopTrainer.Properties.Resources.buttons_copy;
 			this.buttonsPicture.Location = new System.Drawing.Point(619, 135);
-			this.buttonsPicture.Name = "PwcohFEjdG";
+			this.buttonsPicture.Name = "buttonsPicture";
 			this.buttonsPicture.Size = new System.Drawing.Size(159, 49);
 			this.buttonsPicture.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
 			this.buttonsPicture.TabIndex = 6;
@@ -638,7 +638,7 @@ namespace PreflopTrainer {
 			this.positionTitleLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.positionTitleLabel.ForeColor = System.Drawing.Color.Red;
 			this.positionTitleLabel.Location = new System.Drawing.Point(665, 65);
-			this.positionTitleLabel.Name = "BmToXhqjD2";
+			this.positionTitleLabel.Name = "positionTitleLabel";
 			this.positionTitleLabel.Size = new System.Drawing.Size(62, 17);
 			this.positionTitleLabel.TabIndex = 5;
 			this.positionTitleLabel.Text = "Position";
@@ -649,14 +649,14 @@ namespace PreflopTrainer {
 			this.gameTypeLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.gameTypeLabel.ForeColor = System.Drawing.Color.Red;
 			this.gameTypeLabel.Location = new System.Drawing.Point(653, 3);
-			this.gameTypeLabel.Name = "zKmo0D0PrM";
+			this.gameTypeLabel.Name = "gameTypeLabel";
 			this.gameTypeLabel.Size = new System.Drawing.Size(91, 17);
 			this.gameTypeLabel.TabIndex = 2;
 			this.gameTypeLabel.Text = "Game type";
 			// 
 			// unusedFileMenu
 			// 
-			this.unusedFileMenu.Name = "YrrobDM93g";
+			this.unusedFileMenu.Name = "unusedFileMenu";
 			this.unusedFileMenu.Size = new System.Drawing.Size(38, 20);
 			this.unusedFileMenu.Text = "File";
 			// 
@@ -664,7 +664,7 @@ namespace PreflopTrainer {
 			// 
 			this.raiseButton.Image = global::PreflopTrainer.Properties.Resources.raise_off;
 			this.raiseButton.Location = new System.Drawing.Point(338, 3);
-			this.raiseButton.Name = "hoboLjIbWl";
+			this.raiseButton.Name = "raiseButton";
 			this.raiseButton.Size = new System.Drawing.Size(77, 41);
 			this.raiseButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 			this.raiseButton.TabIndex = 21;
@@ -676,7 +676,7 @@ namespace PreflopTrainer {
 			// 
 			this.answerButton.Image = global::PreflopTrainer.Properties.Resources.answer_off;
 			this.answerButton.Location = new System.Drawing.Point(6, 143);
-			this.answerButton.Name = "O9qoPOBHtt";
+			this.answerButton.Name = "answerButton";
 			this.answerButton.Size = new System.Drawing.Size(77, 41);
 			this.answerButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 			this.answerButton.TabIndex = 20;
@@ -688,7 +688,7 @@ namespace PreflopTrainer {
 			// 
 			this.hintButton.Image = global::PreflopTrainer.Properties.Resources.hint_off;
 			this.hintButton.Location = new System.Drawing.Point(6, 96);
-			this.hintButton.Name = "t2JoaJa3dF";
+			this.hintButton.Name = "hintButton";
 			this.hintButton.Size = new System.Drawing.Size(77, 41);
 			this.hintButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 			this.hintButton.TabIndex = 19;
@@ -700,7 +700,7 @@ namespace PreflopTrainer {
 			// 
 			this.dealButton.Image = global::PreflopTrainer.Properties.Resources.deal_off;
 			this.dealButton.Location = new System.Drawing.Point(6, 49);
-			this.dealButton.Name = "sEAopV8tVk";
+			this.dealButton.Name = "dealButton";
 			this.dealButton.Size = new System.Drawing.Size(77, 41);
 			this.dealButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 			this.dealButton.TabIndex = 18;
@@ -712,7 +712,7 @@ namespace PreflopTrainer {
 			// 
 			this.foldButton.Image = global::PreflopTrainer.Properties.Resources.fold_off;
 			this.foldButton.Location = new System.Drawing.Point(89, 3);
-			this.foldButton.Name = "Bvgo1m9Lvr";
+			this.foldButton.Name = "foldButton";
 			this.foldButton.Size = new System.Drawing.Size(77, 41);
 			this.foldButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 			this.foldButton.TabIndex = 17;
@@ -724,7 +724,7 @@ namespace PreflopTrainer {
 			// 
 			this.checkButton.Image = global::PreflopTrainer.Properties.Resources.check_off;
 			this.checkButton.Location = new System.Drawing.Point(172, 3);
-			this.checkButton.Name = "gNtoxuAylD";
+			this.checkButton.Name = "checkButton";
 			this.checkButton.Size = new System.Drawing.Size(77, 41);
 			this.checkButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 			this.checkButton.TabIndex = 16;
@@ -736,7 +736,7 @@ namespace PreflopTrainer {
 			// 
 			this.callButton.Image = global::PreflopTrainer.Properties.Resources.call_off;
 			this.callButton.Location = new System.Drawing.Point(255, 3);
-			this.callButton.Name = "oYFoIGYKA2";
+			this.callButton.Name = "callButton";
 			this.callButton.Size = new System.Drawing.Size(77, 41);
 			this.callButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 			this.callButton.TabIndex = 15;
@@ -748,7 +748,7 @@ namespace PreflopTrainer {
 			// 
 			this.normalButton.Image = global::PreflopTrainer.Properties.Resources.normal_off;
 			this.normalButton.Location = new System.Drawing.Point(426, 26);
-			this.normalButton.Name = "keJo7k7Kuk";
+			this.normalButton.Name = "normalButton";
 			this.normalButton.Size = new System.Drawing.Size(176, 27);
 			this.normalButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
 			this.normalButton.TabIndex = 12;
@@ -760,7 +760,7 @@ namespace PreflopTrainer {
 			// 
 			this.tightAggressiveButton.Image = global::PreflopTrainer.Properties.Resources.tightAggressive_off;
 			this.tightAggressiveButton.Location = new System.Drawing.Point(426, 158);
-			this.tightAggressiveButton.Name = "mwZo5fQICJ";
+			this.tightAggressiveButton.Name = "tightAggressiveButton";
 			this.tightAggressiveButton.Size = new System.Drawing.Size(176, 27);
 			this.tightAggressiveButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
 			this.tightAggressiveButton.TabIndex = 11;
@@ -772,7 +772,7 @@ namespace PreflopTrainer {
 			// 
 			this.tightPassiveButton.Image = global::PreflopTrainer.Properties.Resources.tightPassive_off;
 			this.tightPassiveButton.Location = new System.Drawing.Point(426, 125);
-			this.tightPassiveButton.Name = "K8QowCOrgu";
+			this.tightPassiveButton.Name = "tightPassiveButton";
 			this.tightPassiveButton.Size = new System.Drawing.Size(176, 27);
 			this.tightPassiveButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
 			this.tightPassiveButton.TabIndex = 10;
@@ -784,7 +784,7 @@ namespace PreflopTrainer {
 			// 
 			this.looseAggressiveButton.Image = global::PreflopTrainer.Properties.Resources.looseAggressive_off;
 			this.looseAggressiveButton.Location = new System.Drawing.Point(426, 92);
-			this.looseAggressiveButton.Name = "Hfvovw3M9J";
+			this.looseAggressiveButton.Name = "looseAggressiveButton";
 			this.looseAggressiveButton.Size = new System.Drawing.Size(176, 27);
 			this.looseAggressiveButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
 			this.looseAggressiveButton.TabIndex = 9;
@@ -794,9 +794,9 @@ namespace PreflopTrainer {
 			// 
 			// loosePassiveButton
 			// 
-			this.loosePassiveButton.Image = ((System.Drawing.Image)(resources.GetObject("bqnoFFKAmw.Image")));
+			this.loosePassiveButton.Image = ((System.Drawing.Image)(resources.GetObject("loosePassiveButton.Image")));
 			this.loosePassiveButton.Location = new System.Drawing.Point(426, 59);
-			this.loosePassiveButton.Name = "bqnoFFKAmw";
+			this.loosePassiveButton.Name = "loosePassiveButton";
 			this.loosePassiveButton.Size = new System.Drawing.Size(176, 27);
 			this.loosePassiveButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
 			this.loosePassiveButton.TabIndex = 8;
@@ -806,9 +806,9 @@ namespace PreflopTrainer {
 			// 
 			// sixMaxButton
 			// 
-			this.sixMaxButton.Image = ((System.Drawing.Image)(resources.GetObject("nZZooXVv7c.Image")));
+			this.sixMaxButton.Image = ((System.Drawing.Image)(resources.GetObject("sixMaxButton.Image")));
 			this.sixMaxButton.Location = new System.Drawing.Point(615, 92);
-			this.sixMaxButton.Name = "nZZooXVv7c";
+			this.sixMaxButton.Name = "sixMaxButton";
 			this.sixMaxButton.Size = new System.Drawing.Size(80, 27);
 			this.sixMaxButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
 			this.sixMaxButton.TabIndex = 4;
@@ -818,9 +818,9 @@ namespace PreflopTrainer {
 			// 
 			// fullRingButton
 			// 
-			this.fullRingButton.Image = ((System.Drawing.Image)(resources.GetObject("vGpoyX8sLO.Image")));
+			this.fullRingButton.Image = ((System.Drawing.Image)(resources.GetObject("fullRingButton.Image")));
 			this.fullRingButton.Location = new System.Drawing.Point(702, 92);
-			this.fullRingButton.Name = "vGpoyX8sLO";
+			this.fullRingButton.Name = "fullRingButton";
 			this.fullRingButton.Size = new System.Drawing.Size(80, 27);
 			this.fullRingButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
 			this.fullRingButton.TabIndex = 3;
@@ -830,9 +830,9 @@ namespace PreflopTrainer {
 			// 
 			// limitButton
 			// 
-			this.limitButton.Image = ((System.Drawing.Image)(resources.GetObject("t5IoCsF1uO.Image")));
+			this.limitButton.Image = ((System.Drawing.Image)(resources.GetObject("limitButton.Image")));
 			this.limitButton.Location = new System.Drawing.Point(615, 26);
-			this.limitButton.Name = "t5IoCsF1uO";
+			this.limitButton.Name = "limitButton";
 			this.limitButton.Size = new System.Drawing.Size(80, 27);
 			this.limitButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
 			this.limitButton.TabIndex = 1;
@@ -842,9 +842,9 @@ namespace PreflopTrainer {
 			// 
 			// noLimitButton
 			// 
-			this.noLimitButton.Image = ((System.Drawing.Image)(resources.GetObject("tJYoEPxKU1.Image")));
+			this.noLimitButton.Image = ((System.Drawing.Image)(resources.GetObject("noLimitButton.Image")));
 			this.noLimitButton.Location = new System.Drawing.Point(701, 26);
-			this.noLimitButton.Name = "tJYoEPxKU1";
+			this.noLimitButton.Name = "noLimitButton";
 			this.noLimitButton.Size = new System.Drawing.Size(80, 27);
 			this.noLimitButton.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
 			this.noLimitButton.TabIndex = 0;
