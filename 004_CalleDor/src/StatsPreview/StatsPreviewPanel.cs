@@ -18,7 +18,7 @@ namespace StatsPreview
         private Point originalPrimaryLocation;
         private Point originalSecondaryLocation;
         #endregion
-        private cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf currentPreview;
+        private StatBars.StatBar currentPreview;
         public StatsPreviewPanel()
         {
             originalPrimaryLocation = Point.Empty;
@@ -125,7 +125,7 @@ namespace StatsPreview
             foreach (var sp in statsPreviews)
             {
                 sp.IsSecondaryFilterActive = true;
-                var ph = new cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf(sp);
+                var ph = new StatBars.StatBar(sp);
                 var ri = dataGridView1.Rows.Add(new object[] { sp.FilterDescription });
                 #region NEED STATS PREVIEW?
                 if (!App.Dashboard2.DashboardPanel.ExcludedHandNames.Contains(sp.FilterDescription) && !PlayerSession.SessionState.Registered)
@@ -142,7 +142,7 @@ namespace StatsPreview
                 dataGridView1.Rows[ri].Tag = ph;
             }
             dataGridView1.Rows[0].Selected = true;
-            UpdateStatDetails(dataGridView1.Rows[0].Tag as cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf);
+            UpdateStatDetails(dataGridView1.Rows[0].Tag as StatBars.StatBar);
         }
         private Image FillBackground(Image i)
         {
@@ -166,11 +166,11 @@ namespace StatsPreview
             g.Dispose();
             return (Image)b;
         }
-        internal void RefreshStatRows(List<cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf> allStatsPreviews)
+        internal void RefreshStatRows(List<StatBars.StatBar> allStatsPreviews)
         {
             dataGridView1.ScrollBars = ScrollBars.None;
 
-            var _allStatsPreviews = new List<cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf>();
+            var _allStatsPreviews = new List<StatBars.StatBar>();
             foreach (String statName in LocalizationManager.GetEntryNames(false, false))
             {
                 bool found = false;
@@ -188,7 +188,7 @@ namespace StatsPreview
             foreach (var a in _allStatsPreviews)
             {
                 var preview = a.Data;
-                Image img = cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf.GetGradeImage(preview.MaximumEquity);
+                Image img = StatBars.StatBar.GetGradeImage(preview.MaximumEquity);
                 img = ResizeToHeight(img, 30);
 
                 int rowIndex = 0;
@@ -233,7 +233,7 @@ namespace StatsPreview
             listBox1.Hide();
             SetToolups();
         }
-        private void UpdateStatDetails(cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf e)
+        private void UpdateStatDetails(StatBars.StatBar e)
         {
             currentPreview = e;
             if (e == null || e.HasError || e.Data.IsShowdownFiltered)
@@ -326,7 +326,7 @@ namespace StatsPreview
         }
         private void dataGridView1_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
-            cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf sp = dataGridView1.Rows[e.RowIndex].Tag as cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf;
+            StatBars.StatBar sp = dataGridView1.Rows[e.RowIndex].Tag as StatBars.StatBar;
             UpdateStatDetails(sp);
         }
         private void apStatsBlast_Click(object sender, EventArgs e)
@@ -338,7 +338,7 @@ namespace StatsPreview
         {
             dashboardPanel.ReloadStakes();
             dataGridView1.Rows[0].Selected = true;
-            UpdateStatDetails((dataGridView1.Rows[0].Tag as cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf));
+            UpdateStatDetails((dataGridView1.Rows[0].Tag as StatBars.StatBar));
         }
         private void panel17_Click(object sender, EventArgs e)
         {
@@ -379,8 +379,8 @@ namespace StatsPreview
             #region Sort MAx Stat
             if (e.Column.Index == 3)
             {
-                var sp1 = (dataGridView1.Rows[e.RowIndex1].Tag as cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf);
-                var sp2 = (dataGridView1.Rows[e.RowIndex2].Tag as cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf);
+                var sp1 = (dataGridView1.Rows[e.RowIndex1].Tag as StatBars.StatBar);
+                var sp2 = (dataGridView1.Rows[e.RowIndex2].Tag as StatBars.StatBar);
 
                 if (!sp1.HasError && sp2.HasError)
                 {
@@ -409,8 +409,8 @@ namespace StatsPreview
             #region Sort Sharks
             else if (e.Column.Index == 4)
             {
-                var sp1 = (dataGridView1.Rows[e.RowIndex1].Tag as cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf);
-                var sp2 = (dataGridView1.Rows[e.RowIndex2].Tag as cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf);
+                var sp1 = (dataGridView1.Rows[e.RowIndex1].Tag as StatBars.StatBar);
+                var sp2 = (dataGridView1.Rows[e.RowIndex2].Tag as StatBars.StatBar);
 
                 if (!sp1.HasError && sp2.HasError)
                 {

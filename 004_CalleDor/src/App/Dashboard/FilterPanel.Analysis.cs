@@ -10,7 +10,7 @@ using About;
 using AdviceModels;
 using App.Dialogs2;
 using Catalog;
-using cNdIBDgbbCrxOxTNhBn;
+using StatBars;
 using CollectionHelpers;
 using DateRangeDialog;
 using ExceptionReporting;
@@ -265,14 +265,14 @@ namespace App.Dashboard
                 int hands = 0;
                 double totEVLost = 0;
 
-                List<List<VirOJrgRXece3U9nHUf>> resultList = new List<List<VirOJrgRXece3U9nHUf>>();
+                List<List<StatBar>> resultList = new List<List<StatBar>>();
                 for (int i = 0; i < 6; i++)
                 {
-                    resultList.Add(new List<VirOJrgRXece3U9nHUf>());
+                    resultList.Add(new List<StatBar>());
                 }
 
                 string[] pStatsTag = { Strings.GetString2(681282), Strings.GetString2(681308), Strings.GetString2(681330), Strings.GetString2(681344), Strings.GetString2(681360), Strings.GetString2(681376) };
-                List<List<VirOJrgRXece3U9nHUf>> statsList = new List<List<VirOJrgRXece3U9nHUf>>();
+                List<List<StatBar>> statsList = new List<List<StatBar>>();
                 float totalLoss = 0.0f;
                 float totalGain = 0.0f;
                 int totHands = 0;
@@ -299,7 +299,7 @@ namespace App.Dashboard
                             }
                             if (!data.IsSecondaryFilterActive || data.CBetPercentRaw != 0d || data.CBetPercentFiltered != 0d)
                             {
-                                VirOJrgRXece3U9nHUf item = new VirOJrgRXece3U9nHUf(data);
+                                StatBar item = new StatBar(data);
                                 item.HasError = !SessionState.Registered && (i > 1 || !ExcludedStakeNames.Contains(statName));
                                 resultList[i].Add(item);
                                 if (data.EquityStep != 0d)
@@ -314,11 +314,11 @@ namespace App.Dashboard
                             }
                         }
 
-                        List<VirOJrgRXece3U9nHUf> wins = new List<VirOJrgRXece3U9nHUf>();
-                        List<VirOJrgRXece3U9nHUf> losses = new List<VirOJrgRXece3U9nHUf>();
-                        List<VirOJrgRXece3U9nHUf> others = new List<VirOJrgRXece3U9nHUf>();
-                        List<VirOJrgRXece3U9nHUf> locked = new List<VirOJrgRXece3U9nHUf>();
-                        foreach (VirOJrgRXece3U9nHUf item in resultList[i])
+                        List<StatBar> wins = new List<StatBar>();
+                        List<StatBar> losses = new List<StatBar>();
+                        List<StatBar> others = new List<StatBar>();
+                        List<StatBar> locked = new List<StatBar>();
+                        foreach (StatBar item in resultList[i])
                         {
                             if (item.HasError)
                                 locked.Add(item);
@@ -330,7 +330,7 @@ namespace App.Dashboard
                                 others.Add(item);
                         }
 
-                        foreach (List<VirOJrgRXece3U9nHUf> vList in new List<VirOJrgRXece3U9nHUf>[] { wins, losses, others })
+                        foreach (List<StatBar> vList in new List<StatBar>[] { wins, losses, others })
                         {
                             for (int baseRatingIdx = 0; baseRatingIdx < vList.Count - 1; baseRatingIdx++)
                             {
@@ -342,7 +342,7 @@ namespace App.Dashboard
                                 }
                                 if (baseRatingIdx != selectRatingIdx)
                                 {
-                                    VirOJrgRXece3U9nHUf temp = vList[selectRatingIdx];
+                                    StatBar temp = vList[selectRatingIdx];
                                     vList[selectRatingIdx] = vList[baseRatingIdx];
                                     vList[baseRatingIdx] = temp;
                                 }
@@ -357,19 +357,19 @@ namespace App.Dashboard
                                 }
                                 if (baseRatingIdx != selectRatingIdx)
                                 {
-                                    VirOJrgRXece3U9nHUf temp = vList[selectRatingIdx];
+                                    StatBar temp = vList[selectRatingIdx];
                                     vList[selectRatingIdx] = vList[baseRatingIdx];
                                     vList[baseRatingIdx] = temp;
                                 }
                             }
                         }
 
-                        List<VirOJrgRXece3U9nHUf> combined = new List<VirOJrgRXece3U9nHUf>();
+                        List<StatBar> combined = new List<StatBar>();
                         combined.AddRange(wins);
                         combined.AddRange(losses);
                         combined.AddRange(others);
                         combined.AddRange(locked);
-                        statsList.Add(playerHands > 0 ? combined : new List<VirOJrgRXece3U9nHUf>());
+                        statsList.Add(playerHands > 0 ? combined : new List<StatBar>());
 
                         if (!RvrSpotsFound)
                         {

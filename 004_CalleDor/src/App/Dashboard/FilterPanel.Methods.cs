@@ -1,7 +1,7 @@
 using AdviceModels;
 using App.SupportRequest;
 using Catalog;
-using cNdIBDgbbCrxOxTNhBn;
+using StatBars;
 using HoldemHandFilters;
 using ModuleSelection;
 using CalleDor._5;
@@ -117,12 +117,12 @@ namespace App.Dashboard
             return sListX;
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        private List<AdviceItem> BuildPreviewItems(List<List<VirOJrgRXece3U9nHUf>> orderedStatPreviewsPos)
+        private List<AdviceItem> BuildPreviewItems(List<List<StatBar>> orderedStatPreviewsPos)
         {
             var QEey81B7hS = new List<AdviceItem>();            
             foreach (var playerSses in orderedStatPreviewsPos)
             {
-                foreach (VirOJrgRXece3U9nHUf playerSse in playerSses)
+                foreach (StatBar playerSse in playerSses)
                 {
                     HandHistoryData x_ = playerSse.Data;
                     if ((!x_.IsSecondaryFilterActive) || x_.CBetPercentRaw != x_.CBetPercentFiltered || x_.CBetPercentFiltered != 0)
@@ -495,7 +495,7 @@ namespace App.Dashboard
             if(periodComboBox.Tag != null)
             {
 	            b1X = false;
-	            var sList = periodComboBox.Tag as List<List<VirOJrgRXece3U9nHUf>>;
+	            var sList = periodComboBox.Tag as List<List<StatBar>>;
 	            for (int i = 0; i < sList.Count; i++)
 	            {
 		            if (sList[i].Count > 0)

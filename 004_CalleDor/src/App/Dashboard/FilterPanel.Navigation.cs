@@ -24,7 +24,7 @@ namespace App.Dashboard
         {
             bool firstInRow = true;
 
-            List<List<cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf>> groups = GetQualifiedGroups();
+            List<List<StatBars.StatBar>> groups = GetQualifiedGroups();
 
             int nonEmptyGropus = 0;
             int maxRoup = 0;
@@ -33,7 +33,7 @@ namespace App.Dashboard
             maxRoup += Math.Max(groups[2].Count, groups[3].Count);
             maxRoup += Math.Max(groups[4].Count, groups[5].Count);
 
-            foreach (List<cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf> group in groups)
+            foreach (List<StatBars.StatBar> group in groups)
             {
                 if (group.Count > 0)
                 {
@@ -96,7 +96,7 @@ namespace App.Dashboard
             int lastInRow = last + 45;
             bool firstRow = true;
 
-            foreach (List<cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf> group in groups)
+            foreach (List<StatBars.StatBar> group in groups)
             {
                 if (group.Count == 0) continue;
                 x = firstInRow ? 70 : 70 + 520;
@@ -136,7 +136,7 @@ namespace App.Dashboard
                 }
                 last += 23;
 
-                foreach (cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf player in group)
+                foreach (StatBars.StatBar player in group)
                 {
                     Catalog.HandHistoryData stats = player.Data;
                     xA = x;
@@ -254,10 +254,10 @@ namespace App.Dashboard
         {
             if (periodComboBox.Tag == null) return;
 
-            List<List<cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf>> groupsCombobox = periodComboBox.Tag as List<List<cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf>>;
+            List<List<StatBars.StatBar>> groupsCombobox = periodComboBox.Tag as List<List<StatBars.StatBar>>;
             int type = periodComboBox.Text.Equals("Auto Mix") ? 0 : (periodComboBox.Text.Equals("Auto 5+$") ? 1 : (periodComboBox.Text.Equals("Auto 50+$") ? 2 : (periodComboBox.Text.Equals("Auto 500+$") ? 3 : (periodComboBox.Text.Equals("Auto 5000+$") ? 4 : 5))));
             if (groupsCombobox.Count <= type) return;
-            List<cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf> group = groupsCombobox[type];
+            List<StatBars.StatBar> group = groupsCombobox[type];
 
             LayoutPreviews(group);
             if (group.Count > 0)
@@ -267,14 +267,14 @@ namespace App.Dashboard
             else ClearDisplay();
         }
 
-        private List<List<cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf>> GetQualifiedGroups()
+        private List<List<StatBars.StatBar>> GetQualifiedGroups()
         {
-            List<List<cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf>> result = new List<List<cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf>>();
-            List<List<cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf>> groupsLocal = periodComboBox.Tag as List<List<cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf>>;
-            foreach (List<cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf> group in groupsLocal)
+            List<List<StatBars.StatBar>> result = new List<List<StatBars.StatBar>>();
+            List<List<StatBars.StatBar>> groupsLocal = periodComboBox.Tag as List<List<StatBars.StatBar>>;
+            foreach (List<StatBars.StatBar> group in groupsLocal)
             {
-                result.Add(new List<cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf>());
-                foreach (cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf player in group)
+                result.Add(new List<StatBars.StatBar>());
+                foreach (StatBars.StatBar player in group)
                 {   
                     Catalog.HandHistoryData stats = player.Data;
                     if (!stats.IsHandFilterEnabled && !stats.IsActionFilterEnabled) break;

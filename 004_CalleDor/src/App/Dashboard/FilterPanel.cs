@@ -9,7 +9,7 @@ using System.Drawing.Drawing2D;
 using DevComponents.DotNetBar.Controls;
 using App.Dialogs;
 using Catalog;
-using cNdIBDgbbCrxOxTNhBn;
+using StatBars;
 using CollectionHelpers;
 using CustomButtons;
 using DateRangeDialog;
@@ -26,7 +26,7 @@ namespace App.Dashboard {
 
         internal static FilterPanel Instance;
 
-        private VirOJrgRXece3U9nHUf selectedPreview;
+        private StatBar selectedPreview;
         private int collapsedHeight;
         private bool isExpanded;
         private bool isInitialized;
@@ -207,12 +207,12 @@ namespace App.Dashboard {
         {
         }
 
-        private void LayoutPreviews(List<VirOJrgRXece3U9nHUf> allStatPreviews)
+        private void LayoutPreviews(List<StatBar> allStatPreviews)
         {
             previewList.Controls.Clear();
             emptyLabel.Visible = allStatPreviews.Count == 0;
             int height = 0;
-            foreach (VirOJrgRXece3U9nHUf curPreview in allStatPreviews)
+            foreach (StatBar curPreview in allStatPreviews)
             {
                 curPreview.RefreshView();
                 curPreview.Location = new Point(0, height);
@@ -256,7 +256,7 @@ namespace App.Dashboard {
 
         private void OnPreviewEnter(object sender, EventArgs e)
         {
-            VirOJrgRXece3U9nHUf statPreview = sender as VirOJrgRXece3U9nHUf;
+            StatBar statPreview = sender as StatBar;
             if (statPreview.HasError)
                 Cursor = Cursors.No;
         }
@@ -274,16 +274,16 @@ namespace App.Dashboard {
 
         private void OnPreviewClick(object sender, MouseEventArgs e)
         {
-            VirOJrgRXece3U9nHUf currentStatPreview = sender as VirOJrgRXece3U9nHUf;
+            StatBar currentStatPreview = sender as StatBar;
             if (currentStatPreview.HasError)
                 return;
             currentStatPreview.SetDarkBackground();
             selectedPreview = currentStatPreview;
             foreach (Control control in previewList.Controls)
             {
-                if (control is VirOJrgRXece3U9nHUf)
+                if (control is StatBar)
                 {
-                    VirOJrgRXece3U9nHUf statPreview = (control as VirOJrgRXece3U9nHUf);
+                    StatBar statPreview = (control as StatBar);
                     if (statPreview != sender)
                     {
                         statPreview.SetLightBackground();

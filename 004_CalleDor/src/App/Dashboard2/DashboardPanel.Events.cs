@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Catalog;
-using cNdIBDgbbCrxOxTNhBn;
+using StatBars;
 using DevComponents.DotNetBar;
 using CalleDor._5;
 using CalleDor._5.Properties;
@@ -156,10 +156,10 @@ namespace App.Dashboard2
 				graphics.DrawString(CalleDor._.Mainf.instance.GetRegisteredMail(), mailFont, Brushes.White, 350f, 89f);
 			}
 			List<HandHistoryData> S = new List<HandHistoryData>();
-			foreach (VirOJrgRXece3U9nHUf forcedHand in this.ForcedHands) {
+			foreach (StatBar forcedHand in this.ForcedHands) {
 				S.Add(forcedHand.Data);
 			}
-			foreach (VirOJrgRXece3U9nHUf optionalHand in this.OptionalHands) {
+			foreach (StatBar optionalHand in this.OptionalHands) {
 				S.Add(optionalHand.Data);
 			}
 			graphics.FillRectangle(Brushes.Black, 0, image.Height - 5, image.Width, image.Height - 5);

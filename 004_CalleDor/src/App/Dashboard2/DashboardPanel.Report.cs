@@ -21,7 +21,7 @@ using static StringTable.StringTable;
 
 namespace App.Dashboard2
 {
-    using cNdIBDgbbCrxOxTNhBn;
+    using StatBars;
 
     internal partial class DashboardPanel : LBUC
     {
@@ -128,7 +128,7 @@ namespace App.Dashboard2
                 int weakCount = 0;
                 int ratedCount = 0;
                 double total = 0;
-                List<VirOJrgRXece3U9nHUf> items = new List<VirOJrgRXece3U9nHUf>();
+                List<StatBar> items = new List<StatBar>();
                 for (int index = 0; index < statValues.Count; index++)
                 {
                     string name = statValues[index][0].ToString();
@@ -141,7 +141,7 @@ namespace App.Dashboard2
                         entry.IsHandFilterEnabled = entry.IsActionFilterEnabled = false;
                         entry.IsShowdownFiltered = true;
                     }
-                    VirOJrgRXece3U9nHUf item = new VirOJrgRXece3U9nHUf(entry);
+                    StatBar item = new StatBar(entry);
                     item.HasError = !ExcludedHandNames.Contains(name) && !SessionState.Registered;
                     items.Add(item);
                     if (entry.EquityStep != 0)
@@ -186,11 +186,11 @@ namespace App.Dashboard2
                         awareness.EncodedTableFilter = GetString2(754196);
                     }
                 }
-                this.ForcedHands = new List<VirOJrgRXece3U9nHUf>();
-                this.OptionalHands = new List<VirOJrgRXece3U9nHUf>();
-                var otherHands = new List<VirOJrgRXece3U9nHUf>();
-                var lockedHands = new List<VirOJrgRXece3U9nHUf>();
-                foreach (VirOJrgRXece3U9nHUf handItem in items)
+                this.ForcedHands = new List<StatBar>();
+                this.OptionalHands = new List<StatBar>();
+                var otherHands = new List<StatBar>();
+                var lockedHands = new List<StatBar>();
+                foreach (StatBar handItem in items)
                 {
                     if (handItem.HasError || handItem.Data.IsShowdownFiltered)
                     {
@@ -223,7 +223,7 @@ namespace App.Dashboard2
                         }
                         if (i != minIndex)
                         {
-                            VirOJrgRXece3U9nHUf swap = group[minIndex];
+                            StatBar swap = group[minIndex];
                             group[minIndex] = group[i];
                             group[i] = swap;
                         }
@@ -240,13 +240,13 @@ namespace App.Dashboard2
                         }
                         if (i != maxIndex)
                         {
-                            VirOJrgRXece3U9nHUf swap = group[maxIndex];
+                            StatBar swap = group[maxIndex];
                             group[maxIndex] = group[i];
                             group[i] = swap;
                         }
                     }
                 }
-                this.OrderedHands = new List<VirOJrgRXece3U9nHUf>();
+                this.OrderedHands = new List<StatBar>();
                 this.OrderedHands.AddRange(this.ForcedHands);
                 this.OrderedHands.AddRange(this.OptionalHands);
                 this.OrderedHands.AddRange(otherHands);

@@ -258,10 +258,10 @@ namespace App.Dashboard2
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private List<AdviceModels.AdviceItem> ToPreviewRows(List<cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf> orderedStatPreviews)
+        private List<AdviceModels.AdviceItem> ToPreviewRows(List<StatBars.StatBar> orderedStatPreviews)
         {
             List<AdviceModels.AdviceItem> rows = new List<AdviceModels.AdviceItem>();
-            foreach (cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf preview in orderedStatPreviews)
+            foreach (StatBars.StatBar preview in orderedStatPreviews)
             {
                 HandHistoryData stat = preview.Data;
                 AdviceModels.AdviceItem row = new AdviceModels.AdviceItem();

@@ -1,4 +1,4 @@
-using cNdIBDgbbCrxOxTNhBn;
+using StatBars;
 using StatSaves;
 using Splash;
 using App.Dialogs;
@@ -31,9 +31,9 @@ namespace App.Dashboard2
         private List<string> defaultColumns;
 
 
-        private List<cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf> ForcedHands;
-        private List<cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf> OptionalHands;
-        private List<cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf> OrderedHands;
+        private List<StatBars.StatBar> ForcedHands;
+        private List<StatBars.StatBar> OptionalHands;
+        private List<StatBars.StatBar> OrderedHands;
         internal RecordViewer.RecordsForm GridHost;
 
 
@@ -45,7 +45,7 @@ namespace App.Dashboard2
 
         internal static DashboardPanel Instance;
 
-        private cNdIBDgbbCrxOxTNhBn.VirOJrgRXece3U9nHUf selectedPreview;
+        private StatBars.StatBar selectedPreview;
 
 		private int expandedHeight;
 
@@ -126,10 +126,10 @@ namespace App.Dashboard2
 		{
             defaultColumns = new List<string> { "Int_MERGED", "Int_FLAT", "Video" };
         
-            ForcedHands = new List<VirOJrgRXece3U9nHUf>();
-            OptionalHands = new List<VirOJrgRXece3U9nHUf>();
+            ForcedHands = new List<StatBar>();
+            OptionalHands = new List<StatBar>();
 
-            OrderedHands = new List<VirOJrgRXece3U9nHUf>();
+            OrderedHands = new List<StatBar>();
             GridHost = new RecordViewer.RecordsForm();
             IsPreviewMode = true;
             IsLoaded = true;
@@ -206,11 +206,11 @@ namespace App.Dashboard2
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void AddPreviews(List<VirOJrgRXece3U9nHUf> allStatPreviews)
+		private void AddPreviews(List<StatBar> allStatPreviews)
 		{
 			int num = 0;
             
-			foreach (VirOJrgRXece3U9nHUf preview in allStatPreviews)
+			foreach (StatBar preview in allStatPreviews)
 			{
 				preview.RefreshView();
 				preview.Location = new System.Drawing.Point(0, num);
@@ -233,7 +233,7 @@ namespace App.Dashboard2
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnPreviewMouseEnter(object e, EventArgs h)
 		{
-			if((e as VirOJrgRXece3U9nHUf).HasError || (e as VirOJrgRXece3U9nHUf).Data.IsShowdownFiltered)
+			if((e as StatBar).HasError || (e as StatBar).Data.IsShowdownFiltered)
 			{
 				this.Cursor = System.Windows.Forms.Cursors.No;
 			}
@@ -253,7 +253,7 @@ namespace App.Dashboard2
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnPreviewClicked(object e, MouseEventArgs h)
 		{
-			VirOJrgRXece3U9nHUf preview = e as VirOJrgRXece3U9nHUf;
+			StatBar preview = e as StatBar;
 			if(preview.HasError || preview.Data.IsShowdownFiltered)
 			{
 				return;
@@ -262,9 +262,9 @@ namespace App.Dashboard2
 			this.selectedPreview = preview;
 			foreach(Control control in this.GridHost2.Controls)
 			{
-				if(control is VirOJrgRXece3U9nHUf)
+				if(control is StatBar)
 				{
-					VirOJrgRXece3U9nHUf otherPreview = control as VirOJrgRXece3U9nHUf;
+					StatBar otherPreview = control as StatBar;
 					if(otherPreview != e)
 					{
 						otherPreview.SetLightBackground();
@@ -438,7 +438,7 @@ namespace App.Dashboard2
 					this.ClearDetails();
 					this.GridHost2.Controls.Clear();
 					this.GridHost2.Controls.Clear();
-					StatsPreviewPanel.Instance.RefreshStatRows(new List<VirOJrgRXece3U9nHUf>());
+					StatsPreviewPanel.Instance.RefreshStatRows(new List<StatBar>());
 					this.RenderGauge(0);
 					this.StrongCountLabel.Text = "";
 					this.WeakCountLabel.Text = "";

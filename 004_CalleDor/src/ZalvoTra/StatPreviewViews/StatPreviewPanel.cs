@@ -29,7 +29,7 @@ namespace ZalvoTra.StatPreviewViews
     using Splash;
     using BrowserDialogs;
     using Dialogs4;
-    using cNdIBDgbbCrxOxTNhBn;
+    using StatBars;
     using Strings = global::StringTable.StringTable;
 
     internal class StatPreviewPanel : CalleDor._5.LBUC
@@ -168,14 +168,14 @@ namespace ZalvoTra.StatPreviewViews
         {
         }
 
-        public void UpdateStatPreviews(List<List<VirOJrgRXece3U9nHUf>> allStatPreviews)
+        public void UpdateStatPreviews(List<List<StatBar>> allStatPreviews)
         {
             seatNotes = new List<string>[] { new List<string>(), new List<string>(), new List<string>(), new List<string>(), new List<string>(), new List<string>() };
             PictureBox[] imgs = new PictureBox[] { gradeTopRight, gradeRight, gradeBottomRight, gradeBottomLeft, gradeLeft, gradeTopLeft };
             for (int i = 0; i < 6; i++)
             {
                 double num = 0;
-                foreach (VirOJrgRXece3U9nHUf preview in allStatPreviews[i])
+                foreach (StatBar preview in allStatPreviews[i])
                 {
                     num += preview.Data.EquityStep;
                     if (!preview.HasError)
@@ -192,7 +192,7 @@ namespace ZalvoTra.StatPreviewViews
                     if(SessionState.Registered || (!SessionState.Registered && i < 2))
                     {
                         imgs[i].Show();
-                        imgs[i].Image = VirOJrgRXece3U9nHUf.GetGradeImage(num / ((double)allStatPreviews[i].Count));
+                        imgs[i].Image = StatBar.GetGradeImage(num / ((double)allStatPreviews[i].Count));
                     }
                     else
                     {

@@ -12,9 +12,9 @@ using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
-namespace cNdIBDgbbCrxOxTNhBn
+namespace StatBars
 {
-	internal class VirOJrgRXece3U9nHUf : LBUC
+	internal class StatBar : LBUC
 	{
 		public HandHistoryData Data;
 
@@ -85,7 +85,7 @@ namespace cNdIBDgbbCrxOxTNhBn
 		private PictureBox zoomInPicture;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public VirOJrgRXece3U9nHUf()
+		public StatBar()
 		{
 			highlightBackColor = Color.FromArgb(241, 241, 241);
 			normalBackColor = Color.FromArgb(253, 254, 255);
@@ -96,7 +96,7 @@ namespace cNdIBDgbbCrxOxTNhBn
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public VirOJrgRXece3U9nHUf(HandHistoryData e)
+		public StatBar(HandHistoryData e)
 		{
 			highlightBackColor = Color.FromArgb(241, 241, 241);
 			normalBackColor = Color.FromArgb(253, 254, 255);
@@ -581,7 +581,7 @@ namespace cNdIBDgbbCrxOxTNhBn
 		private void InitializeComponent()
 		{
 			components = new Container();
-			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(VirOJrgRXece3U9nHUf));
+			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(StatBar));
 			progressBar = new ProgressBarX();
 			valueLabel = new Label();
 			titleLabel = new Label();
