@@ -8,7 +8,6 @@ using DateRangeDialog;
 using HandAnalysis;
 using HandAnalysis2;
 using LeakTracking;
-using vCjFvA34XscsvHesKk1;
 using Xunit;
 
 public class Step1LeakCardTests

@@ -3,7 +3,7 @@ using System.Xml;
 using System.Collections.Generic;
 
 using App.PokerSpots;
-using vCjFvA34XscsvHesKk1;
+using LeakTracking;
 using Categories;
 using LeakReport.Persistence;
 using DateRangeDialog;

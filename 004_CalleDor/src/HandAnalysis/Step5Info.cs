@@ -172,9 +172,9 @@ namespace HandAnalysis
             return null;
         }
 
-        internal static List<vCjFvA34XscsvHesKk1.Leak> LoadStep5Infos(bool is6Max, Stake stake)
+        internal static List<LeakTracking.Leak> LoadStep5Infos(bool is6Max, Stake stake)
         {
-            List<vCjFvA34XscsvHesKk1.Leak> leaks = new List<vCjFvA34XscsvHesKk1.Leak>();
+            List<LeakTracking.Leak> leaks = new List<LeakTracking.Leak>();
             try
             {
                 XmlDocument document = LeakReport.Persistence.XmlStore.LoadDocument();
@@ -191,7 +191,7 @@ namespace HandAnalysis
                 for (int i = 1; i <= 4; i++)
                 {
                     XmlElement groupElement = (XmlElement)reportElement.GetElementsByTagName(StringTable.StringTable.GetString2(748724) + i.ToString())[0];
-                    vCjFvA34XscsvHesKk1.Leak leak = new vCjFvA34XscsvHesKk1.Leak(i == 1 && !PlayerSession.SessionState.Registered || PlayerSession.SessionState.Registered);
+                    LeakTracking.Leak leak = new LeakTracking.Leak(i == 1 && !PlayerSession.SessionState.Registered || PlayerSession.SessionState.Registered);
                     leak.HandCount = int.Parse(groupElement.Attributes[StringTable.StringTable.GetString2(748738)].Value);
                     leak.SetKey(HandAnalysis2.HandAnalysisForm.GetRangeLabel(i));
                     XmlElement evElement = (XmlElement)groupElement.GetElementsByTagName(StringTable.StringTable.GetString2(748762))[0];

@@ -21,7 +21,7 @@ using Persistence2;
 using Localization;
 using LocaleSupport;
 using DesignSupport;
-using vCjFvA34XscsvHesKk1;
+using LeakTracking;
 using CalleDor._5;
 using Strings = StringTable.StringTable;
 

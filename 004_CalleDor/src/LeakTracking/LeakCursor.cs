@@ -6,41 +6,41 @@ namespace LeakTracking
 {
     internal class LeakCursor
     {
-        private readonly List<vCjFvA34XscsvHesKk1.Leak> leaks;
+        private readonly List<LeakTracking.Leak> leaks;
 
-        private Dictionary<vCjFvA34XscsvHesKk1.Leak.Bucket, List<vCjFvA34XscsvHesKk1.Leak>> buckets;
+        private Dictionary<LeakTracking.Leak.Bucket, List<LeakTracking.Leak>> buckets;
 
-        private vCjFvA34XscsvHesKk1.Leak.Bucket currentKind;
+        private LeakTracking.Leak.Bucket currentKind;
 
         private int position;
 
-        private List<vCjFvA34XscsvHesKk1.Leak> GetLeaks()
+        private List<LeakTracking.Leak> GetLeaks()
         {
             return this.leaks;
         }
 
-        public vCjFvA34XscsvHesKk1.Leak CurrentLeak()
+        public LeakTracking.Leak CurrentLeak()
         {
-            if (this.buckets[vCjFvA34XscsvHesKk1.Leak.Bucket.None].Count <= this.Position())
+            if (this.buckets[LeakTracking.Leak.Bucket.None].Count <= this.Position())
             {
                 return null;
             }
-            return this.buckets[vCjFvA34XscsvHesKk1.Leak.Bucket.None][this.Position()];
+            return this.buckets[LeakTracking.Leak.Bucket.None][this.Position()];
         }
 
-        public vCjFvA34XscsvHesKk1.Leak.Bucket CurrentKind()
+        public LeakTracking.Leak.Bucket CurrentKind()
         {
             return this.currentKind;
         }
 
-        private void SetCurrentKind(vCjFvA34XscsvHesKk1.Leak.Bucket e)
+        private void SetCurrentKind(LeakTracking.Leak.Bucket e)
         {
             this.currentKind = e;
         }
 
         public int ActiveCount()
         {
-            return this.buckets[vCjFvA34XscsvHesKk1.Leak.Bucket.None].Count;
+            return this.buckets[LeakTracking.Leak.Bucket.None].Count;
         }
 
         public int Position()
@@ -55,7 +55,7 @@ namespace LeakTracking
 
         public bool HasNext()
         {
-            return this.buckets[vCjFvA34XscsvHesKk1.Leak.Bucket.None].Count > this.Position() + 1;
+            return this.buckets[LeakTracking.Leak.Bucket.None].Count > this.Position() + 1;
         }
 
         public bool HasPrevious()
@@ -63,18 +63,18 @@ namespace LeakTracking
             return this.Position() > 0;
         }
 
-        public vCjFvA34XscsvHesKk1.Leak NextLeak()
+        public LeakTracking.Leak NextLeak()
         {
             int num = this.Position();
             this.SetPosition(num + 1);
-            if (this.buckets[vCjFvA34XscsvHesKk1.Leak.Bucket.None].Count <= this.Position())
+            if (this.buckets[LeakTracking.Leak.Bucket.None].Count <= this.Position())
             {
                 return null;
             }
-            return this.buckets[vCjFvA34XscsvHesKk1.Leak.Bucket.None][this.Position()];
+            return this.buckets[LeakTracking.Leak.Bucket.None][this.Position()];
         }
 
-        public LeakCursor(List<vCjFvA34XscsvHesKk1.Leak> leaks)
+        public LeakCursor(List<LeakTracking.Leak> leaks)
         {
             this.leaks = leaks;
             this.Reset();
@@ -82,19 +82,19 @@ namespace LeakTracking
 
         private void Reset()
         {
-            this.SetCurrentKind(global::PlayerSession.SessionState.Registered ? vCjFvA34XscsvHesKk1.Leak.Bucket.PlayerLeak : vCjFvA34XscsvHesKk1.Leak.Bucket.NoLeak);
+            this.SetCurrentKind(global::PlayerSession.SessionState.Registered ? LeakTracking.Leak.Bucket.PlayerLeak : LeakTracking.Leak.Bucket.NoLeak);
             this.SetPosition(0);
             this.BuildBuckets();
         }
 
-        public int CountOf(vCjFvA34XscsvHesKk1.Leak.Bucket e)
+        public int CountOf(LeakTracking.Leak.Bucket e)
         {
-            if (e == vCjFvA34XscsvHesKk1.Leak.Bucket.NoLeak)
+            if (e == LeakTracking.Leak.Bucket.NoLeak)
             {
                 return this.ActiveCount();
             }
             int num = 0;
-            foreach (vCjFvA34XscsvHesKk1.Leak leak in this.buckets[vCjFvA34XscsvHesKk1.Leak.Bucket.None])
+            foreach (LeakTracking.Leak leak in this.buckets[LeakTracking.Leak.Bucket.None])
             {
                 if (leak.GetBucket() == e)
                 {
@@ -106,37 +106,37 @@ namespace LeakTracking
 
         private void BuildBuckets()
         {
-            this.buckets = new Dictionary<vCjFvA34XscsvHesKk1.Leak.Bucket, List<vCjFvA34XscsvHesKk1.Leak>>
+            this.buckets = new Dictionary<LeakTracking.Leak.Bucket, List<LeakTracking.Leak>>
             {
                 {
-                    vCjFvA34XscsvHesKk1.Leak.Bucket.None,
-                    new List<vCjFvA34XscsvHesKk1.Leak>()
+                    LeakTracking.Leak.Bucket.None,
+                    new List<LeakTracking.Leak>()
                 }
             };
-            foreach (vCjFvA34XscsvHesKk1.Leak leak in this.GetLeaks())
+            foreach (LeakTracking.Leak leak in this.GetLeaks())
             {
-                vCjFvA34XscsvHesKk1.Leak.Bucket bucket = leak.GetBucket();
-                if (bucket != vCjFvA34XscsvHesKk1.Leak.Bucket.NoWinnerSoIdeterminable)
+                LeakTracking.Leak.Bucket bucket = leak.GetBucket();
+                if (bucket != LeakTracking.Leak.Bucket.NoWinnerSoIdeterminable)
                 {
-                    this.buckets[vCjFvA34XscsvHesKk1.Leak.Bucket.None].Add(leak);
+                    this.buckets[LeakTracking.Leak.Bucket.None].Add(leak);
                 }
             }
         }
 
         public int TotalCount()
         {
-            return this.GetLeaks().Count<vCjFvA34XscsvHesKk1.Leak>();
+            return this.GetLeaks().Count<LeakTracking.Leak>();
         }
 
         public void CountBySide(out int playerLeaks, out int opponentLeaks)
         {
             playerLeaks = 0;
             opponentLeaks = 0;
-            foreach (vCjFvA34XscsvHesKk1.Leak n in this.GetLeaks())
+            foreach (LeakTracking.Leak n in this.GetLeaks())
             {
-                if (n.GetBucket() != vCjFvA34XscsvHesKk1.Leak.Bucket.NoWinnerSoIdeterminable)
+                if (n.GetBucket() != LeakTracking.Leak.Bucket.NoWinnerSoIdeterminable)
                 {
-                    if (n.GetBucket() != vCjFvA34XscsvHesKk1.Leak.Bucket.OpponentLeak)
+                    if (n.GetBucket() != LeakTracking.Leak.Bucket.OpponentLeak)
                     {
                         int num = playerLeaks;
                         playerLeaks = num + 1;
@@ -150,10 +150,10 @@ namespace LeakTracking
             }
         }
 
-        public vCjFvA34XscsvHesKk1.Leak.Bucket StepForward()
+        public LeakTracking.Leak.Bucket StepForward()
         {
-            vCjFvA34XscsvHesKk1.Leak.Bucket result = (this.Position() + 1 < this.buckets[vCjFvA34XscsvHesKk1.Leak.Bucket.None].Count) ? this.GetBoundaryKind(true) : vCjFvA34XscsvHesKk1.Leak.Bucket.NoWinnerSoIdeterminable;
-            if (this.Position() + 1 < this.buckets[vCjFvA34XscsvHesKk1.Leak.Bucket.None].Count)
+            LeakTracking.Leak.Bucket result = (this.Position() + 1 < this.buckets[LeakTracking.Leak.Bucket.None].Count) ? this.GetBoundaryKind(true) : LeakTracking.Leak.Bucket.NoWinnerSoIdeterminable;
+            if (this.Position() + 1 < this.buckets[LeakTracking.Leak.Bucket.None].Count)
             {
                 int num = this.Position();
                 this.SetPosition(num + 1);
@@ -161,20 +161,20 @@ namespace LeakTracking
             return result;
         }
 
-        public vCjFvA34XscsvHesKk1.Leak.Bucket GetBoundaryKind(bool direction)
+        public LeakTracking.Leak.Bucket GetBoundaryKind(bool direction)
         {
-            vCjFvA34XscsvHesKk1.Leak.Bucket bucket = this.buckets[vCjFvA34XscsvHesKk1.Leak.Bucket.None][this.Position()].GetBucket();
-            vCjFvA34XscsvHesKk1.Leak.Bucket bucket2 = this.buckets[vCjFvA34XscsvHesKk1.Leak.Bucket.None][this.Position() + (direction ? 1 : -1)].GetBucket();
+            LeakTracking.Leak.Bucket bucket = this.buckets[LeakTracking.Leak.Bucket.None][this.Position()].GetBucket();
+            LeakTracking.Leak.Bucket bucket2 = this.buckets[LeakTracking.Leak.Bucket.None][this.Position() + (direction ? 1 : -1)].GetBucket();
             if (bucket != bucket2)
             {
                 return bucket2;
             }
-            return vCjFvA34XscsvHesKk1.Leak.Bucket.NoWinnerSoIdeterminable;
+            return LeakTracking.Leak.Bucket.NoWinnerSoIdeterminable;
         }
 
-        public vCjFvA34XscsvHesKk1.Leak.Bucket StepBack()
+        public LeakTracking.Leak.Bucket StepBack()
         {
-            vCjFvA34XscsvHesKk1.Leak.Bucket result = (this.Position() > 0) ? this.GetBoundaryKind(false) : vCjFvA34XscsvHesKk1.Leak.Bucket.NoWinnerSoIdeterminable;
+            LeakTracking.Leak.Bucket result = (this.Position() > 0) ? this.GetBoundaryKind(false) : LeakTracking.Leak.Bucket.NoWinnerSoIdeterminable;
             if (this.Position() > 0)
             {
                 int num = this.Position();
@@ -183,10 +183,10 @@ namespace LeakTracking
             return result;
         }
 
-        public void SeekKind(vCjFvA34XscsvHesKk1.Leak.Bucket e, bool ifLeak = false)
+        public void SeekKind(LeakTracking.Leak.Bucket e, bool ifLeak = false)
         {
             this.SetCurrentKind(e);
-            if (e == vCjFvA34XscsvHesKk1.Leak.Bucket.NoLeak)
+            if (e == LeakTracking.Leak.Bucket.NoLeak)
             {
                 this.SetPosition(0);
                 return;
@@ -194,7 +194,7 @@ namespace LeakTracking
             if (!ifLeak)
             {
                 int num = 0;
-                foreach (vCjFvA34XscsvHesKk1.Leak leak in this.buckets[vCjFvA34XscsvHesKk1.Leak.Bucket.None])
+                foreach (LeakTracking.Leak leak in this.buckets[LeakTracking.Leak.Bucket.None])
                 {
                     if (leak.GetBucket() == this.CurrentKind())
                     {

@@ -11,7 +11,7 @@ using CalleDor._5;
 using LeakReport.Persistence;
 using Localization;
 using PlayerSession;
-using vCjFvA34XscsvHesKk1;
+using LeakTracking;
 
 namespace StatSaves
 {

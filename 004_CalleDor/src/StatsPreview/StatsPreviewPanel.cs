@@ -47,7 +47,7 @@ namespace StatsPreview
             panel17.Text = LocalizationManager.TranslateWithFallback(StringTable.StringTable.GetString2(678420));
             panel8.Text = LocalizationManager.TranslateWithFallback(StringTable.StringTable.GetString2(678432));
         }
-        internal static bool IsFilterableStat(vCjFvA34XscsvHesKk1.Leak e)
+        internal static bool IsFilterableStat(LeakTracking.Leak e)
         {
             if (e.Weight <= 0f)
                 return false;
@@ -64,7 +64,7 @@ namespace StatsPreview
                 s == CalleDor._.Stat.ContinuationBetOOP ||
                 (s == CalleDor._.Stat.FlopFoldVsCbet && e.isResolved);
         }
-        internal static List<IHM2PlayerHand> GetMatchingHands(vCjFvA34XscsvHesKk1.Leak e)
+        internal static List<IHM2PlayerHand> GetMatchingHands(LeakTracking.Leak e)
         {
             List<IHM2PlayerHand> toR = new List<IHM2PlayerHand>();
             var snapshot = (StatSaves.SaveSnapshot)e.Context;

@@ -4,7 +4,7 @@ using System.Xml;
 using System.Windows.Forms;
 using CalleDor._;
 using System.Xml.Xsl;
-using vCjFvA34XscsvHesKk1;
+using LeakTracking;
 using CalleDor;
 using System.Web;
 using LeakReport.Persistence;

@@ -12,7 +12,7 @@ namespace App.Combinations
 {
     internal partial class CombinationForm : CalleDor._5.LBUC
     {
-        private void BuildReport(bool fromReport, vCjFvA34XscsvHesKk1.Leak report, CalleDor._5.Stake currentStake, bool byRaiser, bool includeSuffix, int customAmount, string preset, DateTime startDate, DateTime endDate)
+        private void BuildReport(bool fromReport, LeakTracking.Leak report, CalleDor._5.Stake currentStake, bool byRaiser, bool includeSuffix, int customAmount, string preset, DateTime startDate, DateTime endDate)
         {
             LocaleSupport.LocaleOverride.ApplyInvariantLocale();
             if (!fromReport)
@@ -269,14 +269,14 @@ namespace App.Combinations
             isLoaded = false;
         }
 
-        private void ReloadFromReport(vCjFvA34XscsvHesKk1.Leak report)
+        private void ReloadFromReport(LeakTracking.Leak report)
         {
             App.Advices.AdviceRecord record = report.Context as App.Advices.AdviceRecord;
             ReloadStats(true, report, report.StakeLevel, report.isMarked, record.Origin.IncludeSuffix, record.Origin.CustomAmount, record.Origin.SelectedPreset, record.Origin.RangeStart, record.Origin.RangeEnd);
             isLoaded = false;
         }
 
-        private void ReloadStats(bool fromReport, vCjFvA34XscsvHesKk1.Leak report, CalleDor._5.Stake currentStake, bool byRaiser, bool includeSuffix, int customAmount, string preset, DateTime startDate, DateTime endDate)
+        private void ReloadStats(bool fromReport, LeakTracking.Leak report, CalleDor._5.Stake currentStake, bool byRaiser, bool includeSuffix, int customAmount, string preset, DateTime startDate, DateTime endDate)
         {
             LocaleSupport.LocaleOverride.ApplyInvariantLocale();
             if (!fromReport)

@@ -13,7 +13,7 @@ using Localization;
 using LocaleSupport;
 using PlayerSession;
 using Statistics;
-using vCjFvA34XscsvHesKk1;
+using LeakTracking;
 
 namespace App.Combinations
 {

@@ -15,7 +15,7 @@ namespace App.Items
         #region fields
 
         internal event EventHandler SizeToggled;
-        private vCjFvA34XscsvHesKk1.Leak leakItem;
+        private LeakTracking.Leak leakItem;
         private bool expanded;
         private int collapsedHeight;
 
@@ -29,7 +29,7 @@ namespace App.Items
             InitializeComponent();
         }
 
-        public ItemPanel(int rank, vCjFvA34XscsvHesKk1.Leak item)
+        public ItemPanel(int rank, LeakTracking.Leak item)
         {
             InitializeComponent();
             leakItem = item;

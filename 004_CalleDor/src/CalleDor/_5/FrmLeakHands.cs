@@ -18,7 +18,7 @@ using HandAnalysis2;
 using LeakAnalysis.Ui;
 using ZalvoTra.StatPreviewViews;
 using StatsPreview;
-using vCjFvA34XscsvHesKk1;
+using LeakTracking;
 
 namespace CalleDor._5
 {

@@ -6,7 +6,7 @@ using DataAccess;
 using DateRangeDialog;
 using Localization;
 using LeakReport.Persistence;
-using vCjFvA34XscsvHesKk1;
+using LeakTracking;
 
 namespace CalleDor._5
 {

@@ -34,7 +34,7 @@ using System.Web;
 using System.Windows.Forms;
 using System.Drawing;
 using Trading.Offers;
-using Leak = vCjFvA34XscsvHesKk1.Leak;
+using Leak = LeakTracking.Leak;
 
 
 namespace CalleDor._5

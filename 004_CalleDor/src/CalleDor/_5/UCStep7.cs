@@ -23,7 +23,7 @@ using PlayerSession;
 using PokerStatistics2;
 using Registration;
 using Trading.Offers;
-using vCjFvA34XscsvHesKk1;
+using LeakTracking;
 using Strings = StringTable.StringTable;
 
 namespace CalleDor._5

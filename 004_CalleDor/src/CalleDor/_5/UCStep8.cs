@@ -693,7 +693,7 @@ namespace CalleDor._5
         #endregion
 
         #region Filtered hands lookup:
-        internal static List<IHM2PlayerHand> GetMatchingHands(vCjFvA34XscsvHesKk1.Leak query)
+        internal static List<IHM2PlayerHand> GetMatchingHands(LeakTracking.Leak query)
         {
             ReportExporter exporter = query.Context as ReportExporter;
             List<HandResult> list3 = new List<HandResult>();

@@ -7,7 +7,7 @@ namespace LeakAnalysis.Ui
     using System.Windows.Forms;
     using HoldemManager.Infrastructure.Interfaces.Services.Poker;
     using CalleDor._5;
-    using vCjFvA34XscsvHesKk1;
+    using LeakTracking;
     using Categories;
     using HandBarDisplay;
     using DateRangeDialog;

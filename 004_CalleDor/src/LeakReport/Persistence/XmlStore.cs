@@ -8,7 +8,7 @@ using System.Xml.XPath;
 using Localization;
 using DateRangeDialog;
 using CollectionHelpers;
-using vCjFvA34XscsvHesKk1;
+using LeakTracking;
 
 namespace LeakReport.Persistence
 {

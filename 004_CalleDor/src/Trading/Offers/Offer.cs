@@ -53,8 +53,8 @@ namespace Trading.Offers
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static List<vCjFvA34XscsvHesKk1.Leak> BuildLeaks(bool isSixMax, CalleDor._5.Stake stake) {
-            List<vCjFvA34XscsvHesKk1.Leak> leaks = new List<vCjFvA34XscsvHesKk1.Leak>();
+        internal static List<LeakTracking.Leak> BuildLeaks(bool isSixMax, CalleDor._5.Stake stake) {
+            List<LeakTracking.Leak> leaks = new List<LeakTracking.Leak>();
             try {
                 List<object[]> groups = ReadGroups(isSixMax, stake);
                 XmlDocument document = LeakReport.Persistence.XmlStore.LoadDocument();
@@ -69,7 +69,7 @@ namespace Trading.Offers
                     DateRangeDialog.DateRangeForm detail = LeakReport.Persistence.XmlStore.ReadRunRecord((XmlElement)node);
                     Offer offer = new Offer(level, 0d, 0d, 0d, 0d, null);
                     offer.Detail = detail;
-                    vCjFvA34XscsvHesKk1.Leak leak = new vCjFvA34XscsvHesKk1.Leak(PlayerSession.SessionState.Registered);
+                    LeakTracking.Leak leak = new LeakTracking.Leak(PlayerSession.SessionState.Registered);
                     leak.SetKey(StringTable.StringTable.GetString2(747356));
                     leak.SetKey(CalleDor._5.UCStep7.Instance.GetRangeNames()[level - 1]);
                     leak.StakeLevel = stake;

@@ -12,7 +12,7 @@ namespace ZalvoTra.Controls
     internal class LeakGauge : CalleDor._5.LBUC
     {
         public Catalog.HandHistoryData handData;
-        public vCjFvA34XscsvHesKk1.Leak student;
+        public LeakTracking.Leak student;
         public bool isLocked;
         private PictureBox dropPicture;
         private Label dropLabel;
@@ -52,7 +52,7 @@ namespace ZalvoTra.Controls
         private PictureBox handsPicture;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public LeakGauge(vCjFvA34XscsvHesKk1.Leak e)
+        public LeakGauge(LeakTracking.Leak e)
         {
             this.highlightColor = System.Drawing.Color.FromArgb(0xf1, 0xf1, 0xf1);
             this.secondaryColor = System.Drawing.Color.FromArgb(0xde, 0xde, 0xde);
@@ -119,7 +119,7 @@ namespace ZalvoTra.Controls
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void UpdateHandsIconVisibility(vCjFvA34XscsvHesKk1.Leak e)
+        private void UpdateHandsIconVisibility(LeakTracking.Leak e)
         {
             this.handsPicture.Visible = (((e.Category == 2) && StatsPreview.StatsPreviewPanel.IsFilterableStat(e)) || (((e.Category == 3) && ZalvoTra.StatPreviewViews.StatPreviewPanel.IsTrackedStat(e)) || (((e.Category == 4) || (e.Category == 5)) || ((e.Category == 6) || (e.Category == 7))))) || (e.Category == 8);
         }
@@ -135,7 +135,7 @@ namespace ZalvoTra.Controls
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public LeakGauge(Catalog.HandHistoryData e, int h, vCjFvA34XscsvHesKk1.Leak i)
+        public LeakGauge(Catalog.HandHistoryData e, int h, LeakTracking.Leak i)
         {
             this.highlightColor = System.Drawing.Color.FromArgb(0xf1, 0xf1, 0xf1);
             this.secondaryColor = System.Drawing.Color.FromArgb(0xde, 0xde, 0xde);

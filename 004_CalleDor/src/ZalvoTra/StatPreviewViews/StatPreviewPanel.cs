@@ -346,7 +346,7 @@ namespace ZalvoTra.StatPreviewViews
             this.Cursor = flag ? Cursors.Hand : Cursors.Default;
         }
 
-        static internal bool IsTrackedStat(vCjFvA34XscsvHesKk1.Leak e)
+        static internal bool IsTrackedStat(LeakTracking.Leak e)
         {
             if (e.Weight <= 0f)
             {
@@ -369,7 +369,7 @@ namespace ZalvoTra.StatPreviewViews
             return false;
         }
 
-        static internal List<IHM2PlayerHand> GetMatchingHands(vCjFvA34XscsvHesKk1.Leak e)
+        static internal List<IHM2PlayerHand> GetMatchingHands(LeakTracking.Leak e)
         {
             var ret = new List<IHM2PlayerHand>();
             SaveSnapshot hudFromCoord = (SaveSnapshot)e.Context;

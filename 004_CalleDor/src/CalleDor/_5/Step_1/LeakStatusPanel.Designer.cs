@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using CalleDor._5.Utils;
-using Bucket = vCjFvA34XscsvHesKk1.Leak.Bucket;
+using Bucket = LeakTracking.Leak.Bucket;
 
 namespace CalleDor._5.Step_1 {
 	public partial class LeakStatusPanel {

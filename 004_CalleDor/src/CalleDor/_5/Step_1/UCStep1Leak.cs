@@ -8,7 +8,7 @@ using CalleDor._5.Properties;
 using CalleDor._;
 using HoldemManager.Infrastructure.Interfaces.Services.Poker;
 using Catalog;
-using vCjFvA34XscsvHesKk1;
+using LeakTracking;
 using HandAnalysis;
 using HandAnalysis2;
 using App.Advices;

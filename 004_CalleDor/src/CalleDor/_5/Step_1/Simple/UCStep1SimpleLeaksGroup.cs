@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using vCjFvA34XscsvHesKk1;
+using LeakTracking;
 
 namespace CalleDor._5.Step_1.Simple
 {

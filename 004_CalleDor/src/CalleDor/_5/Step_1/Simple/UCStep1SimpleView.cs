@@ -11,7 +11,7 @@ using HandAnalysis;
 using CalleDor._5.Step_1.Simple;
 using StatSaves;
 using Trading.Offers;
-using vCjFvA34XscsvHesKk1;
+using LeakTracking;
 using Stake = HMClass.enumStake;
 
 namespace CalleDor._5.Step_1.Simple

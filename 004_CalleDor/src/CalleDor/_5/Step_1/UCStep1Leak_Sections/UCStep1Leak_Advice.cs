@@ -12,7 +12,7 @@ using System.Windows.Forms;
 using Fonts;
 using Localization;
 using PlayerSession;
-using vCjFvA34XscsvHesKk1;
+using LeakTracking;
 using Links;
 
 namespace CalleDor._5.Step_1.UCStep1Leak_Sections

@@ -32,7 +32,7 @@ using ServerExceptions;
 using StatDefinitions;
 using StatProviding;
 using StatsPreview;
-using vCjFvA34XscsvHesKk1;
+using LeakTracking;
 using Application = System.Windows.Forms.Application;
 using DataGridView = System.Windows.Forms.DataGridView;
 using DataGridViewCellEventArgs = System.Windows.Forms.DataGridViewCellEventArgs;

@@ -8,7 +8,7 @@ using Categories;
 using HandStakeAnalysis;
 using LeakReport.Persistence;
 
-namespace vCjFvA34XscsvHesKk1
+namespace LeakTracking
 {
     internal class Leak
     {
