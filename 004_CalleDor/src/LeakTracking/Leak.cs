@@ -37,7 +37,7 @@ namespace LeakTracking
         internal double BaseEv;
         internal double TargetEv;
         internal double TotalRange;
-        internal double YpRHteveSB5;
+        internal double Severity;
         internal List<string> Advice = new List<string>();
         internal List<KeyValuePair<string, string[]>> MessageLines;
         internal List<HandResult> TaggedHands;

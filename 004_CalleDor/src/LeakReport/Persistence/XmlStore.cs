@@ -295,7 +295,7 @@ namespace LeakReport.Persistence
                     leak_node.Attributes.Append(opportunities_attribute);
 
                     XmlAttribute severity_attribute = document.CreateAttribute(StringTable.StringTable.GetString2(735534));
-                    severity_attribute.Value = leak.YpRHteveSB5.ToString();
+                    severity_attribute.Value = leak.Severity.ToString();
                     leak_node.Attributes.Append(severity_attribute);
 
                     XmlAttribute specifications_attribute = document.CreateAttribute(StringTable.StringTable.GetString2(735554));
@@ -335,8 +335,8 @@ namespace LeakReport.Persistence
                     newleak.Advice = new List<string>(leacknode.Attributes[StringTable.StringTable.GetString2(735616)].Value.Split(','));
                     newleak.BaseEv = double.Parse(leacknode.Attributes[StringTable.StringTable.GetString2(735632)].Value);
 
-                    if (!double.TryParse(leacknode.Attributes[StringTable.StringTable.GetString2(735646)].Value, out newleak.YpRHteveSB5))
-                        newleak.YpRHteveSB5 = double.NaN;
+                    if (!double.TryParse(leacknode.Attributes[StringTable.StringTable.GetString2(735646)].Value, out newleak.Severity))
+                        newleak.Severity = double.NaN;
 
                     newleak.SetKey(leacknode.Attributes[StringTable.StringTable.GetString2(735666)].Value);
                     newleak.HandCount = int.Parse(leacknode.Attributes[StringTable.StringTable.GetString2(735678)].Value);

@@ -85,7 +85,7 @@ namespace Trading.Offers
                     baseEv = double.Parse(values[3]);
                     otherEv = double.Parse(values[4]);
                     leak.BaseEv = baseEv;
-                    leak.YpRHteveSB5 = otherEv;
+                    leak.Severity = otherEv;
                     leak.Notes = CalleDor.@_.Mainf.FormatStakeLabel(level);
                     leak.Context = offer;
                     leak.Category = 7;
