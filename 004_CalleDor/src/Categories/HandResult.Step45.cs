@@ -18,19 +18,19 @@ namespace Categories
         }
 
         // Step 4: the player's hands at one seat.
-        internal static List<HandResult> fvDYA8UaOC(Stake stake, string preset, bool isUnbounded, int customAmount, bool sixMax, bool includeSuffix, DateTime start, DateTime end, string factorType, SeatPosition seat)
+        internal static List<HandResult> HandsAtSeat(Stake stake, string preset, bool isUnbounded, int customAmount, bool sixMax, bool includeSuffix, DateTime start, DateTime end, string factorType, SeatPosition seat)
         {
             return FilteredHands(stake, preset, isUnbounded, customAmount, sixMax, includeSuffix, start, end).Where(h => GetSeatPosition(h) == seat).Select(h => FromHand(h, false)).ToList();
         }
 
         // Step 4: the same hands of one hole-card key.
-        internal static List<HandResult> DI0gzVRdHv(Stake stake, string preset, bool isUnbounded, bool sixMax, bool includeSuffix, int customAmount, DateTime start, DateTime end, string factorType, SeatPosition seat, string holeCards)
+        internal static List<HandResult> HandsAtSeatWithHoleCards(Stake stake, string preset, bool isUnbounded, bool sixMax, bool includeSuffix, int customAmount, DateTime start, DateTime end, string factorType, SeatPosition seat, string holeCards)
         {
-            return fvDYA8UaOC(stake, preset, isUnbounded, customAmount, sixMax, includeSuffix, start, end, factorType, seat).Where(h => h.HoleCards == holeCards).ToList();
+            return HandsAtSeat(stake, preset, isUnbounded, customAmount, sixMax, includeSuffix, start, end, factorType, seat).Where(h => h.HoleCards == holeCards).ToList();
         }
 
         // Step 4: one result per hole-card key (its hands, net won and big blinds summed), the biggest losses first.
-        internal static List<HandResult> lj4g1Y8lFs(List<HandResult> hands)
+        internal static List<HandResult> GroupByHoleCards(List<HandResult> hands)
         {
             return hands.GroupBy(h => h.HoleCards).Select(g => new HandResult
             {
@@ -46,7 +46,7 @@ namespace Categories
         }
 
         // Step 4: the big blinds the grouped hands lost (negative) or won.
-        internal static double VeTgidexIM(List<HandResult> hands)
+        internal static double SumBigBlindsWon(List<HandResult> hands)
         {
             return hands.Sum(h => h.BigBlindsWon);
         }

@@ -56,7 +56,7 @@ namespace Categories
         }
 
         // The same seat under the full-ring names: the two seats before the cutoff are MP2 and MP.
-        internal static SeatPosition aMNgjGXYef(IHM2PlayerHand hand)
+        internal static SeatPosition GetFullRingSeatPosition(IHM2PlayerHand hand)
         {
             if (hand.NumberOfPlayers > 6 && hand.PositionType == 2)
                 return SeatPosition.MP2;

@@ -202,7 +202,7 @@ namespace HoldemHandFilters
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsThreeBetFromLatePosition(IHM2PlayerHand e)
         {
-            return CollectionHelpers.WindowUtilities.ContainsObject(Categories.HandResult.aMNgjGXYef(e), new object[]
+            return CollectionHelpers.WindowUtilities.ContainsObject(Categories.HandResult.GetFullRingSeatPosition(e), new object[]
             {
                 Categories.HandResult.SeatPosition.MP,
                 Categories.HandResult.SeatPosition.MP2
@@ -220,7 +220,7 @@ namespace HoldemHandFilters
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsThreeBetHandSubset(IHM2PlayerHand e)
         {
-            return CollectionHelpers.WindowUtilities.ContainsObject(Categories.HandResult.aMNgjGXYef(e), new object[]
+            return CollectionHelpers.WindowUtilities.ContainsObject(Categories.HandResult.GetFullRingSeatPosition(e), new object[]
             {
                 Categories.HandResult.SeatPosition.MP,
                 Categories.HandResult.SeatPosition.MP2
@@ -236,7 +236,7 @@ namespace HoldemHandFilters
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsThreeBetPremiumHand(IHM2PlayerHand e)
         {
-            return CollectionHelpers.WindowUtilities.ContainsObject(Categories.HandResult.aMNgjGXYef(e), new object[]
+            return CollectionHelpers.WindowUtilities.ContainsObject(Categories.HandResult.GetFullRingSeatPosition(e), new object[]
             {
                 Categories.HandResult.SeatPosition.MP,
                 Categories.HandResult.SeatPosition.MP2

@@ -185,8 +185,8 @@ namespace LeakAnalysis.Ui
             var list = new List<IHM2PlayerHand>();
             if (team.Advice.Count == 0) return list;
             Step4Infos step4Infos = team.Context as Step4Infos;
-            var allHands = HandResult.fvDYA8UaOC(step4Infos.Source, step4Infos.Header.SelectedPreset, step4Infos.Header.IsUnbounded, step4Infos.Header.CustomAmount, step4Infos.IsFinal, step4Infos.Header.IncludeSuffix, step4Infos.Header.RangeStart, step4Infos.Header.RangeEnd, step4Infos.Key, step4Infos.Category);
-            allHands = HandResult.lj4g1Y8lFs(allHands);
+            var allHands = HandResult.HandsAtSeat(step4Infos.Source, step4Infos.Header.SelectedPreset, step4Infos.Header.IsUnbounded, step4Infos.Header.CustomAmount, step4Infos.IsFinal, step4Infos.Header.IncludeSuffix, step4Infos.Header.RangeStart, step4Infos.Header.RangeEnd, step4Infos.Key, step4Infos.Category);
+            allHands = HandResult.GroupByHoleCards(allHands);
             CalleDor._.Logger.Log(GetString2(7272));
             CalleDor._.Logger.Log(step4Infos.Header.SelectedPreset + GetString2(7322) + step4Infos.Header.IsUnbounded.ToString() + GetString2(7328) + step4Infos.Header.CustomAmount.ToString() + GetString2(7334) + step4Infos.IsFinal + GetString2(7340) + step4Infos.Header.IncludeSuffix.ToString() + GetString2(7346) + step4Infos.Header.RangeStart.ToShortDateString() + GetString2(7352) + step4Infos.Header.RangeEnd.ToShortDateString() + GetString2(7358) + step4Infos.Key + GetString2(7364) + step4Infos.Category);
             string m_s = GetString2(7370);
@@ -216,7 +216,7 @@ namespace LeakAnalysis.Ui
             foreach (HandResult hand in allHands)
             {
                 if (stringList.Contains(hand.HoleCards))
-                    matchingHands.AddRange(HandResult.DI0gzVRdHv(step4Infos.Source, step4Infos.Header.SelectedPreset, step4Infos.Header.IsUnbounded, step4Infos.IsFinal, step4Infos.Header.IncludeSuffix, step4Infos.Header.CustomAmount, step4Infos.Header.RangeStart, step4Infos.Header.RangeEnd, step4Infos.Key, step4Infos.Category, hand.HoleCards));
+                    matchingHands.AddRange(HandResult.HandsAtSeatWithHoleCards(step4Infos.Source, step4Infos.Header.SelectedPreset, step4Infos.Header.IsUnbounded, step4Infos.IsFinal, step4Infos.Header.IncludeSuffix, step4Infos.Header.CustomAmount, step4Infos.Header.RangeStart, step4Infos.Header.RangeEnd, step4Infos.Key, step4Infos.Category, hand.HoleCards));
             }
             foreach (HandResult hand in matchingHands)
             {
@@ -247,8 +247,8 @@ namespace LeakAnalysis.Ui
                     else
                     {
                         handPanels[idx].Show();
-                        var allHands = HandResult.fvDYA8UaOC(stake, team, isHero, playerId, all_time, is_hu, date1, date2, factorType, positions[idx]);
-                        allHands = HandResult.lj4g1Y8lFs(allHands);
+                        var allHands = HandResult.HandsAtSeat(stake, team, isHero, playerId, all_time, is_hu, date1, date2, factorType, positions[idx]);
+                        allHands = HandResult.GroupByHoleCards(allHands);
                         handPanels[idx].LoadHands(positions[idx], allHands);
                         handPanels[idx].Tag = allHands;
                         var leaks = ShowLeaks(forExport, positions[idx], factorType, idx <= num0);
@@ -410,7 +410,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(7752), GetString2(7832),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -418,7 +418,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(7876), GetString2(7928),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -426,7 +426,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(7990), GetString2(8066),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -434,7 +434,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(8144), GetString2(8200),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -442,7 +442,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(8264), GetString2(8340),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades),
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades),
                           is_hero, shades, 4));
                     }
                 }
@@ -453,7 +453,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(8482), GetString2(8558),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -461,7 +461,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(8602), GetString2(8654),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -469,7 +469,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(8716), GetString2(8792),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -477,7 +477,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(8870), GetString2(8926),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -485,7 +485,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(8990), GetString2(9066),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                 }
@@ -498,7 +498,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(9210), GetString2(9286),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -506,7 +506,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(9330), GetString2(9382),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -514,7 +514,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(9446), GetString2(9522),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -522,7 +522,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(9600), GetString2(9656),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -530,7 +530,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(9720), GetString2(9796),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                 }
@@ -542,7 +542,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(9940), GetString2(10018),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -550,7 +550,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(10062), GetString2(10116),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -558,7 +558,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(10180), GetString2(10258),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -566,7 +566,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(10336), GetString2(10394),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -574,7 +574,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(10458), GetString2(10536),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                 }
@@ -586,7 +586,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(10680), GetString2(10756),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -594,7 +594,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(10800), GetString2(10852),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -602,7 +602,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(10916), GetString2(10992),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -610,7 +610,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(11070), GetString2(11126),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -618,7 +618,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(11190), GetString2(11266),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                 }
@@ -632,7 +632,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(11432), GetString2(11504),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -640,7 +640,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(11548), GetString2(11596),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -648,7 +648,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(11658), GetString2(11730),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -656,7 +656,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(11808), GetString2(11860),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -664,7 +664,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(11924), GetString2(11996),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                 }
@@ -676,7 +676,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(12140), GetString2(12212),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -684,7 +684,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(12292), GetString2(12364),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -692,7 +692,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(12442), GetString2(12494),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -700,7 +700,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(12558), GetString2(12630),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                 }
@@ -712,7 +712,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(12774), GetString2(12848),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -720,7 +720,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(12912), GetString2(12986),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -728,7 +728,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(13064), GetString2(13118),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -736,7 +736,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(13182), GetString2(13256),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                 }
@@ -748,7 +748,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(13400), GetString2(13472),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -756,7 +756,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(13516), GetString2(13564),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -764,7 +764,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(13628), GetString2(13700),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -772,7 +772,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(13844), GetString2(13916),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -780,7 +780,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(13980), GetString2(14052),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                 }
@@ -793,7 +793,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(14196), GetString2(14268),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -801,7 +801,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(14312), GetString2(14360),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -809,7 +809,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(14424), GetString2(14496),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -817,7 +817,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(14640), GetString2(14712),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -825,7 +825,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(14776), GetString2(14848),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                 }
@@ -839,7 +839,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(15008), GetString2(15074),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -847,7 +847,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(15118), GetString2(15160),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -855,7 +855,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(15224), GetString2(15290),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -863,7 +863,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(15368), GetString2(15414),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -871,7 +871,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(15478), GetString2(15544),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                 }
@@ -882,7 +882,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(15688), GetString2(15754),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -890,7 +890,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(15798), GetString2(15840),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -898,7 +898,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(15904), GetString2(15970),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -906,7 +906,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(16048), GetString2(16094),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -914,7 +914,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(16158), GetString2(16224),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                 }
@@ -926,7 +926,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(16368), GetString2(16434),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -934,7 +934,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(16478), GetString2(16520),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -942,7 +942,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(16584), GetString2(16650),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -950,7 +950,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(16728), GetString2(16774),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -958,7 +958,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(16838), GetString2(16904),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                 }
@@ -970,7 +970,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(17048), GetString2(17116),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -978,7 +978,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(17160), GetString2(17204),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -986,7 +986,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(17268), GetString2(17336),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -994,7 +994,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(17414), GetString2(17462),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -1002,7 +1002,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(17526), GetString2(17594),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                 }
@@ -1014,7 +1014,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(17738), GetString2(17804),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -1022,7 +1022,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(17882), GetString2(17948),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -1030,7 +1030,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(18012), GetString2(18078),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                 }
@@ -1045,7 +1045,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(18240), GetString2(18268),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -1053,7 +1053,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(18312), GetString2(18356),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -1061,7 +1061,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(18420), GetString2(18488),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -1069,7 +1069,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(18566), GetString2(18614),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -1077,7 +1077,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(18678), GetString2(18746),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                 }
@@ -1089,7 +1089,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(18890), GetString2(18958),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -1097,7 +1097,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(19002), GetString2(19046),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -1105,7 +1105,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(19110), GetString2(19180),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -1113,7 +1113,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(19258), GetString2(19306),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -1121,7 +1121,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(19370), GetString2(19438),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                 }
@@ -1133,7 +1133,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(19582), GetString2(19652),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -1141,7 +1141,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(19696), GetString2(19742),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -1149,7 +1149,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(19806), GetString2(19876),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -1157,7 +1157,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(19954), GetString2(20004),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -1165,7 +1165,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(20068), GetString2(20138),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                 }
@@ -1177,7 +1177,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(20282), GetString2(20350),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -1185,7 +1185,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(20394), GetString2(20438),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -1193,7 +1193,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(20502), GetString2(20570),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -1201,7 +1201,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(20648), GetString2(20696),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -1209,7 +1209,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(20760), GetString2(20828),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                 }
@@ -1221,7 +1221,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(20972), GetString2(21040),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -1229,7 +1229,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(21084), GetString2(21128),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     CalleDor._.Logger.Log(GetString2(21140) + allHands.Count);
@@ -1238,7 +1238,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(21392), GetString2(21460),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -1246,7 +1246,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(21538), GetString2(21586),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                     if (CollectLosingHands(ref shades, allHands, 8,
@@ -1254,7 +1254,7 @@ namespace LeakAnalysis.Ui
                     {
                         leaks.Add(new Leak(
                           GetString2(21650), GetString2(21718),
-                          HandResult.VeTgidexIM(shades), SumCounts(shades)
+                          HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
                 }
@@ -1342,7 +1342,7 @@ namespace LeakAnalysis.Ui
             var label = sender as Label;
             if (label.Tag == null) return;
             var clicked = label.Tag as HandResult;
-            var allHands = HandResult.DI0gzVRdHv(selectedStake, Filter.SelectedPreset, Filter.IsUnbounded, ModeComboBox.SelectedIndex == 0, Filter.IncludeSuffix, Filter.CustomAmount, Filter.RangeStart, Filter.RangeEnd, factorComboBox.Text, HandResult.GetSeatPosition(clicked.PlayerHand), clicked.HoleCards);
+            var allHands = HandResult.HandsAtSeatWithHoleCards(selectedStake, Filter.SelectedPreset, Filter.IsUnbounded, ModeComboBox.SelectedIndex == 0, Filter.IncludeSuffix, Filter.CustomAmount, Filter.RangeStart, Filter.RangeEnd, factorComboBox.Text, HandResult.GetSeatPosition(clicked.PlayerHand), clicked.HoleCards);
             handsGrid.Rows.Clear();
             foreach (HandResult hand in allHands)
             {
