@@ -226,7 +226,7 @@ namespace App.Items
             this.trendLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.trendLabel.ForeColor = System.Drawing.Color.Green;
             this.trendLabel.Location = new System.Drawing.Point(875, 27);
-            this.trendLabel.Name = "sPwaJUlaMAmDlDmPbnF";
+            this.trendLabel.Name = "trendLabel";
             this.trendLabel.Size = new System.Drawing.Size(21, 13);
             this.trendLabel.TabIndex = 57;
             this.trendLabel.Text = "-10";
@@ -238,7 +238,7 @@ namespace App.Items
             this.trendPicture.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.trendPicture.Image = global::CalleDor._5.Properties.Resources.arrow_red_up;
             this.trendPicture.Location = new System.Drawing.Point(862, 24);
-            this.trendPicture.Name = "rhSscXVKp9SOuRwqCzp";
+            this.trendPicture.Name = "trendPicture";
             this.trendPicture.Size = new System.Drawing.Size(13, 17);
             this.trendPicture.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
             this.trendPicture.TabIndex = 56;
@@ -256,7 +256,7 @@ namespace App.Items
             this.advicePanel.Controls.Add(this.expandPicture);
             this.advicePanel.Controls.Add(this.adviceLabel);
             this.advicePanel.Location = new System.Drawing.Point(191, 3);
-            this.advicePanel.Name = "J1SKgUQpBj9Gsz4JfP2";
+            this.advicePanel.Name = "advicePanel";
             this.advicePanel.Size = new System.Drawing.Size(639, 58);
             this.advicePanel.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.advicePanel.Style.BackColor1.Color = System.Drawing.Color.White;
@@ -273,7 +273,7 @@ namespace App.Items
             this.throwawayLink.ForeColor = System.Drawing.Color.Black;
             this.throwawayLink.LinkArea = new System.Windows.Forms.LinkArea(0, 17);
             this.throwawayLink.Location = new System.Drawing.Point(0, 0);
-            this.throwawayLink.Name = "l9zwlVWpwVvIR1xDyu5";
+            this.throwawayLink.Name = "throwawayLink";
             this.throwawayLink.Size = new System.Drawing.Size(639, 58);
             this.throwawayLink.TabIndex = 76;
             this.throwawayLink.TabStop = true;
@@ -291,7 +291,7 @@ namespace App.Items
             this.skillRatingLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.skillRatingLabel.ForeColor = System.Drawing.Color.White;
             this.skillRatingLabel.Location = new System.Drawing.Point(587, 2);
-            this.skillRatingLabel.Name = "bKYBJUwH6QNIziubktu";
+            this.skillRatingLabel.Name = "skillRatingLabel";
             this.skillRatingLabel.Padding = new System.Windows.Forms.Padding(1, 1, 4, 0);
             this.skillRatingLabel.Size = new System.Drawing.Size(49, 14);
             this.skillRatingLabel.TabIndex = 60;
@@ -301,7 +301,7 @@ namespace App.Items
             // 
             this.expandPicture.Image = global::CalleDor._5.Properties.Resources.red_expand;
             this.expandPicture.Location = new System.Drawing.Point(564, 50);
-            this.expandPicture.Name = "w0qycAbofK1T6P9centE";
+            this.expandPicture.Name = "expandPicture";
             this.expandPicture.Size = new System.Drawing.Size(11, 6);
             this.expandPicture.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
             this.expandPicture.TabIndex = 59;
@@ -319,7 +319,7 @@ namespace App.Items
             this.adviceLabel.ForeColor = System.Drawing.Color.Black;
             this.adviceLabel.Location = new System.Drawing.Point(4, 4);
             this.adviceLabel.MaximumSize = new System.Drawing.Size(490, 0);
-            this.adviceLabel.Name = "XPOwLa2kZ7xh9woucEI";
+            this.adviceLabel.Name = "adviceLabel";
             this.adviceLabel.Size = new System.Drawing.Size(51, 16);
             this.adviceLabel.TabIndex = 0;
             this.adviceLabel.Text = "Title";
@@ -329,7 +329,7 @@ namespace App.Items
             this.notesPicture.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.notesPicture.Image = global::CalleDor._5.Properties.Resources.video8;
             this.notesPicture.Location = new System.Drawing.Point(952, 24);
-            this.notesPicture.Name = "Ynknr1K7GAVZTeOeFaD";
+            this.notesPicture.Name = "notesPicture";
             this.notesPicture.Size = new System.Drawing.Size(20, 20);
             this.notesPicture.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.notesPicture.TabIndex = 52;
@@ -344,7 +344,7 @@ namespace App.Items
             this.rankPicture.Controls.Add(this.rankLabel);
             this.rankPicture.Image = global::CalleDor._5.Properties.Resources.water_drop__2_;
             this.rankPicture.Location = new System.Drawing.Point(12, 11);
-            this.rankPicture.Name = "fljulMCTU";
+            this.rankPicture.Name = "rankPicture";
             this.rankPicture.Size = new System.Drawing.Size(28, 40);
             this.rankPicture.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.rankPicture.TabIndex = 1;
@@ -356,7 +356,7 @@ namespace App.Items
             this.rankLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.rankLabel.ForeColor = System.Drawing.Color.DarkRed;
             this.rankLabel.Location = new System.Drawing.Point(0, 0);
-            this.rankLabel.Name = "Mf1HcxfNJgdrkLkILaR";
+            this.rankLabel.Name = "rankLabel";
             this.rankLabel.Padding = new System.Windows.Forms.Padding(3, 13, 0, 0);
             this.rankLabel.Size = new System.Drawing.Size(28, 40);
             this.rankLabel.TabIndex = 56;
@@ -368,7 +368,7 @@ namespace App.Items
             this.keyLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.keyLabel.ForeColor = System.Drawing.Color.White;
             this.keyLabel.Location = new System.Drawing.Point(72, 2);
-            this.keyLabel.Name = "DR3P6crylGOQOYBUhsW";
+            this.keyLabel.Name = "keyLabel";
             this.keyLabel.Size = new System.Drawing.Size(102, 58);
             this.keyLabel.TabIndex = 0;
             this.keyLabel.Text = "5/20/2014";
@@ -379,7 +379,7 @@ namespace App.Items
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.backgroundPanel);
-            this.Name = "PZbd19dFno8Z9DC9UzgZ";
+            this.Name = "ItemPanel";
             this.Size = new System.Drawing.Size(1020, 64);
             this.Load += new System.EventHandler(this.ItemPanel_Load);
             this.backgroundPanel.ResumeLayout(false);
