@@ -212,11 +212,11 @@ namespace CalleDor._5
             this.btnLicenseInfo.UseVisualStyleBackColor = true;
             this.btnLicenseInfo.Visible = false;
             this.btnLicenseInfo.Click += new System.EventHandler(this.watchvideo);
-            // ojyVRZCQ98e13DZK9
+            // btnFlopVideo
             this.btnFlopVideo.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnFlopVideo.Image = ((System.Drawing.Image)(resources.GetObject("ojyVRZCQ98e13DZK9.Image")));
+            this.btnFlopVideo.Image = ((System.Drawing.Image)(resources.GetObject("btnFlopVideo.Image")));
             this.btnFlopVideo.Location = new System.Drawing.Point(33, 446);
-            this.btnFlopVideo.Name = "ojyVRZCQ98e13DZK9";
+            this.btnFlopVideo.Name = "btnFlopVideo";
             this.btnFlopVideo.Selected = false;
             this.btnFlopVideo.Size = new System.Drawing.Size(151, 23);
             this.btnFlopVideo.TabIndex = 70;
@@ -224,52 +224,52 @@ namespace CalleDor._5
             this.btnFlopVideo.Text = "Video - \"Flop\"";
             this.btnFlopVideo.UseVisualStyleBackColor = true;
             this.btnFlopVideo.Visible = false;
-            // SIXgfdgaoopoLinkLabel1
+            // llgrangebuilder
             this.llgrangebuilder.BackColor = System.Drawing.Color.Transparent;
             this.llgrangebuilder.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
             this.llgrangebuilder.LinkArea = new System.Windows.Forms.LinkArea(0, 4);
             this.llgrangebuilder.Location = new System.Drawing.Point(64, 395);
-            this.llgrangebuilder.Name = "SIXgfdgaoopoLinkLabel1";
+            this.llgrangebuilder.Name = "llgrangebuilder";
             this.llgrangebuilder.Size = new System.Drawing.Size(33, 19);
             this.llgrangebuilder.TabIndex = 68;
             this.llgrangebuilder.TabStop = true;
             this.llgrangebuilder.Text = "GTO";
             this.llgrangebuilder.UseCompatibleTextRendering = true;
-            // SIXgfxdgaoopoLabel1
+            // label7b
             this.label7b.BackColor = System.Drawing.Color.Transparent;
             this.label7b.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold);
             this.label7b.Location = new System.Drawing.Point(4, 350);
-            this.label7b.Name = "SIXgfxdgaoopoLabel1";
+            this.label7b.Name = "label7b";
             this.label7b.Size = new System.Drawing.Size(48, 15);
             this.label7b.TabIndex = 69;
             this.label7b.Text = "Video 1.";
-            // labelUnderTheCardsWithVideoTextz0o7
+            // lblDescription
             this.lblDescription.BackColor = System.Drawing.Color.Transparent;
             this.lblDescription.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.lblDescription.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
             this.lblDescription.ForeColor = System.Drawing.SystemColors.ControlText;
             this.lblDescription.Location = new System.Drawing.Point(4, 350);
-            this.lblDescription.Name = "labelUnderTheCardsWithVideoTextz0o7";
+            this.lblDescription.Name = "lblDescription";
             this.lblDescription.Size = new System.Drawing.Size(214, 63);
             this.lblDescription.TabIndex = 66;
             this.lblDescription.Text = "Advanced - game theoretic approach, uses GTO, based on the study of over 200K hands" +
                 ", The best chance to prevail is therefore to jam everything, so you can still win when you actually look down." +
                 " Improved strategies directly added to your J6VCo4xxx file.";
-            // oyoZaEuhFoyCDyJoy
+            // lblNotice
             this.lblNotice.BackColor = System.Drawing.Color.Transparent;
             this.lblNotice.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblNotice.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F, System.Drawing.FontStyle.Bold);
             this.lblNotice.ForeColor = System.Drawing.Color.Red;
             this.lblNotice.Location = new System.Drawing.Point(5, 14);
-            this.lblNotice.Name = "oyoZaEuhFoyCDyJoy";
+            this.lblNotice.Name = "lblNotice";
             this.lblNotice.Size = new System.Drawing.Size(0, 13);
             this.lblNotice.TabIndex = 65;
             this.lblNotice.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // IMGPOKVhmBuvuTwaw
+            // btnViewFile
             this.btnViewFile.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnViewFile.Image = ((System.Drawing.Image)(resources.GetObject("IMGPOKVhmBuvuTwaw.Image")));
+            this.btnViewFile.Image = ((System.Drawing.Image)(resources.GetObject("btnViewFile.Image")));
             this.btnViewFile.Location = new System.Drawing.Point(33, 251);
-            this.btnViewFile.Name = "IMGPOKVhmBuvuTwaw";
+            this.btnViewFile.Name = "btnViewFile";
             this.btnViewFile.Selected = false;
             this.btnViewFile.Size = new System.Drawing.Size(151, 23);
             this.btnViewFile.TabIndex = 32;
@@ -277,11 +277,11 @@ namespace CalleDor._5
             this.btnViewFile.Text = "View file";
             this.btnViewFile.UseVisualStyleBackColor = true;
             this.btnViewFile.Click += new System.EventHandler(this.Showplayer_params);
-            // IMGPOKA0SwMxP45RtD
+            // btnSummary
             this.btnSummary.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnSummary.Image = ((System.Drawing.Image)(resources.GetObject("IMGPOKA0SwMxP45RtD.Image")));
+            this.btnSummary.Image = ((System.Drawing.Image)(resources.GetObject("btnSummary.Image")));
             this.btnSummary.Location = new System.Drawing.Point(33, 475);
-            this.btnSummary.Name = "IMGPOKA0SwMxP45RtD";
+            this.btnSummary.Name = "btnSummary";
             this.btnSummary.Selected = false;
             this.btnSummary.Size = new System.Drawing.Size(151, 23);
             this.btnSummary.TabIndex = 31;
@@ -290,11 +290,11 @@ namespace CalleDor._5
             this.btnSummary.UseVisualStyleBackColor = true;
             this.btnSummary.Visible = false;
             this.btnSummary.Click += new System.EventHandler(this.LinkLabel8_LinkClicked);
-            // IMGPOKsd3rSX79LsMe
+            // btnHelp
             this.btnHelp.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnHelp.Image = ((System.Drawing.Image)(resources.GetObject("IMGPOKsd3rSX79LsMe.Image")));
+            this.btnHelp.Image = ((System.Drawing.Image)(resources.GetObject("btnHelp.Image")));
             this.btnHelp.Location = new System.Drawing.Point(33, 505);
-            this.btnHelp.Name = "IMGPOKsd3rSX79LsMe";
+            this.btnHelp.Name = "btnHelp";
             this.btnHelp.Selected = false;
             this.btnHelp.Size = new System.Drawing.Size(151, 23);
             this.btnHelp.TabIndex = 30;
@@ -314,13 +314,13 @@ namespace CalleDor._5
             this.btnHandPurchasing.Text = "Hand Purchasing";
             this.btnHandPurchasing.UseVisualStyleBackColor = true;
             this.btnHandPurchasing.Click += new System.EventHandler(this.llgrangebuilder_LinkClicked);
-            // labelUnderTheCardsw0k0x
+            // labelUnderTheCards
             this.labelUnderTheCards.BackColor = System.Drawing.Color.Transparent;
             this.labelUnderTheCards.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.labelUnderTheCards.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
             this.labelUnderTheCards.ForeColor = System.Drawing.SystemColors.ControlText;
             this.labelUnderTheCards.Location = new System.Drawing.Point(3, 19);
-            this.labelUnderTheCards.Name = "labelUnderTheCardsw0k0x";
+            this.labelUnderTheCards.Name = "labelUnderTheCards";
             this.labelUnderTheCards.Size = new System.Drawing.Size(221, 398);
             this.labelUnderTheCards.TabIndex = 13;
             // panelEx2
@@ -356,13 +356,13 @@ namespace CalleDor._5
             this.panelEx2.StyleMouseDown.Class = "";
             this.panelEx2.StyleMouseOver.Class = "";
             this.panelEx2.TabIndex = 16;
-            // dynarank1
+            // hostPanel
             this.hostPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left)));
             this.hostPanel.AutoScroll = true;
             this.hostPanel.BackColor = System.Drawing.SystemColors.Control;
             this.hostPanel.Location = new System.Drawing.Point(0, 0);
-            this.hostPanel.Name = "dynarank1";
+            this.hostPanel.Name = "hostPanel";
             this.hostPanel.Size = new System.Drawing.Size(668, 616);
             this.hostPanel.TabIndex = 0;
             // UCStep10
