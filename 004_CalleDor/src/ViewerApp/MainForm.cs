@@ -25,10 +25,10 @@ namespace ViewerApp {
             this.dashboardPanel = new App.Dashboard2.DashboardPanel();
             this.SuspendLayout();
             // 
-            // uh4du08oc3mFCG65bbm
+            // dashboardPanel
             // 
             this.dashboardPanel.Location = new System.Drawing.Point(0, 0);
-            this.dashboardPanel.Name = "uh4du08oc3mFCG65bbm";
+            this.dashboardPanel.Name = "dashboardPanel";
             this.dashboardPanel.Size = new System.Drawing.Size(933, 663);
             this.dashboardPanel.TabIndex = 0;
             // 
