@@ -106,7 +106,7 @@ namespace CalleDor._5
             this.shortStackPanel.Controls.Add(this.cashLinksLabel);
             this.shortStackPanel.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
             this.shortStackPanel.Location = new System.Drawing.Point(557, 84);
-            this.shortStackPanel.Name = "Ekd2KtaTkc";
+            this.shortStackPanel.Name = "shortStackPanel";
             this.shortStackPanel.Size = new System.Drawing.Size(274, 150);
             this.shortStackPanel.Style.BackColor = System.Drawing.Color.White;
             this.shortStackPanel.Style.BackColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(245)))), ((int)(((byte)(246)))), ((int)(((byte)(248)))));
@@ -137,7 +137,7 @@ namespace CalleDor._5
             this.easyExploitsValueLabel.BackColor = System.Drawing.Color.Transparent;
             this.easyExploitsValueLabel.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
             this.easyExploitsValueLabel.Location = new System.Drawing.Point(179, 95);
-            this.easyExploitsValueLabel.Name = "EN929e92St";
+            this.easyExploitsValueLabel.Name = "easyExploitsValueLabel";
             this.easyExploitsValueLabel.Size = new System.Drawing.Size(50, 13);
             this.easyExploitsValueLabel.TabIndex = 15;
             this.easyExploitsValueLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -147,7 +147,7 @@ namespace CalleDor._5
             this.cashJamValueLabel.BackColor = System.Drawing.Color.Transparent;
             this.cashJamValueLabel.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
             this.cashJamValueLabel.Location = new System.Drawing.Point(179, 68);
-            this.cashJamValueLabel.Name = "op62GJUTa0";
+            this.cashJamValueLabel.Name = "cashJamValueLabel";
             this.cashJamValueLabel.Size = new System.Drawing.Size(50, 13);
             this.cashJamValueLabel.TabIndex = 14;
             this.cashJamValueLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -157,7 +157,7 @@ namespace CalleDor._5
             this.nearestEquityValueLabel.BackColor = System.Drawing.Color.Transparent;
             this.nearestEquityValueLabel.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
             this.nearestEquityValueLabel.Location = new System.Drawing.Point(179, 40);
-            this.nearestEquityValueLabel.Name = "UlC2n9UuiL";
+            this.nearestEquityValueLabel.Name = "nearestEquityValueLabel";
             this.nearestEquityValueLabel.Size = new System.Drawing.Size(50, 13);
             this.nearestEquityValueLabel.TabIndex = 13;
             this.nearestEquityValueLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -167,7 +167,7 @@ namespace CalleDor._5
             this.cashLinksValueLabel.BackColor = System.Drawing.Color.Transparent;
             this.cashLinksValueLabel.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
             this.cashLinksValueLabel.Location = new System.Drawing.Point(179, 14);
-            this.cashLinksValueLabel.Name = "KfL2SlZSAp";
+            this.cashLinksValueLabel.Name = "cashLinksValueLabel";
             this.cashLinksValueLabel.Size = new System.Drawing.Size(50, 13);
             this.cashLinksValueLabel.TabIndex = 12;
             this.cashLinksValueLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -179,7 +179,7 @@ namespace CalleDor._5
             this.easyExploitsLabel.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
             this.easyExploitsLabel.ForeColor = System.Drawing.Color.DarkRed;
             this.easyExploitsLabel.Location = new System.Drawing.Point(15, 95);
-            this.easyExploitsLabel.Name = "jmm2x3AcC3";
+            this.easyExploitsLabel.Name = "easyExploitsLabel";
             this.easyExploitsLabel.Size = new System.Drawing.Size(90, 13);
             this.easyExploitsLabel.TabIndex = 11;
             this.easyExploitsLabel.Text = "Easy Exploits";
@@ -191,7 +191,7 @@ namespace CalleDor._5
             this.cashJamLabel.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
             this.cashJamLabel.ForeColor = System.Drawing.Color.DarkRed;
             this.cashJamLabel.Location = new System.Drawing.Point(15, 68);
-            this.cashJamLabel.Name = "sdG2bgVJyQ";
+            this.cashJamLabel.Name = "cashJamLabel";
             this.cashJamLabel.Size = new System.Drawing.Size(71, 13);
             this.cashJamLabel.TabIndex = 10;
             this.cashJamLabel.Text = "Cash Jam";
@@ -203,7 +203,7 @@ namespace CalleDor._5
             this.nearestEquityLabel.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
             this.nearestEquityLabel.ForeColor = System.Drawing.Color.DarkRed;
             this.nearestEquityLabel.Location = new System.Drawing.Point(15, 40);
-            this.nearestEquityLabel.Name = "UHS2X9foCK";
+            this.nearestEquityLabel.Name = "nearestEquityLabel";
             this.nearestEquityLabel.Size = new System.Drawing.Size(158, 13);
             this.nearestEquityLabel.TabIndex = 9;
             this.nearestEquityLabel.Text = "Nearest - Equity";
@@ -216,7 +216,7 @@ namespace CalleDor._5
             this.cashLinksLabel.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
             this.cashLinksLabel.ForeColor = System.Drawing.Color.DarkRed;
             this.cashLinksLabel.Location = new System.Drawing.Point(15, 14);
-            this.cashLinksLabel.Name = "fxF2uIhtXc";
+            this.cashLinksLabel.Name = "cashLinksLabel";
             this.cashLinksLabel.Size = new System.Drawing.Size(104, 13);
             this.cashLinksLabel.TabIndex = 8;
             this.cashLinksLabel.Text = "Cash Links";
@@ -270,7 +270,7 @@ namespace CalleDor._5
             dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.playersGrid.DefaultCellStyle = dataGridViewCellStyle2;
             this.playersGrid.Location = new System.Drawing.Point(34, 3);
-            this.playersGrid.Name = "p7Q2csN95j";
+            this.playersGrid.Name = "playersGrid";
             this.playersGrid.ReadOnly = true;
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Control;
@@ -292,7 +292,7 @@ namespace CalleDor._5
             dataGridViewCellStyle4.BackColor = System.Drawing.Color.LavenderBlush;
             this.playerColumn.DefaultCellStyle = dataGridViewCellStyle4;
             this.playerColumn.HeaderText = "Player";
-            this.playerColumn.Name = "E202LZtrT7";
+            this.playerColumn.Name = "playerColumn";
             this.playerColumn.ReadOnly = true;
             this.playerColumn.Width = 140;
             // 
@@ -301,7 +301,7 @@ namespace CalleDor._5
             dataGridViewCellStyle5.BackColor = System.Drawing.Color.AliceBlue;
             this.positionColumn.DefaultCellStyle = dataGridViewCellStyle5;
             this.positionColumn.HeaderText = "Position";
-            this.positionColumn.Name = "hNU2r19lxd";
+            this.positionColumn.Name = "positionColumn";
             this.positionColumn.ReadOnly = true;
             this.positionColumn.Width = 80;
             // 
@@ -310,7 +310,7 @@ namespace CalleDor._5
             dataGridViewCellStyle6.BackColor = System.Drawing.Color.Linen;
             this.timeColumn.DefaultCellStyle = dataGridViewCellStyle6;
             this.timeColumn.HeaderText = "Time";
-            this.timeColumn.Name = "E2o2k76dPt";
+            this.timeColumn.Name = "timeColumn";
             this.timeColumn.ReadOnly = true;
             this.timeColumn.Width = 80;
             // 
@@ -321,35 +321,35 @@ namespace CalleDor._5
             dataGridViewCellStyle7.NullValue = null;
             this.gameTypeColumn.DefaultCellStyle = dataGridViewCellStyle7;
             this.gameTypeColumn.HeaderText = "Game Type";
-            this.gameTypeColumn.Name = "ghw2NaPBO2";
+            this.gameTypeColumn.Name = "gameTypeColumn";
             this.gameTypeColumn.ReadOnly = true;
             this.gameTypeColumn.Width = 50;
             // 
             // sngColumn
             // 
             this.sngColumn.HeaderText = "SNG";
-            this.sngColumn.Name = "g4D2i0AMR8";
+            this.sngColumn.Name = "sngColumn";
             this.sngColumn.ReadOnly = true;
             this.sngColumn.Visible = false;
             // 
             // tournamentColumn
             // 
             this.tournamentColumn.HeaderText = "Tournament";
-            this.tournamentColumn.Name = "zmm20sn7Ct";
+            this.tournamentColumn.Name = "tournamentColumn";
             this.tournamentColumn.ReadOnly = true;
             this.tournamentColumn.Visible = false;
             // 
             // spinAndGoColumn
             // 
             this.spinAndGoColumn.HeaderText = "SpinAndGo";
-            this.spinAndGoColumn.Name = "yCw2grGs5R";
+            this.spinAndGoColumn.Name = "spinAndGoColumn";
             this.spinAndGoColumn.ReadOnly = true;
             this.spinAndGoColumn.Visible = false;
             // 
             // fastFoldColumn
             // 
             this.fastFoldColumn.HeaderText = "FastFold";
-            this.fastFoldColumn.Name = "in92YKrI8B";
+            this.fastFoldColumn.Name = "fastFoldColumn";
             this.fastFoldColumn.ReadOnly = true;
             this.fastFoldColumn.Visible = false;
             // 
@@ -361,7 +361,7 @@ namespace CalleDor._5
             dataGridViewCellStyle8.NullValue = null;
             this.handsColumn.DefaultCellStyle = dataGridViewCellStyle8;
             this.handsColumn.HeaderText = "Hands";
-            this.handsColumn.Name = "q502IBkIjY";
+            this.handsColumn.Name = "handsColumn";
             this.handsColumn.ReadOnly = true;
             this.handsColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             this.handsColumn.Width = 50;
@@ -369,91 +369,91 @@ namespace CalleDor._5
             // historyFieldColumn
             // 
             this.historyFieldColumn.HeaderText = "HistoryField";
-            this.historyFieldColumn.Name = "WXu2Eor0hY";
+            this.historyFieldColumn.Name = "historyFieldColumn";
             this.historyFieldColumn.ReadOnly = true;
             this.historyFieldColumn.Visible = false;
             // 
             // nuttedSdColumn
             // 
             this.nuttedSdColumn.HeaderText = "NuttedSd";
-            this.nuttedSdColumn.Name = "JOv2RUf6RN";
+            this.nuttedSdColumn.Name = "nuttedSdColumn";
             this.nuttedSdColumn.ReadOnly = true;
             this.nuttedSdColumn.Visible = false;
             // 
             // loosingSdColumn
             // 
             this.loosingSdColumn.HeaderText = "LoosingSd";
-            this.loosingSdColumn.Name = "OEY2dMcUut";
+            this.loosingSdColumn.Name = "loosingSdColumn";
             this.loosingSdColumn.ReadOnly = true;
             this.loosingSdColumn.Visible = false;
             // 
             // bankUrlColumn
             // 
             this.bankUrlColumn.HeaderText = "BankUrl";
-            this.bankUrlColumn.Name = "g4y2pahvdQ";
+            this.bankUrlColumn.Name = "bankUrlColumn";
             this.bankUrlColumn.ReadOnly = true;
             this.bankUrlColumn.Visible = false;
             // 
             // deleteCmdColumn
             // 
             this.deleteCmdColumn.HeaderText = "DeleteCmd";
-            this.deleteCmdColumn.Name = "Byq22CdBgk";
+            this.deleteCmdColumn.Name = "deleteCmdColumn";
             this.deleteCmdColumn.ReadOnly = true;
             this.deleteCmdColumn.Visible = false;
             // 
             // freerollBuyinColumn
             // 
             this.freerollBuyinColumn.HeaderText = "FreerollBuyin";
-            this.freerollBuyinColumn.Name = "CSn2B47nuk";
+            this.freerollBuyinColumn.Name = "freerollBuyinColumn";
             this.freerollBuyinColumn.ReadOnly = true;
             this.freerollBuyinColumn.Visible = false;
             // 
             // screenNameColumn
             // 
             this.screenNameColumn.HeaderText = "ScreenName";
-            this.screenNameColumn.Name = "rT72FO9Clt";
+            this.screenNameColumn.Name = "screenNameColumn";
             this.screenNameColumn.ReadOnly = true;
             this.screenNameColumn.Visible = false;
             // 
             // logoFileNameColumn
             // 
             this.logoFileNameColumn.HeaderText = "LogoFileName";
-            this.logoFileNameColumn.Name = "rbO2WGvFxx";
+            this.logoFileNameColumn.Name = "logoFileNameColumn";
             this.logoFileNameColumn.ReadOnly = true;
             this.logoFileNameColumn.Visible = false;
             // 
             // sngSpeedColumn
             // 
             this.sngSpeedColumn.HeaderText = "SngSpeed";
-            this.sngSpeedColumn.Name = "VGb2hZmeFo";
+            this.sngSpeedColumn.Name = "sngSpeedColumn";
             this.sngSpeedColumn.ReadOnly = true;
             this.sngSpeedColumn.Visible = false;
             // 
             // inTableColumn
             // 
             this.inTableColumn.HeaderText = "InTable";
-            this.inTableColumn.Name = "PWb2T9WaGa";
+            this.inTableColumn.Name = "inTableColumn";
             this.inTableColumn.ReadOnly = true;
             this.inTableColumn.Visible = false;
             // 
             // dbIdColumn
             // 
             this.dbIdColumn.HeaderText = "DbId";
-            this.dbIdColumn.Name = "V952jGMFWi";
+            this.dbIdColumn.Name = "dbIdColumn";
             this.dbIdColumn.ReadOnly = true;
             this.dbIdColumn.Visible = false;
             // 
             // gameIdColumn
             // 
             this.gameIdColumn.HeaderText = "GameId";
-            this.gameIdColumn.Name = "Knf2JpM7Ad";
+            this.gameIdColumn.Name = "gameIdColumn";
             this.gameIdColumn.ReadOnly = true;
             this.gameIdColumn.Visible = false;
             // 
             // idColumn
             // 
             this.idColumn.HeaderText = "ID";
-            this.idColumn.Name = "lO92oS7pNm";
+            this.idColumn.Name = "idColumn";
             this.idColumn.ReadOnly = true;
             this.idColumn.Visible = false;
             // 
@@ -464,7 +464,7 @@ namespace CalleDor._5
             dataGridViewCellStyle9.Format = "C";
             this.stackColumn.DefaultCellStyle = dataGridViewCellStyle9;
             this.stackColumn.HeaderText = "Stack";
-            this.stackColumn.Name = "YOd2O7sbLO";
+            this.stackColumn.Name = "stackColumn";
             this.stackColumn.ReadOnly = true;
             this.stackColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             this.stackColumn.Width = 70;
@@ -472,7 +472,7 @@ namespace CalleDor._5
             // profitColumn
             // 
             this.profitColumn.HeaderText = "Profit";
-            this.profitColumn.Name = "Alo26RD2w7";
+            this.profitColumn.Name = "profitColumn";
             this.profitColumn.ReadOnly = true;
             this.profitColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.profitColumn.Visible = false;
@@ -480,23 +480,23 @@ namespace CalleDor._5
             // percentColumn
             // 
             this.percentColumn.HeaderText = "Percent";
-            this.percentColumn.Name = "HZE21mPkvc";
+            this.percentColumn.Name = "percentColumn";
             this.percentColumn.ReadOnly = true;
             this.percentColumn.Visible = false;
             // 
             // jdColumn
             // 
             this.jdColumn.HeaderText = "JD";
-            this.jdColumn.Name = "FaU2qZQh0R";
+            this.jdColumn.Name = "jdColumn";
             this.jdColumn.ReadOnly = true;
             this.jdColumn.Visible = false;
             // 
             // clearFilterButton1
             // 
             this.clearFilterButton1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.clearFilterButton1.Image = ((System.Drawing.Image)(resources.GetObject("upi2fyaiCE.Image")));
+            this.clearFilterButton1.Image = ((System.Drawing.Image)(resources.GetObject("clearFilterButton1.Image")));
             this.clearFilterButton1.Location = new System.Drawing.Point(776, 266);
-            this.clearFilterButton1.Name = "upi2fyaiCE";
+            this.clearFilterButton1.Name = "clearFilterButton1";
             this.clearFilterButton1.Selected = false;
             this.clearFilterButton1.Size = new System.Drawing.Size(91, 32);
             this.clearFilterButton1.TabIndex = 52;
@@ -506,9 +506,9 @@ namespace CalleDor._5
             // clearFilterButton2
             // 
             this.clearFilterButton2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.clearFilterButton2.Image = ((System.Drawing.Image)(resources.GetObject("fgp27TrUY8.Image")));
+            this.clearFilterButton2.Image = ((System.Drawing.Image)(resources.GetObject("clearFilterButton2.Image")));
             this.clearFilterButton2.Location = new System.Drawing.Point(776, 326);
-            this.clearFilterButton2.Name = "fgp27TrUY8";
+            this.clearFilterButton2.Name = "clearFilterButton2";
             this.clearFilterButton2.Selected = false;
             this.clearFilterButton2.Size = new System.Drawing.Size(91, 32);
             this.clearFilterButton2.TabIndex = 53;
@@ -522,7 +522,7 @@ namespace CalleDor._5
             this.secondaryPanel.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.secondaryPanel.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
             this.secondaryPanel.Location = new System.Drawing.Point(557, 364);
-            this.secondaryPanel.Name = "Y6s2ztXBlE";
+            this.secondaryPanel.Name = "secondaryPanel";
             this.secondaryPanel.Size = new System.Drawing.Size(260, 207);
             this.secondaryPanel.Style.BackColor = System.Drawing.SystemColors.ScrollBar;
             this.secondaryPanel.Style.BackColor2SchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
@@ -547,10 +547,10 @@ namespace CalleDor._5
             // indicatorPictureBox1
             // 
             this.indicatorPictureBox1.BackColor = System.Drawing.Color.Transparent;
-            this.indicatorPictureBox1.Image = ((System.Drawing.Image)(resources.GetObject("qYkBAisYPN.Image")));
-            this.indicatorPictureBox1.InitialImage = ((System.Drawing.Image)(resources.GetObject("qYkBAisYPN.InitialImage")));
+            this.indicatorPictureBox1.Image = ((System.Drawing.Image)(resources.GetObject("indicatorPictureBox1.Image")));
+            this.indicatorPictureBox1.InitialImage = ((System.Drawing.Image)(resources.GetObject("indicatorPictureBox1.InitialImage")));
             this.indicatorPictureBox1.Location = new System.Drawing.Point(666, 297);
-            this.indicatorPictureBox1.Name = "qYkBAisYPN";
+            this.indicatorPictureBox1.Name = "indicatorPictureBox1";
             this.indicatorPictureBox1.Size = new System.Drawing.Size(11, 13);
             this.indicatorPictureBox1.TabIndex = 9;
             this.indicatorPictureBox1.TabStop = false;
@@ -561,9 +561,9 @@ namespace CalleDor._5
             this.exportButton.BackgroundImage = global::CalleDor._5.Properties.Resources.export_small;
             this.exportButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.exportButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.exportButton.Image = ((System.Drawing.Image)(resources.GetObject("Qh6BHyAGSc.Image")));
+            this.exportButton.Image = ((System.Drawing.Image)(resources.GetObject("exportButton.Image")));
             this.exportButton.Location = new System.Drawing.Point(557, 257);
-            this.exportButton.Name = "Qh6BHyAGSc";
+            this.exportButton.Name = "exportButton";
             this.exportButton.Selected = false;
             this.exportButton.Size = new System.Drawing.Size(36, 32);
             this.exportButton.TabIndex = 55;
@@ -573,7 +573,7 @@ namespace CalleDor._5
             // screenshotButton
             // 
             this.screenshotButton.Location = new System.Drawing.Point(644, 14);
-            this.screenshotButton.Name = "TDCBUxiiOX";
+            this.screenshotButton.Name = "screenshotButton";
             this.screenshotButton.Size = new System.Drawing.Size(75, 23);
             this.screenshotButton.TabIndex = 67;
             this.screenshotButton.Text = "Screenshot";
@@ -583,10 +583,10 @@ namespace CalleDor._5
             // indicatorPictureBox2
             // 
             this.indicatorPictureBox2.BackColor = System.Drawing.Color.Transparent;
-            this.indicatorPictureBox2.Image = ((System.Drawing.Image)(resources.GetObject("R5QBla7XoM.Image")));
-            this.indicatorPictureBox2.InitialImage = ((System.Drawing.Image)(resources.GetObject("R5QBla7XoM.InitialImage")));
+            this.indicatorPictureBox2.Image = ((System.Drawing.Image)(resources.GetObject("indicatorPictureBox2.Image")));
+            this.indicatorPictureBox2.InitialImage = ((System.Drawing.Image)(resources.GetObject("indicatorPictureBox2.InitialImage")));
             this.indicatorPictureBox2.Location = new System.Drawing.Point(597, 316);
-            this.indicatorPictureBox2.Name = "R5QBla7XoM";
+            this.indicatorPictureBox2.Name = "indicatorPictureBox2";
             this.indicatorPictureBox2.Size = new System.Drawing.Size(16, 19);
             this.indicatorPictureBox2.TabIndex = 68;
             this.indicatorPictureBox2.TabStop = false;
@@ -597,9 +597,9 @@ namespace CalleDor._5
             this.imageGlassButton.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(244)))), ((int)(((byte)(244)))));
             this.imageGlassButton.FadeOnFocus = true;
             this.imageGlassButton.GlowColor = System.Drawing.Color.Red;
-            this.imageGlassButton.Image = ((System.Drawing.Image)(resources.GetObject("z6tB4dCVew.Image")));
+            this.imageGlassButton.Image = ((System.Drawing.Image)(resources.GetObject("imageGlassButton.Image")));
             this.imageGlassButton.Location = new System.Drawing.Point(752, 26);
-            this.imageGlassButton.Name = "z6tB4dCVew";
+            this.imageGlassButton.Name = "imageGlassButton";
             this.imageGlassButton.OuterBorderColor = System.Drawing.Color.DarkGray;
             this.imageGlassButton.ShineColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(210)))), ((int)(((byte)(210)))));
             this.imageGlassButton.Size = new System.Drawing.Size(44, 32);
@@ -610,9 +610,9 @@ namespace CalleDor._5
             // 
             this.videoButton.BackgroundImage = global::CalleDor._5.Properties.Resources.video;
             this.videoButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.videoButton.Image = ((System.Drawing.Image)(resources.GetObject("aNsBeVZmMw.Image")));
+            this.videoButton.Image = ((System.Drawing.Image)(resources.GetObject("videoButton.Image")));
             this.videoButton.Location = new System.Drawing.Point(837, 67);
-            this.videoButton.Name = "aNsBeVZmMw";
+            this.videoButton.Name = "videoButton";
             this.videoButton.Selected = false;
             this.videoButton.Size = new System.Drawing.Size(36, 32);
             this.videoButton.TabIndex = 70;
@@ -627,7 +627,7 @@ namespace CalleDor._5
             this.videoGlassButton.GlowColor = System.Drawing.Color.Red;
             this.videoGlassButton.Image = global::CalleDor._5.Properties.Resources.video;
             this.videoGlassButton.Location = new System.Drawing.Point(907, 108);
-            this.videoGlassButton.Name = "Yq5BwnMiJd";
+            this.videoGlassButton.Name = "videoGlassButton";
             this.videoGlassButton.OuterBorderColor = System.Drawing.Color.DarkGray;
             this.videoGlassButton.ShineColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(210)))), ((int)(((byte)(210)))));
             this.videoGlassButton.Size = new System.Drawing.Size(100, 32);

@@ -107,7 +107,7 @@ namespace CalleDor._5
             this.dumpsterPanel.Controls.Add(this.dumpsterSizeUpDown);
             this.dumpsterPanel.Controls.Add(this.overPotPanel);
             this.dumpsterPanel.Location = new System.Drawing.Point(695, 23);
-            this.dumpsterPanel.Name = "Dy9YDArONT5Q1Em1zkl";
+            this.dumpsterPanel.Name = "dumpsterPanel";
             this.dumpsterPanel.Size = new System.Drawing.Size(224, 299);
             this.dumpsterPanel.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.dumpsterPanel.Style.BackColor1.Color = System.Drawing.Color.Silver;
@@ -128,7 +128,7 @@ namespace CalleDor._5
             this.quarterPotPanel.CanvasColor = System.Drawing.SystemColors.Control;
             this.quarterPotPanel.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.quarterPotPanel.Location = new System.Drawing.Point(22, 218);
-            this.quarterPotPanel.Name = "NV49WzunMoZwmOGjCOf";
+            this.quarterPotPanel.Name = "quarterPotPanel";
             this.quarterPotPanel.Size = new System.Drawing.Size(163, 22);
             this.quarterPotPanel.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.quarterPotPanel.Style.BackColor1.Color = System.Drawing.Color.FromArgb(((int)(((byte)(187)))), ((int)(((byte)(187)))), ((int)(((byte)(162)))));
@@ -151,7 +151,7 @@ namespace CalleDor._5
             this.titlePictureBox.BackColor = System.Drawing.Color.Transparent;
             this.titlePictureBox.Image = global::CalleDor._5.Properties.Resources.overCompTitle1;
             this.titlePictureBox.Location = new System.Drawing.Point(5, 1);
-            this.titlePictureBox.Name = "gkC9X3b7iVeWcKMPXfo";
+            this.titlePictureBox.Name = "titlePictureBox";
             this.titlePictureBox.Size = new System.Drawing.Size(214, 26);
             this.titlePictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
             this.titlePictureBox.TabIndex = 24;
@@ -163,7 +163,7 @@ namespace CalleDor._5
             this.checkFoldPanel.CanvasColor = System.Drawing.SystemColors.Control;
             this.checkFoldPanel.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.checkFoldPanel.Location = new System.Drawing.Point(22, 274);
-            this.checkFoldPanel.Name = "TcP9kofxE8phtmEYNXO";
+            this.checkFoldPanel.Name = "checkFoldPanel";
             this.checkFoldPanel.Size = new System.Drawing.Size(163, 22);
             this.checkFoldPanel.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.checkFoldPanel.Style.BackColor1.Color = System.Drawing.Color.FromArgb(((int)(((byte)(187)))), ((int)(((byte)(187)))), ((int)(((byte)(162)))));
@@ -189,7 +189,7 @@ namespace CalleDor._5
             this.bigBlindLabel.BackColor = System.Drawing.Color.Transparent;
             this.bigBlindLabel.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.bigBlindLabel.Location = new System.Drawing.Point(149, 36);
-            this.bigBlindLabel.Name = "WzPKfuAzDD";
+            this.bigBlindLabel.Name = "bigBlindLabel";
             this.bigBlindLabel.Size = new System.Drawing.Size(45, 13);
             this.bigBlindLabel.TabIndex = 26;
             this.bigBlindLabel.Text = "bb";
@@ -202,7 +202,7 @@ namespace CalleDor._5
             this.dumpsterSizeLabel.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dumpsterSizeLabel.Location = new System.Drawing.Point(6, 36);
             this.dumpsterSizeLabel.MaximumSize = new System.Drawing.Size(76, 0);
-            this.dumpsterSizeLabel.Name = "H2a9oOu055";
+            this.dumpsterSizeLabel.Name = "dumpsterSizeLabel";
             this.dumpsterSizeLabel.Size = new System.Drawing.Size(76, 13);
             this.dumpsterSizeLabel.TabIndex = 25;
             this.dumpsterSizeLabel.Text = "Dumpster Size:";
@@ -212,7 +212,7 @@ namespace CalleDor._5
             this.descriptionLabel.BackColor = System.Drawing.Color.Transparent;
             this.descriptionLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.descriptionLabel.Location = new System.Drawing.Point(4, 49);
-            this.descriptionLabel.Name = "naj9l9ms0C";
+            this.descriptionLabel.Name = "descriptionLabel";
             this.descriptionLabel.Size = new System.Drawing.Size(214, 163);
             this.descriptionLabel.TabIndex = 22;
             this.descriptionLabel.Text = resources.GetString("S8599EKbGs.Text");
@@ -227,7 +227,7 @@ namespace CalleDor._5
             23,
             0,
             0});
-            this.dumpsterSizeUpDown.Name = "FAE9wbu92vnf3KFJ0MY";
+            this.dumpsterSizeUpDown.Name = "dumpsterSizeUpDown";
             this.dumpsterSizeUpDown.Size = new System.Drawing.Size(57, 20);
             this.dumpsterSizeUpDown.TabIndex = 23;
             this.dumpsterSizeUpDown.Value = new decimal(new int[] {
@@ -242,7 +242,7 @@ namespace CalleDor._5
             this.overPotPanel.CanvasColor = System.Drawing.SystemColors.Control;
             this.overPotPanel.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.overPotPanel.Location = new System.Drawing.Point(22, 246);
-            this.overPotPanel.Name = "YyO9EZ2vG5";
+            this.overPotPanel.Name = "overPotPanel";
             this.overPotPanel.Size = new System.Drawing.Size(163, 22);
             this.overPotPanel.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.overPotPanel.Style.BackColor1.Color = System.Drawing.Color.FromArgb(((int)(((byte)(187)))), ((int)(((byte)(187)))), ((int)(((byte)(162)))));
@@ -264,7 +264,7 @@ namespace CalleDor._5
             //
             this.resetButton.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             this.resetButton.Location = new System.Drawing.Point(134, 171);
-            this.resetButton.Name = "FVg9TSURwlnGosqPuNb";
+            this.resetButton.Name = "resetButton";
             this.resetButton.Selected = false;
             this.resetButton.Size = new System.Drawing.Size(477, 47);
             this.resetButton.TabIndex = 51;
@@ -276,7 +276,7 @@ namespace CalleDor._5
             //
             this.webBrowser.Location = new System.Drawing.Point(0, 0);
             this.webBrowser.MinimumSize = new System.Drawing.Size(20, 20);
-            this.webBrowser.Name = "PEn9KAuaqBFzyp1OWsp";
+            this.webBrowser.Name = "webBrowser";
             this.webBrowser.ScriptErrorsSuppressed = true;
             this.webBrowser.Size = new System.Drawing.Size(713, 299);
             this.webBrowser.TabIndex = 50;
@@ -292,7 +292,7 @@ namespace CalleDor._5
             this.colorKeyPanel.Controls.Add(this.valueBetsPanel);
             this.colorKeyPanel.Controls.Add(this.colorKeyLabel);
             this.colorKeyPanel.Location = new System.Drawing.Point(24, 296);
-            this.colorKeyPanel.Name = "kVz9OXmldk0tha61wYt";
+            this.colorKeyPanel.Name = "colorKeyPanel";
             this.colorKeyPanel.Size = new System.Drawing.Size(713, 299);
             this.colorKeyPanel.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.colorKeyPanel.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
@@ -309,7 +309,7 @@ namespace CalleDor._5
             this.goBackLinkLabel.ForeColor = System.Drawing.Color.White;
             this.goBackLinkLabel.LinkArea = new System.Windows.Forms.LinkArea(78, 107);
             this.goBackLinkLabel.Location = new System.Drawing.Point(191, 265);
-            this.goBackLinkLabel.Name = "FTm9rZTUNm";
+            this.goBackLinkLabel.Name = "goBackLinkLabel";
             this.goBackLinkLabel.Size = new System.Drawing.Size(594, 68);
             this.goBackLinkLabel.TabIndex = 77;
             this.goBackLinkLabel.TabStop = true;
@@ -326,7 +326,7 @@ namespace CalleDor._5
             this.colorKeyLabel.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.colorKeyLabel.ForeColor = System.Drawing.SystemColors.ControlLightLight;
             this.colorKeyLabel.Location = new System.Drawing.Point(145, 101);
-            this.colorKeyLabel.Name = "Vty9PX3RJZDLxIW0wxu";
+            this.colorKeyLabel.Name = "colorKeyLabel";
             this.colorKeyLabel.Size = new System.Drawing.Size(795, 60);
             this.colorKeyLabel.TabIndex = 78;
             this.colorKeyLabel.Text = "This is a color key showing the proposed sizes for each line.";
@@ -338,7 +338,7 @@ namespace CalleDor._5
             this.bigBetsPanel.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.bigBetsPanel.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.bigBetsPanel.Location = new System.Drawing.Point(279, 176);
-            this.bigBetsPanel.Name = "GgY9zCIZT729kM6NCgn";
+            this.bigBetsPanel.Name = "bigBetsPanel";
             this.bigBetsPanel.Size = new System.Drawing.Size(154, 18);
             this.bigBetsPanel.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.bigBetsPanel.Style.BackColor1.Color = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(192)))), ((int)(((byte)(0)))));
@@ -358,7 +358,7 @@ namespace CalleDor._5
             this.smallBetsPanel.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.smallBetsPanel.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.smallBetsPanel.Location = new System.Drawing.Point(279, 158);
-            this.smallBetsPanel.Name = "ab69jEJZiP4OauT9viZ";
+            this.smallBetsPanel.Name = "smallBetsPanel";
             this.smallBetsPanel.Size = new System.Drawing.Size(154, 18);
             this.smallBetsPanel.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.smallBetsPanel.Style.BackColor1.Color = System.Drawing.Color.Goldenrod;
@@ -378,7 +378,7 @@ namespace CalleDor._5
             this.overbetPanel.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.overbetPanel.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.overbetPanel.Location = new System.Drawing.Point(279, 122);
-            this.overbetPanel.Name = "PU89Cm6UG6Okep4zJYw";
+            this.overbetPanel.Name = "overbetPanel";
             this.overbetPanel.Size = new System.Drawing.Size(154, 18);
             this.overbetPanel.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.overbetPanel.Style.BackColor1.Color = System.Drawing.Color.Firebrick;
@@ -398,7 +398,7 @@ namespace CalleDor._5
             this.regularBetsPanel.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.regularBetsPanel.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.regularBetsPanel.Location = new System.Drawing.Point(279, 140);
-            this.regularBetsPanel.Name = "mGq9IN29Yq";
+            this.regularBetsPanel.Name = "regularBetsPanel";
             this.regularBetsPanel.Size = new System.Drawing.Size(154, 18);
             this.regularBetsPanel.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.regularBetsPanel.Style.BackColor1.Color = System.Drawing.Color.DarkGoldenrod;
@@ -418,7 +418,7 @@ namespace CalleDor._5
             this.valueBetsPanel.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.valueBetsPanel.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.valueBetsPanel.Location = new System.Drawing.Point(279, 104);
-            this.valueBetsPanel.Name = "yfT9QCPcwF";
+            this.valueBetsPanel.Name = "valueBetsPanel";
             this.valueBetsPanel.Size = new System.Drawing.Size(154, 18);
             this.valueBetsPanel.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.valueBetsPanel.Style.BackColor1.Color = System.Drawing.Color.DarkRed;
@@ -438,7 +438,7 @@ namespace CalleDor._5
             this.infoPanel.CanvasColor = System.Drawing.SystemColors.Control;
             this.infoPanel.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.infoPanel.Location = new System.Drawing.Point(781, 418);
-            this.infoPanel.Name = "edj9ApbGI52RvL5JgEj";
+            this.infoPanel.Name = "infoPanel";
             this.infoPanel.Size = new System.Drawing.Size(156, 91);
             this.infoPanel.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.infoPanel.Style.BackColor1.Color = System.Drawing.Color.Black;
@@ -460,7 +460,7 @@ namespace CalleDor._5
             this.headerPanel.Controls.Add(this.arrowDownPictureBox);
             this.headerPanel.Controls.Add(this.betSizingLabel);
             this.headerPanel.Location = new System.Drawing.Point(4, 3);
-            this.headerPanel.Name = "zSq9e8vFbl";
+            this.headerPanel.Name = "headerPanel";
             this.headerPanel.Size = new System.Drawing.Size(937, 150);
             this.headerPanel.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.headerPanel.Style.BackColor1.Color = System.Drawing.Color.Black;
@@ -476,7 +476,7 @@ namespace CalleDor._5
             this.arrowRightPictureBox.BackColor = System.Drawing.Color.Transparent;
             this.arrowRightPictureBox.Image = global::CalleDor._5.Properties.Resources.arrowRight;
             this.arrowRightPictureBox.Location = new System.Drawing.Point(88, 76);
-            this.arrowRightPictureBox.Name = "HmY9en1QI9";
+            this.arrowRightPictureBox.Name = "arrowRightPictureBox";
             this.arrowRightPictureBox.Size = new System.Drawing.Size(12, 17);
             this.arrowRightPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.arrowRightPictureBox.TabIndex = 44;
@@ -487,7 +487,7 @@ namespace CalleDor._5
             this.arrowLeftPictureBox.BackColor = System.Drawing.Color.Transparent;
             this.arrowLeftPictureBox.Image = global::CalleDor._5.Properties.Resources.arrowLeft;
             this.arrowLeftPictureBox.Location = new System.Drawing.Point(10, 76);
-            this.arrowLeftPictureBox.Name = "fOM9DR0EmQ";
+            this.arrowLeftPictureBox.Name = "arrowLeftPictureBox";
             this.arrowLeftPictureBox.Size = new System.Drawing.Size(12, 17);
             this.arrowLeftPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.arrowLeftPictureBox.TabIndex = 43;
@@ -498,7 +498,7 @@ namespace CalleDor._5
             this.dropPictureBox.Controls.Add(this.stepNumberLabel);
             this.dropPictureBox.Image = global::CalleDor._5.Properties.Resources.water_drop__2_;
             this.dropPictureBox.Location = new System.Drawing.Point(35, 50);
-            this.dropPictureBox.Name = "q6I9z6HDBT";
+            this.dropPictureBox.Name = "dropPictureBox";
             this.dropPictureBox.Size = new System.Drawing.Size(40, 64);
             this.dropPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
             this.dropPictureBox.TabIndex = 0;
@@ -511,7 +511,7 @@ namespace CalleDor._5
             this.stepNumberLabel.ForeColor = System.Drawing.Color.Black;
             this.stepNumberLabel.Location = new System.Drawing.Point(0, 19);
             this.stepNumberLabel.Margin = new System.Windows.Forms.Padding(0);
-            this.stepNumberLabel.Name = "RLC9mPSNkxFhZZurU01";
+            this.stepNumberLabel.Name = "stepNumberLabel";
             this.stepNumberLabel.Size = new System.Drawing.Size(40, 45);
             this.stepNumberLabel.TabIndex = 43;
             this.stepNumberLabel.Text = "5";
@@ -523,7 +523,7 @@ namespace CalleDor._5
             this.arrowDownPictureBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.arrowDownPictureBox.Image = global::CalleDor._5.Properties.Resources.arrowDown1;
             this.arrowDownPictureBox.Location = new System.Drawing.Point(0, 33);
-            this.arrowDownPictureBox.Name = "eAB97M8gLttVfN8I6gv";
+            this.arrowDownPictureBox.Name = "arrowDownPictureBox";
             this.arrowDownPictureBox.Size = new System.Drawing.Size(110, 14);
             this.arrowDownPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.arrowDownPictureBox.TabIndex = 47;
@@ -537,7 +537,7 @@ namespace CalleDor._5
             this.betSizingLabel.ForeColor = System.Drawing.Color.Red;
             this.betSizingLabel.Location = new System.Drawing.Point(0, 0);
             this.betSizingLabel.Margin = new System.Windows.Forms.Padding(7, 0, 3, 0);
-            this.betSizingLabel.Name = "Xks9a5VNjH";
+            this.betSizingLabel.Name = "betSizingLabel";
             this.betSizingLabel.Size = new System.Drawing.Size(110, 30);
             this.betSizingLabel.TabIndex = 0;
             this.betSizingLabel.Text = "Bet Sizing";
@@ -561,7 +561,7 @@ namespace CalleDor._5
             this.Controls.Add(this.dumpsterPanel);
             this.Margin = new System.Windows.Forms.Padding(0);
             this.MinimumSize = new System.Drawing.Size(940, 600);
-            this.Name = "uVl9svem0dSscXoUgIK";
+            this.Name = "Step1Dumpster";
             this.Size = new System.Drawing.Size(944, 598);
             this.dumpsterPanel.ResumeLayout(false);
             this.dumpsterPanel.PerformLayout();
