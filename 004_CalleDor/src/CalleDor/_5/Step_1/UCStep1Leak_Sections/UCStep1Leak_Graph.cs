@@ -480,7 +480,7 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
             this.pbInnerDrop.BackColor = System.Drawing.Color.Transparent;
             this.pbInnerDrop.Controls.Add(this.lblInnerDrop);
             this.pbInnerDrop.Image = global::CalleDor._5.Properties.Resources.water1_drop_small;
-            this.pbInnerDrop.InitialImage = ((System.Drawing.Image)(resources.GetObject("_tTdH3PCsykQ.InitialImage")));
+            this.pbInnerDrop.InitialImage = ((System.Drawing.Image)(resources.GetObject("pbInnerDrop.InitialImage")));
             this.pbInnerDrop.Location = new System.Drawing.Point(50, 0);
             this.pbInnerDrop.Name = "pbInnerDrop";
             this.pbInnerDrop.Size = new System.Drawing.Size(28, 23);
@@ -600,7 +600,7 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
             // 
             this.pbZoomIn.BackColor = System.Drawing.Color.Transparent;
             this.pbZoomIn.Image = global::CalleDor._5.Properties.Resources.zoomIn;
-            this.pbZoomIn.InitialImage = ((System.Drawing.Image)(resources.GetObject("_p50H3H6JJ6A.InitialImage")));
+            this.pbZoomIn.InitialImage = ((System.Drawing.Image)(resources.GetObject("pbZoomIn.InitialImage")));
             this.pbZoomIn.Location = new System.Drawing.Point(7, 4);
             this.pbZoomIn.Name = "pbZoomIn";
             this.pbZoomIn.Size = new System.Drawing.Size(14, 15);
@@ -638,7 +638,7 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
             // 
             this.pbZoomOut.BackColor = System.Drawing.Color.Transparent;
             this.pbZoomOut.Image = global::CalleDor._5.Properties.Resources.zoomOut;
-            this.pbZoomOut.InitialImage = ((System.Drawing.Image)(resources.GetObject("_ywcH3U57Qyn.InitialImage")));
+            this.pbZoomOut.InitialImage = ((System.Drawing.Image)(resources.GetObject("pbZoomOut.InitialImage")));
             this.pbZoomOut.Location = new System.Drawing.Point(7, 4);
             this.pbZoomOut.Name = "pbZoomOut";
             this.pbZoomOut.Size = new System.Drawing.Size(14, 15);
@@ -654,7 +654,7 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
             this.pbLeakDrop.BackColor = System.Drawing.Color.Transparent;
             this.pbLeakDrop.Controls.Add(this.lblLeakDrop);
             this.pbLeakDrop.Image = global::CalleDor._5.Properties.Resources.water1_drop_small;
-            this.pbLeakDrop.InitialImage = ((System.Drawing.Image)(resources.GetObject("_HKqH3lt73xq.InitialImage")));
+            this.pbLeakDrop.InitialImage = ((System.Drawing.Image)(resources.GetObject("pbLeakDrop.InitialImage")));
             this.pbLeakDrop.Location = new System.Drawing.Point(0, 50);
             this.pbLeakDrop.Name = "pbLeakDrop";
             this.pbLeakDrop.Size = new System.Drawing.Size(28, 23);
