@@ -20,12 +20,12 @@ namespace App.Dashboard
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static List<PreflopHandFilters> LoadFilterHistory(string playerName, bool primaryGroup)
         {
-            var sListX = new List<PreflopHandFilters>();
+            var filters = new List<PreflopHandFilters>();
             foreach (DataGridViewRow row in Instance.ReportHost.Grid.Rows)
             {
-                var xValX = new PreflopHandFilters();
-                if (row.Cells[4].Value != null) xValX.Metric79 = float.Parse(row.Cells[4].Value.ToString());
-                if (row.Cells[9].Value != null) xValX.Metric01 = float.Parse(row.Cells[9].Value.ToString());
+                var filter = new PreflopHandFilters();
+                if (row.Cells[4].Value != null) filter.Metric79 = float.Parse(row.Cells[4].Value.ToString());
+                if (row.Cells[9].Value != null) filter.Metric01 = float.Parse(row.Cells[9].Value.ToString());
                 if (row.Cells[0].Value != null && row.Cells[1].Value != null)
                 {
                     if (row.Cells[0].Value.ToString().ToLower().Trim().Equals(playerName.ToLower()))
@@ -35,10 +35,10 @@ namespace App.Dashboard
                         {
                             try
                             {
-                                xValX.Timestamp = DateTime.Parse(row.Cells[5].Value.ToString());
+                                filter.Timestamp = DateTime.Parse(row.Cells[5].Value.ToString());
                             }
                             catch(Exception) { 
-                                xValX.Timestamp = System.DateTime.Now;
+                                filter.Timestamp = System.DateTime.Now;
                             }
                             int firstMetricColumn = 11;
                             for (int column = firstMetricColumn; column < Instance.ReportHost.Grid.Columns.Count; column++)
@@ -48,137 +48,137 @@ namespace App.Dashboard
                                     int metricIndex = column - firstMetricColumn;
                                     float val = float.NaN;
                                     if (!float.TryParse(row.Cells[column].Value.ToString(), out val)) val = float.NaN;
-                                    if (metricIndex == 0) { xValX.Metric80 = val; }
-                                    if (metricIndex == 1) { xValX.Metric81 = val; }
-                                    if (metricIndex == 2) { xValX.Metric82 = val; }
-                                    if (metricIndex == 3) { xValX.Metric83 = val; }
-                                    if (metricIndex == 4) { xValX.Metric84 = val; }
-                                    if (metricIndex == 5) { xValX.Metric85 = val; }
-                                    if (metricIndex == 6) { xValX.Metric86 = val; }
-                                    if (metricIndex == 7) { xValX.Metric87 = val; }
-                                    if (metricIndex == 8) { xValX.Metric88 = val; }
-                                    if (metricIndex == 9) { xValX.Metric89 = val; }
-                                    if (metricIndex == 10) { xValX.Metric90 = val; }
-                                    if (metricIndex == 11) { xValX.Metric91 = val; }
-                                    if (metricIndex == 12) { xValX.Metric92 = val; }
-                                    if (metricIndex == 13) { xValX.Metric93 = val; }
-                                    if (metricIndex == 14) { xValX.Metric94 = val; }
-                                    if (metricIndex == 15) { xValX.Metric95 = val; }
-                                    if (metricIndex == 16) { xValX.Metric96 = val; }
-                                    if (metricIndex == 17) { xValX.Metric97 = val; }
-                                    if (metricIndex == 18) { xValX.Metric98 = val; }
-                                    if (metricIndex == 19) { xValX.Metric99 = val; }
-                                    if (metricIndex == 20) { xValX.Metric100 = val; }
-                                    if (metricIndex == 21) { xValX.Metric101 = val; }
-                                    if (metricIndex == 22) { xValX.Metric102 = val; }
-                                    if (metricIndex == 23) { xValX.Metric103 = val; }
-                                    if (metricIndex == 24) { xValX.Metric104 = val; }
-                                    if (metricIndex == 25) { xValX.Metric105 = val; }
-                                    if (metricIndex == 26) { xValX.Metric106 = val; }
-                                    if (metricIndex == 27) { xValX.Metric108 = val; }
-                                    if (metricIndex == 28) { xValX.Metric109 = val; }
-                                    if (metricIndex == 29) { xValX.Metric110 = val; }
-                                    if (metricIndex == 30) { xValX.Metric111 = val; }
-                                    if (metricIndex == 31) { xValX.Metric112 = val; }
-                                    if (metricIndex == 32) { xValX.Metric118 = val; }
+                                    if (metricIndex == 0) { filter.Metric80 = val; }
+                                    if (metricIndex == 1) { filter.Metric81 = val; }
+                                    if (metricIndex == 2) { filter.Metric82 = val; }
+                                    if (metricIndex == 3) { filter.Metric83 = val; }
+                                    if (metricIndex == 4) { filter.Metric84 = val; }
+                                    if (metricIndex == 5) { filter.Metric85 = val; }
+                                    if (metricIndex == 6) { filter.Metric86 = val; }
+                                    if (metricIndex == 7) { filter.Metric87 = val; }
+                                    if (metricIndex == 8) { filter.Metric88 = val; }
+                                    if (metricIndex == 9) { filter.Metric89 = val; }
+                                    if (metricIndex == 10) { filter.Metric90 = val; }
+                                    if (metricIndex == 11) { filter.Metric91 = val; }
+                                    if (metricIndex == 12) { filter.Metric92 = val; }
+                                    if (metricIndex == 13) { filter.Metric93 = val; }
+                                    if (metricIndex == 14) { filter.Metric94 = val; }
+                                    if (metricIndex == 15) { filter.Metric95 = val; }
+                                    if (metricIndex == 16) { filter.Metric96 = val; }
+                                    if (metricIndex == 17) { filter.Metric97 = val; }
+                                    if (metricIndex == 18) { filter.Metric98 = val; }
+                                    if (metricIndex == 19) { filter.Metric99 = val; }
+                                    if (metricIndex == 20) { filter.Metric100 = val; }
+                                    if (metricIndex == 21) { filter.Metric101 = val; }
+                                    if (metricIndex == 22) { filter.Metric102 = val; }
+                                    if (metricIndex == 23) { filter.Metric103 = val; }
+                                    if (metricIndex == 24) { filter.Metric104 = val; }
+                                    if (metricIndex == 25) { filter.Metric105 = val; }
+                                    if (metricIndex == 26) { filter.Metric106 = val; }
+                                    if (metricIndex == 27) { filter.Metric108 = val; }
+                                    if (metricIndex == 28) { filter.Metric109 = val; }
+                                    if (metricIndex == 29) { filter.Metric110 = val; }
+                                    if (metricIndex == 30) { filter.Metric111 = val; }
+                                    if (metricIndex == 31) { filter.Metric112 = val; }
+                                    if (metricIndex == 32) { filter.Metric118 = val; }
                                 }
                             }
-                            sListX.Add(xValX);
+                            filters.Add(filter);
                         }
                     }
                 }
             }
-            var sList2X = new List<DateTime>();
-            var bXList = new List<PreflopHandFilters>();
-			foreach (var entry in sListX)
+            var seenTimestamps = new List<DateTime>();
+            var duplicates = new List<PreflopHandFilters>();
+			foreach (var entry in filters)
             {
-                if (sList2X.Contains(entry.Timestamp)) bXList.Add(entry);
-                else sList2X.Add(entry.Timestamp);
+                if (seenTimestamps.Contains(entry.Timestamp)) duplicates.Add(entry);
+                else seenTimestamps.Add(entry.Timestamp);
             }
-            while (bXList.Count > 0)
+            while (duplicates.Count > 0)
             {
-                sListX.Remove(bXList[0]);
-                bXList.RemoveAt(0);
+                filters.Remove(duplicates[0]);
+                duplicates.RemoveAt(0);
             }
-            for (int position = 0; position < sListX.Count - 1; position++)
+            for (int position = 0; position < filters.Count - 1; position++)
             {
                 int minIndex = position;
-                for (int candidate = position + 1; candidate < sListX.Count; candidate++)
+                for (int candidate = position + 1; candidate < filters.Count; candidate++)
                 {
-                    if (sListX[candidate].Timestamp < sListX[minIndex].Timestamp) minIndex = candidate;
+                    if (filters[candidate].Timestamp < filters[minIndex].Timestamp) minIndex = candidate;
                 }
                 if (minIndex != position)
                 {
-                    PreflopHandFilters xValX = sListX[position];
-                    sListX[position] = sListX[minIndex];
-                    sListX[minIndex] = xValX;
+                    PreflopHandFilters filter = filters[position];
+                    filters[position] = filters[minIndex];
+                    filters[minIndex] = filter;
                 }
             }
-            return sListX;
+            return filters;
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
         private List<AdviceItem> BuildPreviewItems(List<List<StatBar>> orderedStatPreviewsPos)
         {
-            var QEey81B7hS = new List<AdviceItem>();            
-            foreach (var playerSses in orderedStatPreviewsPos)
+            var items = new List<AdviceItem>();            
+            foreach (var bars in orderedStatPreviewsPos)
             {
-                foreach (StatBar playerSse in playerSses)
+                foreach (StatBar bar in bars)
                 {
-                    HandHistoryData x_ = playerSse.Data;
-                    if ((!x_.IsSecondaryFilterActive) || x_.CBetPercentRaw != x_.CBetPercentFiltered || x_.CBetPercentFiltered != 0)
+                    HandHistoryData data = bar.Data;
+                    if ((!data.IsSecondaryFilterActive) || data.CBetPercentRaw != data.CBetPercentFiltered || data.CBetPercentFiltered != 0)
                     {
                         var t = new AdviceItem();
-                        t.IsRequired = x_.IsHandFilterEnabled;
-                        t.IsHidden = x_.IsActionFilterEnabled;
-                        t.MinValue = x_.EquityStep;
-                        t.Title = x_.FilterDescription;
-                        t.MaxValue = x_.MinimumEquity;
-                        t.IsDefault = x_.IsSecondaryFilterActive && x_.MinimumEquity > x_.CBetPercentRaw || !x_.IsSecondaryFilterActive && x_.MinimumEquity > x_.WtsdPercentRaw;
-                        t.AdviceKey = x_.EncodedGameFilter;
-                        t.AdviceText = x_.EncodedTableFilter;
-                        t.Category = x_.EncodedSessionFilter;
-                        QEey81B7hS.Add(t);
+                        t.IsRequired = data.IsHandFilterEnabled;
+                        t.IsHidden = data.IsActionFilterEnabled;
+                        t.MinValue = data.EquityStep;
+                        t.Title = data.FilterDescription;
+                        t.MaxValue = data.MinimumEquity;
+                        t.IsDefault = data.IsSecondaryFilterActive && data.MinimumEquity > data.CBetPercentRaw || !data.IsSecondaryFilterActive && data.MinimumEquity > data.WtsdPercentRaw;
+                        t.AdviceKey = data.EncodedGameFilter;
+                        t.AdviceText = data.EncodedTableFilter;
+                        t.Category = data.EncodedSessionFilter;
+                        items.Add(t);
                     }
                 }
             }
-            return QEey81B7hS;
+            return items;
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-        private void EvaluateRecord(HandHistoryData zipVarX, bool openNotAll)
+        private void EvaluateRecord(HandHistoryData record, bool openNotAll)
         {
-            zipVarX.IsSecondaryFilterActive = openNotAll;
-            double push = openNotAll ? zipVarX.CheckRaisePercent : zipVarX.RiverAggressionPercent;
-            double all = openNotAll ? zipVarX.DonkBetPercent : zipVarX.TurnAggressionPercent;
-            double max = openNotAll ? zipVarX.CBetPercentRaw : zipVarX.WtsdPercentRaw;
-            double min = openNotAll ? zipVarX.CBetPercentFiltered : zipVarX.WtsdPercentFiltered;
-            string text = (openNotAll ? zipVarX.FlopAggressionPercent : zipVarX.ContinuationBetPercent).ToString();
-            text += StringTable.StringTable.GetString2(681648) + (openNotAll ? zipVarX.AllInPercent : zipVarX.FoldToStealPercent);
-            var nRaText3X = Mainf.ComputeStepCount((float)zipVarX.MinimumEquity, (float)push, (float)all, text);
-            zipVarX.MaximumEquity = nRaText3X;
-            var nRankX = ComputeScore(zipVarX);
-            zipVarX.EquityStep = nRankX;
+            record.IsSecondaryFilterActive = openNotAll;
+            double push = openNotAll ? record.CheckRaisePercent : record.RiverAggressionPercent;
+            double all = openNotAll ? record.DonkBetPercent : record.TurnAggressionPercent;
+            double max = openNotAll ? record.CBetPercentRaw : record.WtsdPercentRaw;
+            double min = openNotAll ? record.CBetPercentFiltered : record.WtsdPercentFiltered;
+            string text = (openNotAll ? record.FlopAggressionPercent : record.ContinuationBetPercent).ToString();
+            text += StringTable.StringTable.GetString2(681648) + (openNotAll ? record.AllInPercent : record.FoldToStealPercent);
+            var stepCount = Mainf.ComputeStepCount((float)record.MinimumEquity, (float)push, (float)all, text);
+            record.MaximumEquity = stepCount;
+            var score = ComputeScore(record);
+            record.EquityStep = score;
 
-            if (zipVarX.MaximumEquity < 8 && zipVarX.EquityStep < 8.5) zipVarX.IsActionFilterEnabled = true;
-            if (zipVarX.MaximumEquity < 8 && zipVarX.EquityStep < 7.0) zipVarX.IsHandFilterEnabled = true;
-            if (zipVarX.MaximumEquity >= 8 && zipVarX.EquityStep < 7.0) zipVarX.IsActionFilterEnabled = true;
-            if (zipVarX.MaximumEquity >= 8 && zipVarX.EquityStep < 5.0) zipVarX.IsHandFilterEnabled = true;
-            if (zipVarX.IsActionFilterEnabled && zipVarX.IsHandFilterEnabled) zipVarX.IsActionFilterEnabled = false;
+            if (record.MaximumEquity < 8 && record.EquityStep < 8.5) record.IsActionFilterEnabled = true;
+            if (record.MaximumEquity < 8 && record.EquityStep < 7.0) record.IsHandFilterEnabled = true;
+            if (record.MaximumEquity >= 8 && record.EquityStep < 7.0) record.IsActionFilterEnabled = true;
+            if (record.MaximumEquity >= 8 && record.EquityStep < 5.0) record.IsHandFilterEnabled = true;
+            if (record.IsActionFilterEnabled && record.IsHandFilterEnabled) record.IsActionFilterEnabled = false;
 
-            if (zipVarX.IsHandFilterEnabled || zipVarX.IsActionFilterEnabled)
+            if (record.IsHandFilterEnabled || record.IsActionFilterEnabled)
             {
                 double half = min + (max - min) / 2;
-                zipVarX.IsSecondSetActive = zipVarX.MinimumEquity > half;
-                zipVarX.IsFirstSetActive = zipVarX.MinimumEquity < half;
-                if (zipVarX.MinimumEquity >= min && zipVarX.MinimumEquity <= max)
+                record.IsSecondSetActive = record.MinimumEquity > half;
+                record.IsFirstSetActive = record.MinimumEquity < half;
+                if (record.MinimumEquity >= min && record.MinimumEquity <= max)
                 {
-                    zipVarX.EncodedTableFilter = zipVarX.IsSecondSetActive ? zipVarX.EncodedPlayerName : zipVarX.IsFirstSetActive ? zipVarX.EncodedSiteName : "";
+                    record.EncodedTableFilter = record.IsSecondSetActive ? record.EncodedPlayerName : record.IsFirstSetActive ? record.EncodedSiteName : "";
                 }
-                if (zipVarX.EncodedTableFilter == null || zipVarX.EncodedTableFilter.Equals(""))
+                if (record.EncodedTableFilter == null || record.EncodedTableFilter.Equals(""))
                 {
-                    zipVarX.EncodedTableFilter = zipVarX.IsSecondSetActive ? zipVarX.TableNameData : zipVarX.IsFirstSetActive ? zipVarX.DateData : "";
+                    record.EncodedTableFilter = record.IsSecondSetActive ? record.TableNameData : record.IsFirstSetActive ? record.DateData : "";
                 }
-                zipVarX.EncodedGameFilter = zipVarX.IsSecondSetActive ? zipVarX.HandIdData : zipVarX.IsFirstSetActive ? zipVarX.TimeData : "";
-                zipVarX.EncodedSessionFilter = zipVarX.IsSecondSetActive ? zipVarX.HeroNameCipher : zipVarX.IsFirstSetActive ? zipVarX.CurrencyData : "";
+                record.EncodedGameFilter = record.IsSecondSetActive ? record.HandIdData : record.IsFirstSetActive ? record.TimeData : "";
+                record.EncodedSessionFilter = record.IsSecondSetActive ? record.HeroNameCipher : record.IsFirstSetActive ? record.CurrencyData : "";
             }
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -323,26 +323,26 @@ namespace App.Dashboard
             currentRecord = e;
             PrepareRecord(e);
             itemListBox.Items.Clear();
-            foreach (int k_ in e.SeatIndexes)
+            foreach (int seat in e.SeatIndexes)
             {
-                itemListBox.Items.Add(UCStep7.ComboItemNames[(k_ - 1)]);
+                itemListBox.Items.Add(UCStep7.ComboItemNames[(seat - 1)]);
             }
-            foreach (int k_ in e.ButtonIndexes)
+            foreach (int seat in e.ButtonIndexes)
             {
-                if (!e.SeatIndexes.Contains(k_))
+                if (!e.SeatIndexes.Contains(seat))
                 {
-                    itemListBox.Items.Add(UCStep7.ComboItemNames[(k_ - 1)]);
+                    itemListBox.Items.Add(UCStep7.ComboItemNames[(seat - 1)]);
                 }
             }
-            Point pointX = new Point(326, 102);
-            Point pointX2 = new Point(326, 88);
-            int yHeight1X = exportButton.Height;
-            int yHeight2X = agePanel.Height;
+            Point lowerLocation = new Point(326, 102);
+            Point upperLocation = new Point(326, 88);
+            int exportButtonHeight = exportButton.Height;
+            int agePanelHeight = agePanel.Height;
             infoLabel.Text = e.GetEncodedTableFilter();
             agePanel.Hide();
             genderPanel.Hide();
-            genderPanel.Location = pointX;
-            genderPanel.Height = yHeight1X;
+            genderPanel.Location = lowerLocation;
+            genderPanel.Height = exportButtonHeight;
 
             if (!isVideoMode)
             {
@@ -365,8 +365,8 @@ namespace App.Dashboard
                 {
                     genderPanel.Show();
                     agePanel.Show();
-                    genderPanel.Location = pointX2;
-                    genderPanel.Height = yHeight2X;
+                    genderPanel.Location = upperLocation;
+                    genderPanel.Height = agePanelHeight;
                     SetPreviewText(genderPanel, e.GetHandId());
                     genderPanel.Tag = e.HeroNameCipher;
                     SetPreviewText(agePanel, e.GetCurrency());
@@ -399,14 +399,14 @@ namespace App.Dashboard
         {
             p.Font = new Font(p.Font.FontFamily, 8);
             p.Width = 238;
-            var sizeX = p.CreateGraphics().MeasureString(str, p.Font);
-            sizeX.Width += 20;
+            var size = p.CreateGraphics().MeasureString(str, p.Font);
+            size.Width += 20;
             int maxWidth = 440;
-            if (sizeX.Width > p.Width || sizeX.Width > maxWidth)
+            if (size.Width > p.Width || size.Width > maxWidth)
             {
-                if (sizeX.Width > maxWidth)
-                    sizeX.Width = maxWidth;
-                p.Width = (int)sizeX.Width;
+                if (size.Width > maxWidth)
+                    size.Width = maxWidth;
+                p.Width = (int)size.Width;
             }
             p.Text = str;
             FitFontToWidth(p);
@@ -417,34 +417,34 @@ namespace App.Dashboard
             int centerX = filterGroup.Width / 2;
             genderPanel.Location = new Point(centerX - genderPanel.Width / 2, genderPanel.Location.Y);
             agePanel.Location = new Point(centerX - agePanel.Width / 2, agePanel.Location.Y);
-            var controlX = agePanel.Width > genderPanel.Width && agePanel.Visible ? agePanel : genderPanel;
-            videoButton.Location = new Point(controlX.Left - (videoButton.Width + 6), videoButton.Location.Y);
-            exportButton.Location = new Point(controlX.Right + 6, exportButton.Location.Y);
+            var widerPanel = agePanel.Width > genderPanel.Width && agePanel.Visible ? agePanel : genderPanel;
+            videoButton.Location = new Point(widerPanel.Left - (videoButton.Width + 6), videoButton.Location.Y);
+            exportButton.Location = new Point(widerPanel.Right + 6, exportButton.Location.Y);
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
         private void FitFontToWidth(PanelEx p)
         {
             string str = p.Text;
-            float startfontX = 8;
-            Font f_ = new Font(p.Font.FontFamily, startfontX, FontStyle.Bold);
-            var gr1X = p.CreateGraphics();
-            bool b_ = false;
-            while (!b_)
+            float fontSize = 8;
+            Font font = new Font(p.Font.FontFamily, fontSize, FontStyle.Bold);
+            var graphics = p.CreateGraphics();
+            bool fits = false;
+            while (!fits)
             {
-                if (gr1X.MeasureString(str, f_).Width <= p.Width)
+                if (graphics.MeasureString(str, font).Width <= p.Width)
                 {
-                    b_ = true;
+                    fits = true;
                     break;
                 }
                 else
                 {
-                    startfontX -= 0.5f;
-                    f_ = new Font(p.Font.FontFamily, startfontX, FontStyle.Bold);
+                    fontSize -= 0.5f;
+                    font = new Font(p.Font.FontFamily, fontSize, FontStyle.Bold);
                 }
             }
-            p.Font = f_;
+            p.Font = font;
             p.Text = str;
-            p.Style.Font = (f_);
+            p.Style.Font = (font);
             p.Refresh();
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -460,9 +460,9 @@ namespace App.Dashboard
         private void OnOptionsClicked(object sender, EventArgs e)
         {
             int yScroll = previewList.VerticalScroll.Value;
-            var fmX = new ModuleSelectorForm(true, isVideoMode, isAlternate);
-            fmX.ShowDialog();
-            isVideoMode = fmX.isVideoMode;
+            var form = new ModuleSelectorForm(true, isVideoMode, isAlternate);
+            form.ShowDialog();
+            isVideoMode = form.isVideoMode;
             if (currentRecord != null)
                 ShowRecord(currentRecord);
             previewList.Refresh();
