@@ -1,4 +1,4 @@
-// Issue 9: the plug-in's queries go to the PostgreSQL server the PG* settings point at (CI: 127.0.0.1:5432). The query text is
+// The plug-in's queries go to the PostgreSQL server the PG* settings point at (CI: 127.0.0.1:5432). The query text is
 // the stand-in's placeholder of a hidden string, so the server answers with a syntax error: it was reached and ran it.
 using DataAccess;
 using Npgsql;

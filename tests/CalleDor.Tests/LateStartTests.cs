@@ -1,4 +1,4 @@
-// Issue 9: the host's part (a Unity container with the Hold'em Manager stand-in's services and the hands the test supplies),
+// The host's part (a Unity container with the Hold'em Manager stand-in's services and the hands the test supplies),
 // then the plug-in's late start Mainf.InitializeLeakBuster: step 1 is built from the host's hands and the licence stays refused.
 using System;
 using System.IO;

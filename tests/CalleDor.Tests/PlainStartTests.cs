@@ -1,4 +1,4 @@
-// Issue 19: the plain start (Launcher.Program.Main, as the README starts the plug-in) on a hands file in a fresh working folder:
+// The plain start (Launcher.Program.Main, as the README starts the plug-in) on a hands file in a fresh working folder:
 // a click on the header's 6-max switch saves it and the next start loads it; step 1's big pots show with their pictures; a big
 // pot's replay reaches the host stand-in's replayer.
 using System;

@@ -25,7 +25,7 @@ public class Step7FilterTests
         Assert.Equal(0.5f, stats.PfrPercent());
     }
 
-    // The three preflop filters the first commit called without writing them: #32 cold call with the selected hole cards,
+    // The three preflop filters: #32 cold call with the selected hole cards,
     // #33 cold call facing one raise, #34 4-bet.
     [Theory]
     [InlineData(33, 1)]

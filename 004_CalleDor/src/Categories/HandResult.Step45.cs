@@ -1,4 +1,4 @@
-// The pieces of HandResult that steps 4 and 5 call (missing from the first commit): the player's hands at a seat under a
+// The pieces of HandResult that steps 4 and 5 call: the player's hands at a seat under a
 // step's filter, grouped by hole-card key, and step 5's hands of a seat group and preflop line. The filter arguments come in
 // the order the callers pass them; the step 4 factor names are hidden strings, so they select no narrower set of hands.
 using System;

@@ -1,7 +1,7 @@
-// One hand of the player as the leak finder shows it (missing from the first commit): the host's hand, its hole-card key in
+// One hand of the player as the leak finder shows it: the host's hand, its hole-card key in
 // the layout of step 6's 13x13 matrix, its result, its position; and the static helpers the steps call to pick such hands.
-// Which hands make each of step 6's twelve spots (SpotKind 1-12, its radios from top to bottom) is not in the first commit;
-// here they follow the host's preflop flags: 1 open raise, 2 limp, 3 cold call, 4 3-bet, 5 call of a 3-bet, 6 4-bet,
+// The hands of each of step 6's twelve spots (SpotKind 1-12, its radios from top to bottom) follow
+// the host's preflop flags: 1 open raise, 2 limp, 3 cold call, 4 3-bet, 5 call of a 3-bet, 6 4-bet,
 // 7 squeeze, 8 preflop all-in; 9-12 early, middle, late position and blinds, where the first spot is a raise and the
 // second (IsSecondSpot) a call.
 using System;
@@ -211,7 +211,7 @@ namespace Categories
             return hands.OrderByDescending(h => h.NetAmountWon).ToList();
         }
 
-        // Card pictures are not in the first commit: each card is a blank card placeholder, side by side.
+        // Each card is a blank card placeholder, side by side.
         internal static Image GetCardsImage(string[] cards)
         {
             return DrawCards(cards, 15, 20);

@@ -1,4 +1,4 @@
-// The spot of step 6's hole-card matrix (missing from the first commit): CombinationForm numbers its radios 1-12 and casts them.
+// The spot of step 6's hole-card matrix: CombinationForm numbers its radios 1-12 and casts them.
 namespace Categories
 {
     internal enum SpotKind

@@ -1,4 +1,4 @@
-// The small radio button of the settings dialogs and step 8 (missing from the first commit).
+// The small radio button of the settings dialogs and step 8.
 using System.Windows.Forms;
 
 namespace CustomRadioButtons

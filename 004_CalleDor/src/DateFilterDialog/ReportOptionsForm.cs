@@ -1,4 +1,4 @@
-// The options dialog of step 9's hand history view (missing from the first commit): the table size (6-max when
+// The options dialog of step 9's hand history view: the table size (6-max when
 // UseDefaultRange) and how many opponents to list.
 using System.Windows.Forms;
 

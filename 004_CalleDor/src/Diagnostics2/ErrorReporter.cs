@@ -1,4 +1,4 @@
-// Error reporting and the registration entry points, missing from the first commit: Install sends unhandled errors
+// Error reporting and the registration entry points: Install sends unhandled errors
 // to ExceptionDialog; ShowRegistration runs the licence check with its forms (DeployLX) and keeps what it found.
 using System;
 using System.Threading;

@@ -1,4 +1,4 @@
-// The "registration required" notice, missing from the first commit: shown where a registered-only step or option is
+// The "registration required" notice: shown where a registered-only step or option is
 // asked for without a licence. Its text is the header's hidden "register" text.
 using System.Windows.Forms;
 

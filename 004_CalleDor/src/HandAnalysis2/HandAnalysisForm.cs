@@ -29,7 +29,7 @@ namespace HandAnalysis2
 {
     internal partial class HandAnalysisForm : LBUC
     {
-        // The four hand ranges and the five seat groups of the analysis grid (missing from the first commit).
+        // The four hand ranges and the five seat groups of the analysis grid.
         internal enum RowGroup { First = 1, Second, Third, Fourth }
         internal enum SeatGroup { EarlyPosition, MiddlePosition, Cutoff, Button, Blinds }
 

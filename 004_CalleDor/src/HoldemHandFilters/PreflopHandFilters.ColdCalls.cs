@@ -14,7 +14,7 @@ namespace HoldemHandFilters
                 && e.DidColdCall;
         }
 
-        // Filters #32-#34 of step 7 (missing from the first commit): a cold call with the selected hole cards, a cold call
+        // Filters #32-#34 of step 7: a cold call with the selected hole cards, a cold call
         // facing a single raise, a preflop 4-bet.
         internal static bool IsColdCallOnSelectedHands(IHM2PlayerHand e)
         {

@@ -1,4 +1,4 @@
-// The equity calculator window of the hand menus (missing from the first commit): shows a hand's standardized
+// The equity calculator window of the hand menus: shows a hand's standardized
 // history and the hand's equity as 001's Calculator computes it.
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// The shortest start of the plug-in outside its host (missing from the first commit). It does the host's part: a Unity
+// The shortest start of the plug-in outside its host. It does the host's part: a Unity
 // container with the host's services from the Hold'em Manager 2 stand-in, whose poker service holds the player and the hands
 // of the hands file given on the command line; it loads the module as the host's module loader does and hands the plug-in the
 // host's replayer (as the host's call LeakBusterControl.InitializeLeakBuster(callback) does); then it shows the plug-in's own

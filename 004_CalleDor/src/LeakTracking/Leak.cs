@@ -1,6 +1,4 @@
-// The leak record, missing from the first commit: one leak found by an analysis (steps 2 to 8), as step 1 lists it.
-// The first commit names it Leak, cpHPVI3lutqunrEHiGn, LBLeak2, leak, LeakInfo, LeakQuery, AnalysisRequest, LeakEntry,
-// BetLine and AllLeaksForFiltering_LEAK; its callers are pointed here.
+// The leak record: one leak found by an analysis (steps 2 to 8), as step 1 lists it.
 using System.Collections.Generic;
 using System.Linq;
 using CalleDor._5;

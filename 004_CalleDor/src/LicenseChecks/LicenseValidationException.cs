@@ -1,4 +1,4 @@
-// Thrown when a licence check of the opening-spot service fails (missing from the first commit).
+// Thrown when a licence check of the opening-spot service fails.
 using System;
 
 namespace LicenseChecks

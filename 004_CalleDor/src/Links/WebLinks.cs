@@ -1,4 +1,4 @@
-// Paths of the programs the plug-in hands links and hands to (missing from the first commit): the suite's
+// Paths of the programs the plug-in hands links and hands to: the suite's
 // "Odds & Outs" trainer beside the plug-in, and this system's opener for web addresses.
 using System;
 using System.IO;

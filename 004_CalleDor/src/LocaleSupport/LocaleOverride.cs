@@ -1,5 +1,5 @@
 // Switches the thread to the invariant culture while numbers are parsed and formatted, and back to the user's
-// culture after (missing from the first commit).
+// culture after.
 using System.Globalization;
 using System.Threading;
 

@@ -1,4 +1,4 @@
-// The registry of the plug-in's modules that are active in this session (missing from the first commit).
+// The registry of the plug-in's modules that are active in this session.
 using System.Collections.Generic;
 
 namespace ModuleHost

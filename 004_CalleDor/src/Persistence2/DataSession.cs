@@ -1,4 +1,4 @@
-// A session on the Hold'em Manager 2 PostgreSQL database (missing from the first commit), opened with Npgsql from
+// A session on the Hold'em Manager 2 PostgreSQL database, opened with Npgsql from
 // the connection settings in SessionState.
 using Npgsql;
 using PlayerSession;

@@ -1,4 +1,4 @@
-// The plug-in's session state, missing from the first commit: the licence state (set only from the licence check
+// The plug-in's session state: the licence state (set only from the licence check
 // in Mainf.InitializeLeakBuster), the player chosen by the host, the data folder and the connection settings of
 // the Hold'em Manager 2 database, which point at this machine through the standard PostgreSQL variables
 // PGHOST, PGPORT, PGUSER, PGPASSWORD and PGDATABASE.

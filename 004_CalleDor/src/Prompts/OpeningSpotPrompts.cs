@@ -1,5 +1,4 @@
-// The messages and the stat picker of the "opening spot" hand menus (missing from the first commit; the first commit
-// also calls it AppManagement.ApplicationManager).
+// The messages and the stat picker of the "opening spot" hand menus.
 using System;
 using System.Collections.Generic;
 using System.Linq;

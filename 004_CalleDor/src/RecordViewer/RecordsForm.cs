@@ -1,4 +1,4 @@
-// The history window of steps 2 and 3 (missing from the first commit): one grid, a row per analysis run, newest first,
+// The history window of steps 2 and 3: one grid, a row per analysis run, newest first,
 // shown as a dialog; Mainf fills it from the results file and closes it with the plug-in.
 using System.Windows.Forms;
 

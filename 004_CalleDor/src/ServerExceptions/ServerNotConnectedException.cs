@@ -1,4 +1,4 @@
-// Thrown when the opening-spot service can't be reached (missing from the first commit).
+// Thrown when the opening-spot service can't be reached.
 using System;
 
 namespace ServerExceptions

@@ -1,6 +1,6 @@
-// The stat provider of the "opening spot" hand menus (missing from the first commit). The opening spots are served
+// The stat provider of the "opening spot" hand menus. The opening spots are served
 // by the maker's range trainer and its counting service (WebLinks.GetLauncherPath), which can't be had here: no hand
-// has a stat to send there, so the menus stay disabled. Its formatter is the first commit's HandEquityCalculator.
+// has a stat to send there, so the menus stay disabled. Its formatter is HandEquityCalculator.
 using System.Collections.Generic;
 using HandEquity;
 using HoldemManager.Infrastructure.Interfaces.Services.Poker;

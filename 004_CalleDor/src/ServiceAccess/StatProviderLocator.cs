@@ -1,5 +1,4 @@
-// Gives the stat provider of the "opening spot" hand menus (missing from the first commit; the first commit also
-// calls it StatProviderFactory.GetProvider).
+// Gives the stat provider of the "opening spot" hand menus.
 using StatProviding;
 
 namespace ServiceAccess

@@ -1,4 +1,4 @@
-// The filter dialog of step 5's hand analysis (missing from the first commit): the table size (6-max or full ring,
+// The filter dialog of step 5's hand analysis: the table size (6-max or full ring,
 // which the analysis reads as its "all period" flag) and the stake, over the date range of the step's FilterOptions.
 using System.Collections.Generic;
 using System.Windows.Forms;

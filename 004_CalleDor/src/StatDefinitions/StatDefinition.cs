@@ -1,4 +1,4 @@
-// One stat of a hand's opening spot that can be sent to the range trainer (missing from the first commit).
+// One stat of a hand's opening spot that can be sent to the range trainer.
 namespace StatDefinitions
 {
     internal class StatDefinition

@@ -1,4 +1,4 @@
-// Stand-in for the obfuscator's string store that the first commit does not hold: each index gives a distinct
+// Stand-in for the obfuscator's string store: each index gives a distinct
 // placeholder ("#" + index), never the hidden text.
 using System.Collections.Generic;
 

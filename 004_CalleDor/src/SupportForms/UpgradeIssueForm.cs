@@ -1,4 +1,4 @@
-// The "upgrade issue" form (missing from the first commit): the name, nickname and payment id that Mainf puts into
+// The "upgrade issue" form: the name, nickname and payment id that Mainf puts into
 // the support request.
 using System.Windows.Forms;
 

@@ -1,4 +1,4 @@
-// Tells whether a newer version is to be offered (missing from the first commit). The version service it would ask
+// Tells whether a newer version is to be offered. The version service it would ask
 // is the maker's, which can't be reached from here: it answers that there is no newer version.
 namespace UpdateServices
 {

@@ -1,4 +1,4 @@
-// The designer part of DashboardPanel (step 2), missing from the first commit: the plainest layout of its declared controls,
+// The designer part of DashboardPanel (step 2): the plainest layout of its declared controls,
 // arranged and wired as the sibling step-3 panel (App.Dashboard.FilterPanel) arranges its own.
 using System.Drawing;
 using System.Windows.Forms;

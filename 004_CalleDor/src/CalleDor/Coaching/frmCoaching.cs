@@ -1,4 +1,4 @@
-// The coaches window of the header's Coaches button (missing from the first commit). The coaches themselves are the
+// The coaches window of the header's Coaches button. The coaches themselves are the
 // suite's coaches module (002), which this plug-in does not reference: the window carries the header's caption.
 using System.Windows.Forms;
 

@@ -1,4 +1,4 @@
-// The check box of the stake statistics panel (missing from the first commit).
+// The check box of the stake statistics panel.
 using System.Windows.Forms;
 
 namespace CalleDor.Controls

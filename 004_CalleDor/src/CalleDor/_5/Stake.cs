@@ -1,4 +1,4 @@
-// A stake (game type) of the player's hands, missing from the first commit: the hands the host hands over are grouped
+// A stake (game type) of the player's hands: the hands the host hands over are grouped
 // by their game type (IHM2PlayerHand.HandPokerGameAsInt, described by GameTypeDescription).
 using System;
 using System.Collections.Concurrent;

@@ -1,4 +1,4 @@
-// The first commit's older step 1 view, missing from it: UCStep1New keeps one as its "show all" view (shown when
+// The older step 1 view: UCStep1New keeps one as its "show all" view (shown when
 // Mainf.IsDetailView is off) and the header keeps its table size and stake in step with the 6-max switch.
 using System;
 

@@ -1,4 +1,4 @@
-// The plug-in's resources, missing from the first commit: each image it names is a blank placeholder (the art is not in
+// The plug-in's resources: each image it names is a blank placeholder (the art is not in
 // the repo); one that a user clicks in an auto-sized picture box has the size the designer lays that box out at (the 6-max
 // switch's back and slider, arrows, zoom and other icons). Its strings come from Resources.resx.
 using System.Drawing;

@@ -1,4 +1,4 @@
-// The plug-in's named strings (missing from the first commit), kept in Resources.resx.
+// The plug-in's named strings, kept in Resources.resx.
 namespace CalleDor._5.Properties
 {
     internal static class Strings

@@ -1,4 +1,4 @@
-// The rows of the hands grid (missing from the first commit).
+// The rows of the hands grid.
 using System.Collections.Generic;
 using System.ComponentModel;
 

@@ -1,4 +1,4 @@
-// Scales the fonts of controls for the screen's DPI as Mainf.ScaleFontsForDpi does (missing from the first commit).
+// Scales the fonts of controls for the screen's DPI as Mainf.ScaleFontsForDpi does.
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,5 +1,4 @@
-// Names of the properties a lambda points at, for data bindings and property-changed events (missing from the
-// first commit).
+// Names of the properties a lambda points at, for data bindings and property-changed events.
 using System;
 using System.Linq.Expressions;
 

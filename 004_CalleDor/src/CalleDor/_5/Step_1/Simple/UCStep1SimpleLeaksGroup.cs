@@ -1,4 +1,4 @@
-// One group of leaks of the simple step 1 view (missing from the first commit): the group's caption, then a leak row
+// One group of leaks of the simple step 1 view: the group's caption, then a leak row
 // (UCStep1Leak) per leak, numbered on from the caller's count. LayoutChanged tells the view that its height changed.
 using System;
 using System.Collections.Generic;
