@@ -261,18 +261,18 @@ namespace App.PokerSpots
 		private static int InvokeStreetMetric(HoldemManager.Infrastructure.Interfaces.Services.Poker.IHM2PlayerHand hand, StraightType straightType, StreetType street)
 		{
 			Type type = ((object)hand).GetType();
-			MethodInfo method = type.GetMethod(StringTable.StringTable.GetString2(801082), BindingFlags.Instance | BindingFlags.Public, (Binder)null, CallingConventions.Any, new Type[]
+			MethodInfo method = type.GetMethod(StringTable.StringTable.GetString2(801082), BindingFlags.Instance | BindingFlags.Public, null, CallingConventions.Any, new Type[]
 			{
 				typeof(StraightType),
 				typeof(StreetType)
-			}, (ParameterModifier[])null);
+			}, null);
 			if (method == null)
 			{
-				method = type.GetMethod(StringTable.StringTable.GetString2(801154), BindingFlags.Instance | BindingFlags.Public, (Binder)null, CallingConventions.Any, new Type[]
+				method = type.GetMethod(StringTable.StringTable.GetString2(801154), BindingFlags.Instance | BindingFlags.Public, null, CallingConventions.Any, new Type[]
 				{
 					typeof(StraightType),
 					typeof(StreetType)
-				}, (ParameterModifier[])null);
+				}, null);
 			}
 			if (method == null)
 			{

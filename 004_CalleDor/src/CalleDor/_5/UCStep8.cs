@@ -308,7 +308,7 @@ namespace CalleDor._5
             listCriticalLeaks.Add(new List<LeakFinding>());
             listCriticalLeaks.Add(new List<LeakFinding>());
             listCriticalLeaks.Add(new List<LeakFinding>());
-            stageComboBox.Tag = new object[] { (double)0, listCriticalLeaks };
+            stageComboBox.Tag = new object[] { 0d, listCriticalLeaks };
         }
         /// <summary>
         /// Clears the hand grid and the filter results

@@ -526,8 +526,8 @@ namespace ZalvoTra.Controls
                 float num3 = (float) (num + (h * (((double) this.equityBar.Width) / ((double) this.scaleMax))));
                 float num4 = (float) (x + ((((double) num3) - x) / 2.0));
                 float num5 = 2.5f;
-                o.DrawLine(lightGray, x, (float) 0f, x, p);
-                o.DrawLine(lightGray, num3, (float) 0f, num3, p);
+                o.DrawLine(lightGray, x, 0f, x, p);
+                o.DrawLine(lightGray, num3, 0f, num3, p);
                 if ((e < this.scaleMax) && (h > this.scaleMax))
                 {
                     o.DrawLine(lightGray, x, (float) p, x + (((float) 2.0) * ((((float) this.rangePanel.Width) - x) / ((float) 3.0))), (float) p);
