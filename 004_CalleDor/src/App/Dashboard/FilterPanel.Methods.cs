@@ -153,10 +153,8 @@ namespace App.Dashboard
             double min = openNotAll ? record.CBetPercentFiltered : record.WtsdPercentFiltered;
             string text = (openNotAll ? record.FlopAggressionPercent : record.ContinuationBetPercent).ToString();
             text += StringTable.StringTable.GetString2(681648) + (openNotAll ? record.AllInPercent : record.FoldToStealPercent);
-            var stepCount = Mainf.ComputeStepCount((float)record.MinimumEquity, (float)push, (float)all, text);
-            record.MaximumEquity = stepCount;
-            var score = ComputeScore(record);
-            record.EquityStep = score;
+            record.MaximumEquity = Mainf.ComputeStepCount((float)record.MinimumEquity, (float)push, (float)all, text);
+            record.EquityStep = ComputeScore(record);
 
             if (record.MaximumEquity < 8 && record.EquityStep < 8.5) record.IsActionFilterEnabled = true;
             if (record.MaximumEquity < 8 && record.EquityStep < 7.0) record.IsHandFilterEnabled = true;

@@ -190,8 +190,7 @@ namespace App.Dashboard
                 x = xA + 100;
             }
 
-            Image imageCopy = image;
-            return imageCopy;
+            return image;
         }
 
         internal static bool IsAlreadyRegistered(string e)
