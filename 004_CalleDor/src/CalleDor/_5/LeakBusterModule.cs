@@ -19,7 +19,7 @@ using HoldemManager.Infrastructure.Interfaces.UI.HMApps;
 
 namespace CalleDor._5
 {
-    [Module(ModuleName = "LeakBusterModule")]
+    [Module(ModuleName = LeakBusterModule.ModuleKey)]
 
     [ModuleDependency("ConfigurationModule")]
 
