@@ -26,7 +26,7 @@ namespace DataAccess
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string LoadValue(string e)
 		{
-			Persistence2.DataSession p = new Persistence2.DataSession();
+			Persistence.DataSession p = new Persistence.DataSession();
 			Npgsql.NpgsqlDataReader i = null;
 			try
 			{

@@ -17,7 +17,7 @@ using HandAnalysis;
 using Splash;
 using ExceptionReporting;
 using PlayerSession;
-using Persistence2;
+using Persistence;
 using Localization;
 using LocaleSupport;
 using DesignSupport;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using Persistence2;
+using Persistence;
 using CalleDor._5;
 using Localization;
 using Splash;

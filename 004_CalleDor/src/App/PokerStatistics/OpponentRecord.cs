@@ -17,7 +17,7 @@ namespace App.PokerStatistics
 
 	using CalleDor._5;
 
-	using Persistence2;
+	using Persistence;
 
 	using PlayerSession;
 

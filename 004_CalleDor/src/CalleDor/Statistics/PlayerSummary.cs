@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Persistence2;
+using Persistence;
 using HoldemHandFilters;
 
 

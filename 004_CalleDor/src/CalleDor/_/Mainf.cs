@@ -41,7 +41,7 @@ using PokerHandViews;
 using Localization;
 using FileCleanup;
 using Splash;
-using Persistence2;
+using Persistence;
 using Registration;
 using UpdateServices;
 using CollectionHelpers;

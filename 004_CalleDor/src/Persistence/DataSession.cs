@@ -3,7 +3,7 @@
 using Npgsql;
 using PlayerSession;
 
-namespace Persistence2
+namespace Persistence
 {
     internal class DataSession
     {
