@@ -6,7 +6,6 @@ using CalleDor._5;
 using CalleDor._5.Step_1.UCStep1Leak_Sections;
 using DateRangeDialog;
 using HandAnalysis;
-using HandAnalysis2;
 using LeakTracking;
 using Xunit;
 

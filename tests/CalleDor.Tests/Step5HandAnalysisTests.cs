@@ -1,8 +1,8 @@
-// Step 5 (HandAnalysis2.HandAnalysisForm): net won and BB/100 per preflop line (row) and seat group (column).
+// Step 5 (HandAnalysis.HandAnalysisForm): net won and BB/100 per preflop line (row) and seat group (column).
 using System;
 using System.Windows.Forms;
 using CalleDor._5;
-using HandAnalysis2;
+using HandAnalysis;
 using HoldemManager.Host;
 using Xunit;
 

@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CalleDor._5;
-using HandAnalysis2;
+using HandAnalysis;
 using HoldemManager.Infrastructure.Interfaces.Services.Poker;
 
 namespace Categories

@@ -13,7 +13,7 @@ namespace HandAnalysis
 {
     class Step5Info
     {
-        internal HandAnalysis2.HandAnalysisForm.RowGroup Group;
+        internal HandAnalysisForm.RowGroup Group;
         internal DateRangeDialog.DateRangeForm Table;
         internal double FoldFrequency;
         internal double FoldEquity;
@@ -34,7 +34,7 @@ namespace HandAnalysis
         internal string Title;
         private string[] columnKeys;
 
-        internal Step5Info(HandAnalysis2.HandAnalysisForm.RowGroup group)
+        internal Step5Info(HandAnalysisForm.RowGroup group)
         {
             columnKeys = new string[] { StringTable.StringTable.GetString2(748440), StringTable.StringTable.GetString2(748450), StringTable.StringTable.GetString2(748460), StringTable.StringTable.GetString2(748470), StringTable.StringTable.GetString2(748480) };
             Group = group;
@@ -193,7 +193,7 @@ namespace HandAnalysis
                     XmlElement groupElement = (XmlElement)reportElement.GetElementsByTagName(StringTable.StringTable.GetString2(748724) + i.ToString())[0];
                     LeakTracking.Leak leak = new LeakTracking.Leak(i == 1 && !PlayerSession.SessionState.Registered || PlayerSession.SessionState.Registered);
                     leak.HandCount = int.Parse(groupElement.Attributes[StringTable.StringTable.GetString2(748738)].Value);
-                    leak.SetKey(HandAnalysis2.HandAnalysisForm.GetRangeLabel(i));
+                    leak.SetKey(HandAnalysisForm.GetRangeLabel(i));
                     XmlElement evElement = (XmlElement)groupElement.GetElementsByTagName(StringTable.StringTable.GetString2(748762))[0];
                     leak.BaseEv = Double.Parse(evElement.GetAttribute(StringTable.StringTable.GetString2(748778)));
                     leak.StakeLevel = stake;
@@ -201,7 +201,7 @@ namespace HandAnalysis
                     leak.isMarked = leak.isMarked = stake == null ? is6Max : stake.Is6Max;
                     Step5Info context = new Step5Info();
                     context.Table = LeakReport.Persistence.XmlStore.ReadRunRecord(reportElement);
-                    context.Group = (HandAnalysis2.HandAnalysisForm.RowGroup)(i == 1 ? 1 : i == 2 ? 2 : i == 3 ? 3 : 4);
+                    context.Group = (HandAnalysisForm.RowGroup)(i == 1 ? 1 : i == 2 ? 2 : i == 3 ? 3 : 4);
                     leak.Context = context;
                     foreach (XmlElement adviceElement in groupElement.GetElementsByTagName(StringTable.StringTable.GetString2(748812)))
                     {

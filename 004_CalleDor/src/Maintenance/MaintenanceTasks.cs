@@ -45,7 +45,7 @@ namespace Maintenance
             App.Dashboard2.DashboardPanel.Instance.RefreshController();
             App.Dashboard.FilterPanel.Instance.NavigateBack();
             LeakAnalysis.Ui.LeakReportPanel.Instance.ResetFilter();
-            HandAnalysis2.HandAnalysisForm.Current.ResetFilterOptions();
+            HandAnalysis.HandAnalysisForm.Current.ResetFilterOptions();
             App.Combinations.CombinationForm.Instance.ApplyDateFilter();
             CalleDor._5.UCStep7.Instance.ResetFilters();
             CalleDor._5.UCStep8.Current.ClearFilterDialogState();

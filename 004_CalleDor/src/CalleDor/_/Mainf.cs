@@ -19,7 +19,7 @@ using CalleDor._5;
 using CalleDor._5.Step_1;
 using ZalvoTra.StatPreviewViews;
 using LeakAnalysis.Ui;
-using HandAnalysis2;
+using HandAnalysis;
 using ConfigEditor;
 using App.Dialogs;
 using App.Dashboard;

@@ -14,7 +14,7 @@ using App.Grids;
 using App.Combinations;
 using Categories;
 using ExceptionReporting;
-using HandAnalysis2;
+using HandAnalysis;
 using LeakAnalysis.Ui;
 using ZalvoTra.StatPreviewViews;
 using StatsPreview;

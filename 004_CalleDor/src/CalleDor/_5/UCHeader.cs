@@ -20,7 +20,7 @@ using DateRangeDialog;
 using Diagnostics2;
 using ExceptionReporting;
 using Fonts;
-using HandAnalysis2;
+using HandAnalysis;
 using HandStakeAnalysis;
 using CalleDor._5.Utils;
 using LeakAnalysis.Ui;

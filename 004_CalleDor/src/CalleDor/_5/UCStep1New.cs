@@ -10,7 +10,6 @@ using EmbeddedProcessHost;
 using FilterExport;
 using Fonts;
 using HandAnalysis;
-using HandAnalysis2;
 using HandStakeAnalysis;
 using HoldemManager.Infrastructure.Interfaces.Services.Poker;
 using LeakAnalysis.Ui;

@@ -10,7 +10,6 @@ using HoldemManager.Infrastructure.Interfaces.Services.Poker;
 using Catalog;
 using LeakTracking;
 using HandAnalysis;
-using HandAnalysis2;
 using App.Advices;
 using Trading.Offers;
 using FilterExport;

@@ -15,7 +15,7 @@ using Categories;
 using DevComponents.DotNetBar;
 using ExceptionReporting;
 using Foundation;
-using HandAnalysis2;
+using HandAnalysis;
 using HandHistoryStore;
 using HoldemManager.Infrastructure.Enums.Services.Poker;
 using HoldemManager.Infrastructure.Interfaces.Services.Poker;

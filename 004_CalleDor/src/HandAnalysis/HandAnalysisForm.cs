@@ -13,7 +13,6 @@ using BrowserDialogs;
 using StakeFilterUi;
 using DateRangeDialog;
 using Categories;
-using HandAnalysis;
 using Splash;
 using ExceptionReporting;
 using PlayerSession;
@@ -25,7 +24,7 @@ using LeakTracking;
 using CalleDor._5;
 using Strings = StringTable.StringTable;
 
-namespace HandAnalysis2
+namespace HandAnalysis
 {
     internal partial class HandAnalysisForm : LBUC
     {
