@@ -3,7 +3,7 @@ using System;
 using CalleDor._5;
 using HoldemHandFilters;
 using HoldemManager.Infrastructure.Enums.Services.Poker;
-using PokerStatistics2;
+using PokerStatistics;
 using Xunit;
 
 public class Step7FilterTests

@@ -20,7 +20,7 @@ using HoldemHandFilters;
 using Localization;
 using LocaleSupport;
 using PlayerSession;
-using PokerStatistics2;
+using PokerStatistics;
 using Registration;
 using Trading.Offers;
 using LeakTracking;

@@ -6,7 +6,7 @@ using HoldemManager.Infrastructure.Interfaces.Services.Poker;
 using System.Linq.Expressions;
 using System.Collections;
 
-namespace PokerStatistics2
+namespace PokerStatistics
 {
     class PlayerHandStatistics
     {
