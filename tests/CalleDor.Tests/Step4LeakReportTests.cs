@@ -3,7 +3,7 @@
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using App.Dialogs2;
+using App.Dialogs;
 using HandBarDisplay;
 using LeakAnalysis.Ui;
 using Xunit;

@@ -2,7 +2,7 @@ namespace StakeSelection
 {
     using System;
     using System.Windows.Forms;
-    using App.Dialogs2;
+    using App.Dialogs;
     using DateRangeDialog;
     using CalleDor._5;
     using System.Drawing;

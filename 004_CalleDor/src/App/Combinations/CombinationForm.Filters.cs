@@ -429,7 +429,7 @@ namespace App.Combinations
         {
             if (levelComboBox.SelectedIndex == 2)
             {
-                App.Dialogs2.StakePickerForm picker = new App.Dialogs2.StakePickerForm(CalleDor._5.Stake.GetAllStakes(Options.IsUnbounded, Options.RangeStart, Options.RangeEnd, Options.SelectedPreset, Options.CustomAmount, Options.IncludeSuffix));
+                App.Dialogs.StakePickerForm picker = new App.Dialogs.StakePickerForm(CalleDor._5.Stake.GetAllStakes(Options.IsUnbounded, Options.RangeStart, Options.RangeEnd, Options.SelectedPreset, Options.CustomAmount, Options.IncludeSuffix));
                 if (picker.IsDisposed || picker.ShowDialog() != DialogResult.OK)
                 {
                     levelComboBox.SelectedIndexChanged -= OnStakeSelectionChanged;

@@ -8,7 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using About;
 using AdviceModels;
-using App.Dialogs2;
+using App.Dialogs;
 using Catalog;
 using StatBars;
 using CollectionHelpers;

@@ -2,7 +2,6 @@ using StatBars;
 using StatSaves;
 using Splash;
 using App.Dialogs;
-using App.Dialogs2;
 using LicenseDialogs;
 using DateRangeDialog;
 using Catalog;

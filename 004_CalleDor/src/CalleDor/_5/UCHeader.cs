@@ -14,7 +14,6 @@ using App.Combinations;
 using App.Dashboard;
 using App.Dashboard2;
 using App.Dialogs;
-using App.Dialogs2;
 using LocaleSupport;
 using DateRangeDialog;
 using Diagnostics2;

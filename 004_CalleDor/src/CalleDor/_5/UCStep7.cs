@@ -10,7 +10,7 @@ using HoldemManager.Infrastructure.Interfaces.Services.Poker;
 using CustomButtons;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
-using App.Dialogs2;
+using App.Dialogs;
 using App.Grids;
 using DateRangeDialog;
 using Dialogs4;

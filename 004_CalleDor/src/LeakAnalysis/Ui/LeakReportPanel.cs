@@ -13,7 +13,7 @@ namespace LeakAnalysis.Ui
     using DateRangeDialog;
     using CustomButtons;
     using App.Grids;
-    using App.Dialogs2;
+    using App.Dialogs;
     using App.SupportRequest;
     using ExceptionReporting;
     using DesignSupport;

@@ -9,7 +9,7 @@ using CustomButtons;
 using Localization;
 
 
-namespace App.Dialogs2
+namespace App.Dialogs
 {
 	internal class StakePickerForm : Form
 	{
