@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace Dialogs2
+namespace Dialogs
 {
 	internal class ConfirmDialog : Form
     {
