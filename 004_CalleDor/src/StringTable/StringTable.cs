@@ -10,7 +10,7 @@ namespace StringTable
         // placeholder (the reader's), the text staying hidden.
         private static readonly Dictionary<int, int> SameName = new Dictionary<int, int>
         {
-            { 673552, 673588 },                                         // LBSettings: the settings file Save writes, Load reads (_l1b1.cs)
+            { 673552, 673588 },                                         // LBSettings: the settings file Save writes, Load reads (LeakBusterControl.xaml.cs)
             { 673536, 673520 },                                         // LBSettings.Save: the folder it creates, and checks for
             { 614340, 614550 }, { 614430, 614550 }, { 614640, 614550 }, // Mainf: the first-run flag's key, MarkFirstRunDone writes,
             { 614520, 614760 }, { 614730, 614760 },                     // IsFirstRun reads; and the flag's value name
