@@ -3,7 +3,7 @@
 using System;
 using System.IO;
 using System.Xml.Serialization;
-using CalleDor._;
+using CalleDor.Shell;
 using CalleDor._5;
 using CalleDor._5.Step_1;
 using HoldemManager.Host;

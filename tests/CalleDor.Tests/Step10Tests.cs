@@ -1,6 +1,6 @@
 // Step 10 (UCStep10) is for registered users only: with the licence stand-in refusing, choosing it in the header's step list
 // runs the licence check again and goes back to the step shown; the step 10 panel never opens.
-using CalleDor._;
+using CalleDor.Shell;
 using CalleDor._5;
 using PlayerSession;
 using Xunit;

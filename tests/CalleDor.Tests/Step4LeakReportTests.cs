@@ -29,7 +29,7 @@ public class Step4LeakReportTests
                     HostHands.Field<Button>(form, "okButton").PerformClick();
             };
             picker.Start();
-            CalleDor._.Mainf mainf = new CalleDor._.Mainf();
+            CalleDor.Shell.Mainf mainf = new CalleDor.Shell.Mainf();
             host.Controls.Add(mainf);
             host.Show();
             mainf.ShowStepPanel(4, false, false);

@@ -16,7 +16,7 @@ namespace CollectionHelpers
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Form FindParentForm()
         {
-            Control parent = CalleDor._.Mainf.instance;
+            Control parent = CalleDor.Shell.Mainf.instance;
             while (parent.Parent != null)
             {
                 parent = parent.Parent;

@@ -26,7 +26,7 @@ namespace Diagnostics2
 
         internal static void ShowRegistration()
         {
-            CalleDor._.Mainf.instance.CheckLicence(false);
+            CalleDor.Shell.Mainf.instance.CheckLicence(false);
         }
 
         internal static void ShowSubscriptionRequiredMessage()

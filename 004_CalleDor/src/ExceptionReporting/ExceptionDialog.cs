@@ -24,9 +24,9 @@ namespace ExceptionReporting
         {
             InitializeComponent();
             exception = e;
-            detailsTextBox.Text = e.ToString() + Environment.NewLine + "JalsaTec Version: "+ CalleDor._.Mainf.currentVersion;
+            detailsTextBox.Text = e.ToString() + Environment.NewLine + "JalsaTec Version: "+ CalleDor.Shell.Mainf.currentVersion;
             LocaleOverride.RestoreOriginalLocale();
-            viewLogLinkLabel.Visible = CalleDor._.Logger.LogIsOn;
+            viewLogLinkLabel.Visible = CalleDor.Shell.Logger.LogIsOn;
         }
         
         public static void ReportWithSource(Exception e, string source)
@@ -39,14 +39,14 @@ namespace ExceptionReporting
         {
             using (ExceptionDialog dialog=new ExceptionDialog(e))
             {
-                CalleDor._.Logger.Log("Captured exception: " + e.ToString());
+                CalleDor.Shell.Logger.Log("Captured exception: " + e.ToString());
                 dialog.ShowDialog();
             }
         }
 
         void copyLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Clipboard.SetText(exception.ToString() + Environment.NewLine + "JalsaTec Version: " + CalleDor._.Mainf.currentVersion);
+            Clipboard.SetText(exception.ToString() + Environment.NewLine + "JalsaTec Version: " + CalleDor.Shell.Mainf.currentVersion);
         }
 
         void viewLogLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -34,7 +34,7 @@ namespace FileCleanup
             }
             catch (Exception ex)
             {
-                CalleDor._.Logger.Log(string.Format("SettingsApp.Reset {0}", ex));
+                CalleDor.Shell.Logger.Log(string.Format("SettingsApp.Reset {0}", ex));
             }
         }
 
@@ -82,7 +82,7 @@ namespace FileCleanup
             }
             catch (Exception ex)
             {
-                CalleDor._.Logger.Log(string.Format("ResetBehaviorSettingsExplorer {0}", ex));
+                CalleDor.Shell.Logger.Log(string.Format("ResetBehaviorSettingsExplorer {0}", ex));
             }
         }
 

@@ -14,7 +14,7 @@ namespace Fonts
         internal static System.Drawing.Text.PrivateFontCollection privateFonts;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void LoadEmbeddedFonts(CalleDor._.Mainf form)
+        internal static void LoadEmbeddedFonts(CalleDor.Shell.Mainf form)
         {
             try
             {
@@ -34,7 +34,7 @@ namespace Fonts
             }
             catch
             {
-                CalleDor._.Logger.Log(StringTable.StringTable.GetString2(632030));
+                CalleDor.Shell.Logger.Log(StringTable.StringTable.GetString2(632030));
             }
         }
 

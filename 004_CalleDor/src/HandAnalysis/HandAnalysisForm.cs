@@ -339,7 +339,7 @@ namespace HandAnalysis
 
             btnVideo.Hide();
             ClearResults();
-            CalleDor._.Logger.Log(Strings.GetString2(759924));
+            CalleDor.Shell.Logger.Log(Strings.GetString2(759924));
 
             try
             {
@@ -506,7 +506,7 @@ namespace HandAnalysis
             }
 
             DataSession.AbortRequested = false;
-            CalleDor._.Logger.Log(Strings.GetString2(760114));
+            CalleDor.Shell.Logger.Log(Strings.GetString2(760114));
             handsGrid.Rows.Clear();
             this.Cursor = Cursors.Default;
             isBusy = false;
@@ -958,9 +958,9 @@ namespace HandAnalysis
 
             g.DrawString("PREFLOP HAND ANALYSIS", fontLogo, Brushes.White, 245, 65);
 
-            if (exportPlayerName && CalleDor._.Mainf.instance.GetRegisteredMail() != null)
+            if (exportPlayerName && CalleDor.Shell.Mainf.instance.GetRegisteredMail() != null)
             {
-                g.DrawString(CalleDor._.Mainf.instance.GetRegisteredMail(), fontEmail, Brushes.White, 275, 89);
+                g.DrawString(CalleDor.Shell.Mainf.instance.GetRegisteredMail(), fontEmail, Brushes.White, 275, 89);
             }
 
 
@@ -1063,10 +1063,10 @@ namespace HandAnalysis
 
         private void summaryGrid_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
         {
-            CalleDor._.Logger.Log(Strings.GetString2(760754));
+            CalleDor.Shell.Logger.Log(Strings.GetString2(760754));
             LocaleOverride.ApplyInvariantLocale();
             handsGrid.EnableHeadersVisualStyles = false;
-            CalleDor._.Logger.Log(Strings.GetString2(760796));
+            CalleDor.Shell.Logger.Log(Strings.GetString2(760796));
 
             if (e.ColumnIndex < 0 || e.RowIndex < 0)
                 return;
@@ -1099,12 +1099,12 @@ namespace HandAnalysis
             FillHandsGrid(hands);
             this.Cursor = Cursors.Default;
             LocaleOverride.RestoreOriginalLocale();
-            CalleDor._.Logger.Log(Strings.GetString2(760850));
+            CalleDor.Shell.Logger.Log(Strings.GetString2(760850));
         }
 
         private void FillHandsGrid(List<IHM2PlayerHand> allHands)
         {
-            CalleDor._.Logger.Log(Strings.GetString2(760900) + allHands.Count.ToString());
+            CalleDor.Shell.Logger.Log(Strings.GetString2(760900) + allHands.Count.ToString());
             try
             {
                 foreach (IHM2PlayerHand hand in allHands)

@@ -327,12 +327,12 @@ namespace HandAnalysis
                 {
                     if (attempt == 2)
                     {
-                        CalleDor.@_.Logger.Log(ex.ToString());
+                        CalleDor.Shell.Logger.Log(ex.ToString());
                     }
                     else
                     {
                         LeakReport.Persistence.XmlStore.CreateDefaultDocument();
-                        CalleDor.@_.Logger.Log(StringTable.StringTable.GetString2(749184) + ex.ToString());
+                        CalleDor.Shell.Logger.Log(StringTable.StringTable.GetString2(749184) + ex.ToString());
                         continue;
                     }
                 }

@@ -71,7 +71,7 @@ namespace HandEquity
 				string equity = string.Empty;
 				return GetEquity(reformatted, action, out equity);
 			}
-			CalleDor._.Logger.Log(string.Format("{0} - CalleDor.HandBreak.GetBettedOrCalled unable to parse hand XML!", currentHand.GameNumber));
+			CalleDor.Shell.Logger.Log(string.Format("{0} - CalleDor.HandBreak.GetBettedOrCalled unable to parse hand XML!", currentHand.GameNumber));
 			return number;
 		}
 

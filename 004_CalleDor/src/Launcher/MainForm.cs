@@ -84,7 +84,7 @@ namespace Launcher
 			LocaleOverride.ApplyInvariantLocale();
 			LoadPlayerConfig(playerMode);
 			LocaleOverride.RestoreOriginalLocale();
-			CalleDor._.Logger.LogIsOn = true;
+			CalleDor.Shell.Logger.LogIsOn = true;
 			try
 			{
 				mainControl.InitializeLeakBuster();
@@ -134,7 +134,7 @@ namespace Launcher
 						text = item.InnerText;
 					}
 				}
-				CalleDor._.Mainf.HEMConfigPathForTester = text2;
+				CalleDor.Shell.Mainf.HEMConfigPathForTester = text2;
 				List<string> playerIDQuery = mainControl.GetPlayerIDQuery(text);
 				if (playerIDQuery.Count == 0)
 				{
@@ -184,7 +184,7 @@ namespace Launcher
 			LoadPlayerConfig(playerMode);
 			modeLabel.Text = playerMode.ToString();
 			mainControl.InitializePlayer(playerQuery, playerMode);
-			CalleDor._.Mainf.LoadDatabaseConfig();
+			CalleDor.Shell.Mainf.LoadDatabaseConfig();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -214,7 +214,7 @@ namespace Launcher
 			captionLabel = new Label();
 			toggleButton = new Button();
 			hostPanel = new Panel();
-			mainControl = new CalleDor._.Mainf();
+			mainControl = new CalleDor.Shell.Mainf();
 			splitContainer.Panel1.SuspendLayout();
 			splitContainer.Panel2.SuspendLayout();
 			splitContainer.SuspendLayout();
@@ -318,7 +318,7 @@ namespace Launcher
 
 		private Button toggleButton;
 
-		private CalleDor._.Mainf mainControl;
+		private CalleDor.Shell.Mainf mainControl;
 
 		private Panel hostPanel;
 

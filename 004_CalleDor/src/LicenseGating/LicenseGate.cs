@@ -186,7 +186,7 @@ namespace LicenseGating
             }
             catch (Exception ex)
             {
-                CalleDor._.Logger.Log(ex.ToString());
+                CalleDor.Shell.Logger.Log(ex.ToString());
             }
         }
 

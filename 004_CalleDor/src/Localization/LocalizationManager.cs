@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using HandStakeAnalysis;
 using PlayerSession;
 using Catalog;
-using CalleDor._;
+using CalleDor.Shell;
 
 using System.Security.Cryptography;
 using System.Globalization;

@@ -197,7 +197,7 @@ namespace ModuleSelection
 				htmlUrl = @"Std\NLHolduemStepByStepStandard V2\animatedReview\game.html";
 			}
 
-			CalleDor.@_.Mainf.OpenLink(htmlUrl);
+			CalleDor.Shell.Mainf.OpenLink(htmlUrl);
 		}
 
 		private void UpdateMainModules(bool extendedModules)
@@ -245,7 +245,7 @@ namespace ModuleSelection
 				nlhmSolutions.ShowDialog();
 				return;
 			}
-			CalleDor.@_.Mainf.OpenLink(CalleDor._5.UCStep7.BuildRangeLabel(StepsModuleList.SelectedIndex + 1));
+			CalleDor.Shell.Mainf.OpenLink(CalleDor._5.UCStep7.BuildRangeLabel(StepsModuleList.SelectedIndex + 1));
 		}
 
 		protected override void Dispose(bool disposing)

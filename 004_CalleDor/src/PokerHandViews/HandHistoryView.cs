@@ -11,7 +11,7 @@ namespace PokerHandViews
     using HoldemManager.Infrastructure.Enums.Services.Poker;
     using HoldemManager.Infrastructure.Interfaces.Services.Poker;
     using DateRangeDialog;
-    using CalleDor._;
+    using CalleDor.Shell;
     using CalleDor._5;
     using App.PokerStatistics;
     using StringTable;

@@ -120,7 +120,7 @@ namespace RequestSigning
             }
             catch (Exception ex)
             {
-                CalleDor._.Logger.Log(ex.ToString());
+                CalleDor.Shell.Logger.Log(ex.ToString());
                 return string.Empty;
             }
         }

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using AdviceModels;
 using DesignSupport;
 using DevComponents.DotNetBar;
-using CalleDor._;
+using CalleDor.Shell;
 using CalleDor._5;
 using CalleDor._5.Properties;
 using CalleDor.Controls;

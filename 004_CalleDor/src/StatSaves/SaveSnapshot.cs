@@ -6,7 +6,7 @@ using App.Dashboard;
 using App.Dashboard2;
 using DateRangeDialog;
 using HandStakeAnalysis;
-using CalleDor._;
+using CalleDor.Shell;
 using CalleDor._5;
 using LeakReport.Persistence;
 using Localization;

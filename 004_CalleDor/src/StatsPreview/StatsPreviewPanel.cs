@@ -51,51 +51,51 @@ namespace StatsPreview
         {
             if (e.Weight <= 0f)
                 return false;
-            var s = CalleDor._.HEMDataHelper.GetStatEnumByName(e.GetKey());
+            var s = CalleDor.Shell.HEMDataHelper.GetStatEnumByName(e.GetKey());
             return
-                s == CalleDor._.Stat.ThreeBet ||
-                s == CalleDor._.Stat.VS3BetCall ||
-                s == CalleDor._.Stat.FourBetRange ||
-                s == CalleDor._.Stat.Sqz ||
-                s == CalleDor._.Stat.WTSD ||
-                s == CalleDor._.Stat.FlopCBet ||
-                s == CalleDor._.Stat.TurnCBet ||
-                s == CalleDor._.Stat.FlopVsRaiseFold ||
-                s == CalleDor._.Stat.ContinuationBetOOP ||
-                (s == CalleDor._.Stat.FlopFoldVsCbet && e.isResolved);
+                s == CalleDor.Shell.Stat.ThreeBet ||
+                s == CalleDor.Shell.Stat.VS3BetCall ||
+                s == CalleDor.Shell.Stat.FourBetRange ||
+                s == CalleDor.Shell.Stat.Sqz ||
+                s == CalleDor.Shell.Stat.WTSD ||
+                s == CalleDor.Shell.Stat.FlopCBet ||
+                s == CalleDor.Shell.Stat.TurnCBet ||
+                s == CalleDor.Shell.Stat.FlopVsRaiseFold ||
+                s == CalleDor.Shell.Stat.ContinuationBetOOP ||
+                (s == CalleDor.Shell.Stat.FlopFoldVsCbet && e.isResolved);
         }
         internal static List<IHM2PlayerHand> GetMatchingHands(LeakTracking.Leak e)
         {
             List<IHM2PlayerHand> toR = new List<IHM2PlayerHand>();
             var snapshot = (StatSaves.SaveSnapshot)e.Context;
             var x = HandQueries.HandQuery.FilterHandsFromCollection(e.isMarked, snapshot.Info.IncludeSuffix, !e.isMarked, snapshot.Info.IsUnbounded, snapshot.Info.RangeStart, snapshot.Info.RangeEnd, snapshot.Info.SelectedPreset, e.StakeLevel, snapshot.Info.CustomAmount, default(Categories.HandResult.SeatPosition), CalleDor._5.LeakBusterModule.Instance.SelectedPlayerHands);
-            var s = CalleDor._.HEMDataHelper.GetStatEnumByName(e.GetKey());
+            var s = CalleDor.Shell.HEMDataHelper.GetStatEnumByName(e.GetKey());
             foreach (IHM2PlayerHand ph in x)
             {
                 bool included = false;
-                if (s == CalleDor._.Stat.ThreeBet)
+                if (s == CalleDor.Shell.Stat.ThreeBet)
                     included = ph.DidThreeBet;
-                else if (s == CalleDor._.Stat.VS3BetCall)
+                else if (s == CalleDor.Shell.Stat.VS3BetCall)
                     included = ph.CalledPreflopThreeBet;
-                else if (s == CalleDor._.Stat.FourBetRange)
+                else if (s == CalleDor.Shell.Stat.FourBetRange)
                     included = ph.DidFourBet;
-                else if (s == CalleDor._.Stat.Sqz)
+                else if (s == CalleDor.Shell.Stat.Sqz)
                     included = ph.DidSqueeze;
-                else if (s == CalleDor._.Stat.WTSD)
+                else if (s == CalleDor.Shell.Stat.WTSD)
                     included = ph.SawShowdown;
-                else if (s == CalleDor._.Stat.FlopCBet)
+                else if (s == CalleDor.Shell.Stat.FlopCBet)
                     included = ph.FlopContinuationBetMade;
-                else if (s == CalleDor._.Stat.TurnCBet)
+                else if (s == CalleDor.Shell.Stat.TurnCBet)
                     included = ph.TurnContinuationBetMade;
-                else if (s == CalleDor._.Stat.FlopVsRaiseFold)
+                else if (s == CalleDor.Shell.Stat.FlopVsRaiseFold)
                     included = ph.FlopFacingRaiseFold;
-                else if (s == CalleDor._.Stat.ContinuationBetOOP)
+                else if (s == CalleDor.Shell.Stat.ContinuationBetOOP)
                     included = ph.FlopContinuationBetMade && Categories.HandResult.IsExcluded(ph);
-                else if (s == CalleDor._.Stat.OverBetTurn)
+                else if (s == CalleDor.Shell.Stat.OverBetTurn)
                     included = false;
-                else if (s == CalleDor._.Stat.OverBetRiver)
+                else if (s == CalleDor.Shell.Stat.OverBetRiver)
                     included = false;
-                else if (s == CalleDor._.Stat.FlopFoldVsCbet)
+                else if (s == CalleDor.Shell.Stat.FlopFoldVsCbet)
                     included = e.isResolved ? ph.CalledFlopContinuationBet : false;
                 if (included)
                 {
@@ -356,13 +356,13 @@ namespace StatsPreview
             {
                 gg = "";
             }
-            CalleDor._.Mainf.OpenLink(gg);
+            CalleDor.Shell.Mainf.OpenLink(gg);
         }
         private void listBox1_DoubleClick(object sender, EventArgs e)
         {
             if ((sender as System.Windows.Forms.ListBox).SelectedIndex >= 0)
             {
-                CalleDor._.Mainf.instance.RunFilter(listBox1.Text);
+                CalleDor.Shell.Mainf.instance.RunFilter(listBox1.Text);
             }
         }
         internal void SendPanelToBack()

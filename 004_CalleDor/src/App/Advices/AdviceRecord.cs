@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using System.Windows.Forms;
-using CalleDor._;
+using CalleDor.Shell;
 using System.Xml.Xsl;
 using LeakTracking;
 using CalleDor;

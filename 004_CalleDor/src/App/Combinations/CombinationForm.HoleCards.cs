@@ -164,7 +164,7 @@ namespace App.Combinations
         private void FillResultsGrid(List<HandResult> allHands)
         {
             resultsGrid.Rows.Clear();
-            CalleDor._.Logger.Log(StringTable.StringTable.GetString2(770690) + allHands.Count.ToString());
+            CalleDor.Shell.Logger.Log(StringTable.StringTable.GetString2(770690) + allHands.Count.ToString());
             try
             {
                 Image holeCardsImage = null;

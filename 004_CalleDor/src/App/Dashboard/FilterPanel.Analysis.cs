@@ -189,7 +189,7 @@ namespace App.Dashboard
             bool activePlayersOnly, DateTime lowDate, DateTime highDate, string description, int gameTypeID,
             Stake typeOfGame, List<List<object[]>> savedStatsArray, SaveSnapshot savedStats, bool RvrSpotsFound)
         {
-            CalleDor._.Logger.Log(Strings.GetString2(681068));
+            CalleDor.Shell.Logger.Log(Strings.GetString2(681068));
 
             // Sets the thread culture so the format for percentages is correct no matter what
             // the user's language is (e.g. percents show as #.# but in some languages it might be #,#)
@@ -220,7 +220,7 @@ namespace App.Dashboard
                         savedStats_2.Timestamp = DateTime.Now.ToShortDateString() + Strings.GetString2(681096) + DateTime.Now.ToShortTimeString();
                         SaveSnapshot.WriteSnapshot(savedStats_2, false, typeOfGame, description, preflop, gameTypeID, sixMax, activePlayersOnly, lowDate, highDate);
                         UCHeader.Instance.RefreshStep(false, 3, false);
-                        CalleDor._.Logger.Log(Strings.GetString2(681102));
+                        CalleDor.Shell.Logger.Log(Strings.GetString2(681102));
                         this.Focus();
 
                         if (refreshOnly == false)
@@ -462,7 +462,7 @@ namespace App.Dashboard
             {
                 ExceptionDialog.ReportWithSource(ex, Strings.GetString2(681490));
             }
-            CalleDor._.Logger.Log(Strings.GetString2(681528));
+            CalleDor.Shell.Logger.Log(Strings.GetString2(681528));
             isInitialized = false;
         }
 

@@ -10,7 +10,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using CalleDor.@_;
+using CalleDor.Shell;
 using System.Runtime.CompilerServices;
 
 namespace App.Dashboard

@@ -60,7 +60,7 @@ namespace App.Dashboard
             graphics.DrawString(heroHero, hugeFont, Brushes.White, (int)Math.Round(540 - graphics.MeasureString(heroHero, hugeFont).Width / 2), 65);
             if (registered)
             {
-                heroHero = CalleDor._.Mainf.instance.GetRegisteredMail();
+                heroHero = CalleDor.Shell.Mainf.instance.GetRegisteredMail();
                 graphics.DrawString(heroHero, bigFont, Brushes.White, (int)Math.Round(540 - graphics.MeasureString(heroHero, bigFont).Width / 2), 89);
             }
 

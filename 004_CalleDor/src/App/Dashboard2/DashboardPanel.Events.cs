@@ -50,7 +50,7 @@ namespace App.Dashboard2
 			{
 				value = "ninestat";
 			}
-			CalleDor._.Mainf.OpenLink(value);
+			CalleDor.Shell.Mainf.OpenLink(value);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -152,8 +152,8 @@ namespace App.Dashboard2
 				Resources.Step2_Back.Height);
 			graphics.DrawString("Step 2: Read the following information first then click the register button...",
 				titleFont, Brushes.White, 320f, 65f);
-			if (includeEmail && CalleDor._.Mainf.instance.GetRegisteredMail() != null) {
-				graphics.DrawString(CalleDor._.Mainf.instance.GetRegisteredMail(), mailFont, Brushes.White, 350f, 89f);
+			if (includeEmail && CalleDor.Shell.Mainf.instance.GetRegisteredMail() != null) {
+				graphics.DrawString(CalleDor.Shell.Mainf.instance.GetRegisteredMail(), mailFont, Brushes.White, 350f, 89f);
 			}
 			List<HandHistoryData> S = new List<HandHistoryData>();
 			foreach (StatBar forcedHand in this.ForcedHands) {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using CalleDor._;
+using CalleDor.Shell;
 using CalleDor._5;
 using CalleDor._5.Properties;
 using StatSaves;

@@ -289,7 +289,7 @@ namespace App.Dashboard2
             double rangeLow = useSecondary ? stat.CBetPercentFiltered : stat.WtsdPercentFiltered;
             string label = (useSecondary ? stat.FlopAggressionPercent : stat.ContinuationBetPercent).ToString();
             label += GetString2(754554) + (useSecondary ? stat.AllInPercent : stat.FoldToStealPercent);
-            int stepCount = CalleDor.@_.Mainf.ComputeStepCount((float)stat.MinimumEquity, (float)upperStat, (float)lowerStat, label);
+            int stepCount = CalleDor.Shell.Mainf.ComputeStepCount((float)stat.MinimumEquity, (float)upperStat, (float)lowerStat, label);
             stat.MaximumEquity = stepCount;
             float score = ComputeRatingScore(stat);
             stat.EquityStep = score;
@@ -580,7 +580,7 @@ namespace App.Dashboard2
         {
             if ((sender as ListBox).SelectedIndex >= 0)
             {
-                CalleDor.@_.Mainf.instance.RunFilter(StepList.Text);
+                CalleDor.Shell.Mainf.instance.RunFilter(StepList.Text);
             }
         }
 

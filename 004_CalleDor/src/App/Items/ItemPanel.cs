@@ -84,7 +84,7 @@ namespace App.Items
 
         private void NotesPicture_Click(object sender, EventArgs e)
         {
-            CalleDor.@_.Mainf.OpenLink(leakItem.Notes);
+            CalleDor.Shell.Mainf.OpenLink(leakItem.Notes);
         }
 
         private void Picture_MouseEnter(object sender, EventArgs e)

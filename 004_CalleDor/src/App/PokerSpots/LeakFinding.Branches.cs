@@ -208,7 +208,7 @@ namespace App.PokerSpots
             }
             foreach (LeakFinding finding in findings)
             {
-                CalleDor.@_.Logger.Log(StringTable.StringTable.GetString2(815236) + (finding == null ? StringTable.StringTable.GetString2(815270) : finding.MessageLines.Count.ToString()) + StringTable.StringTable.GetString2(815282) + (finding == null ? StringTable.StringTable.GetString2(815306) : finding.Hands2.Count.ToString()));
+                CalleDor.Shell.Logger.Log(StringTable.StringTable.GetString2(815236) + (finding == null ? StringTable.StringTable.GetString2(815270) : finding.MessageLines.Count.ToString()) + StringTable.StringTable.GetString2(815282) + (finding == null ? StringTable.StringTable.GetString2(815306) : finding.Hands2.Count.ToString()));
             }
             return findings;
         }
@@ -216,7 +216,7 @@ namespace App.PokerSpots
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static LeakFinding CollectMatchingHands(HandFilter filter, CalleDor._5.Stake stake, bool optionA, bool optionB, bool optionC, string text, bool optionD, DateTime startDate, DateTime endDate, int value)
         {
-            CalleDor.@_.Logger.Log(StringTable.StringTable.GetString2(815318));
+            CalleDor.Shell.Logger.Log(StringTable.StringTable.GetString2(815318));
             LeakFinding finding = new LeakFinding();
             try
             {
@@ -224,7 +224,7 @@ namespace App.PokerSpots
                 finding.Threshold3 = 0d;
                 finding.EquityCount = 0d;
                 double bigBlindsWon = 0d;
-                CalleDor.@_.Logger.Log(StringTable.StringTable.GetString2(815352));
+                CalleDor.Shell.Logger.Log(StringTable.StringTable.GetString2(815352));
                 foreach (HoldemManager.Infrastructure.Interfaces.Services.Poker.IHM2PlayerHand hand in HandQueries.HandQuery.FilterHandsFromList(optionB, optionC, !optionB, optionD, startDate, endDate, text, stake, value, CalleDor._5.LeakBusterModule.Instance.SelectedPlayerHands.ToList<HoldemManager.Infrastructure.Interfaces.Services.Poker.IHM2PlayerHand>()))
                 {
                     if (filter.Invoke(hand))
@@ -241,7 +241,7 @@ namespace App.PokerSpots
                         finding.Hands2.Add(result);
                     }
                 }
-                CalleDor.@_.Logger.Log(StringTable.StringTable.GetString2(815386));
+                CalleDor.Shell.Logger.Log(StringTable.StringTable.GetString2(815386));
                 if (finding.Hands2.Count > 0)
                 {
                     finding.AverageBigBlindsWon = (bigBlindsWon * 100d) / finding.Hands2.Count;
@@ -253,7 +253,7 @@ namespace App.PokerSpots
             }
             catch (Exception ex)
             {
-                CalleDor.@_.Logger.LogIfAdvanced(ex.ToString());
+                CalleDor.Shell.Logger.LogIfAdvanced(ex.ToString());
                 throw ex;
             }
             return finding;

@@ -179,24 +179,24 @@ namespace App.PokerSpots
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static LeakFinding EvaluateSpot(CalleDor._5.Stake stake, bool firstFlag, bool secondFlag, bool thirdFlag, string text, bool fourthFlag, DateTime fromDate, DateTime toDate, int count)
 		{
-			CalleDor.@_.Logger.LogIfAdvanced(StringTable.StringTable.GetString2(800462));
+			CalleDor.Shell.Logger.LogIfAdvanced(StringTable.StringTable.GetString2(800462));
 			string label = StringTable.StringTable.GetString2(800564);
 			string category = StringTable.StringTable.GetString2(800616);
-			CalleDor.@_.Logger.LogIfAdvanced(StringTable.StringTable.GetString2(800764));
+			CalleDor.Shell.Logger.LogIfAdvanced(StringTable.StringTable.GetString2(800764));
 			RaiseMessage(label);
 			string firstTag = StringTable.StringTable.GetString2(800788);
 			string secondTag = StringTable.StringTable.GetString2(800800);
-			CalleDor.@_.Logger.LogIfAdvanced(StringTable.StringTable.GetString2(800812));
+			CalleDor.Shell.Logger.LogIfAdvanced(StringTable.StringTable.GetString2(800812));
 			LeakFinding firstFinding = CollectMatchingHands(new HandFilter(IsFourBetHand), stake, firstFlag, secondFlag, thirdFlag, text, fourthFlag, fromDate, toDate, count);
 			firstFinding.Label = label;
 			firstFinding.Category = category;
 			AddTag(firstFinding, firstTag);
-			CalleDor.@_.Logger.LogIfAdvanced(StringTable.StringTable.GetString2(800842));
+			CalleDor.Shell.Logger.LogIfAdvanced(StringTable.StringTable.GetString2(800842));
 			LeakFinding secondFinding = CollectMatchingHands(new HandFilter(MatchesFourBetSpot), stake, firstFlag, secondFlag, thirdFlag, text, fourthFlag, fromDate, toDate, count);
 			secondFinding.Label = label;
 			secondFinding.Category = category;
 			AddTag(secondFinding, secondTag);
-			CalleDor.@_.Logger.Log(StringTable.StringTable.GetString2(800872));
+			CalleDor.Shell.Logger.Log(StringTable.StringTable.GetString2(800872));
 			if (firstFinding.Margin < 0.0)
 			{
 				if (secondFinding.Margin > 0.0)
@@ -205,7 +205,7 @@ namespace App.PokerSpots
 				}
 				return firstFinding;
 			}
-			CalleDor.@_.Logger.LogIfAdvanced(StringTable.StringTable.GetString2(800912));
+			CalleDor.Shell.Logger.LogIfAdvanced(StringTable.StringTable.GetString2(800912));
 			return null;
 		}
 

@@ -112,7 +112,7 @@ namespace App.PokerStatistics
 			query = query.Replace(StringTable.GetString2(708650), "");
 
 			if (SessionState.DebugLogging) {
-				CalleDor.@_.Logger.Log(StringTable.GetString2(708664) + count.ToString() + StringTable.GetString2(708684));
+				CalleDor.Shell.Logger.Log(StringTable.GetString2(708664) + count.ToString() + StringTable.GetString2(708684));
 			}
 
 			try {
@@ -134,7 +134,7 @@ namespace App.PokerStatistics
 				session.Close();
 
 				if (SessionState.DebugLogging) {
-					CalleDor.@_.Logger.Log(StringTable.GetString2(708798));
+					CalleDor.Shell.Logger.Log(StringTable.GetString2(708798));
 				}
 			} catch (Npgsql.PostgresException ex) {
 				if (ex.SqlState != StringTable.GetString2(708840)) {
@@ -149,15 +149,15 @@ namespace App.PokerStatistics
 					}
 
 					if (SessionState.DebugLogging) {
-						CalleDor.@_.Logger.Log(StringTable.GetString2(708870) + record.PlayerName);
+						CalleDor.Shell.Logger.Log(StringTable.GetString2(708870) + record.PlayerName);
 					}
 
-					CalleDor.@_.Logger.Log(StringTable.GetString2(708926));
-					CalleDor.@_.Logger.Log(record.PlayerId + StringTable.GetString2(708968) + primaryFilter + StringTable.GetString2(708974) + secondaryFilter + StringTable.GetString2(708980) + fromDate);
+					CalleDor.Shell.Logger.Log(StringTable.GetString2(708926));
+					CalleDor.Shell.Logger.Log(record.PlayerId + StringTable.GetString2(708968) + primaryFilter + StringTable.GetString2(708974) + secondaryFilter + StringTable.GetString2(708980) + fromDate);
 					LoadOpponentStats(record, primaryFilter, secondaryFilter, fromDate, toDate);
 
 					if (SessionState.DebugLogging) {
-						CalleDor.@_.Logger.Log(StringTable.GetString2(708986));
+						CalleDor.Shell.Logger.Log(StringTable.GetString2(708986));
 					}
 				}
 			} catch (Npgsql.PostgresException ex) {
@@ -173,7 +173,7 @@ namespace App.PokerStatistics
 			DataSession.AbortRequested = false;
 
 			if (SessionState.DebugLogging) {
-				CalleDor.@_.Logger.Log(StringTable.GetString2(709028));
+				CalleDor.Shell.Logger.Log(StringTable.GetString2(709028));
 			}
 
 			return opponents;

@@ -61,7 +61,7 @@ namespace App.SupportRequest {
 		
 		private void ConfigureOptions() {
 			if (reportKind == 2 && PlayerSession.SessionState.Registered) {
-				mailCheckBox.Text = StringTable.StringTable.GetString2(698386) + CalleDor.@_.Mainf.instance.GetRegisteredMail() + StringTable.StringTable.GetString2(698414);
+				mailCheckBox.Text = StringTable.StringTable.GetString2(698386) + CalleDor.Shell.Mainf.instance.GetRegisteredMail() + StringTable.StringTable.GetString2(698414);
 				return;
 			} else {
 				if (reportKind == 2) {
@@ -70,7 +70,7 @@ namespace App.SupportRequest {
 				} else {
 					if (reportKind == 3 || reportKind == 4 || reportKind == 5) {
 						if (PlayerSession.SessionState.Registered) {
-							mailCheckBox.Text = StringTable.StringTable.GetString2(698420) + CalleDor.@_.Mainf.instance.GetRegisteredMail() + StringTable.StringTable.GetString2(698448);
+							mailCheckBox.Text = StringTable.StringTable.GetString2(698420) + CalleDor.Shell.Mainf.instance.GetRegisteredMail() + StringTable.StringTable.GetString2(698448);
 							mailCheckBox.Location = includeDetailsCheckBox.Location;
 							includeDetailsCheckBox.Hide();
 							this.Height = 97;
@@ -110,8 +110,8 @@ namespace App.SupportRequest {
 			string serial = null;
 			string mail = null;
 			if (PlayerSession.SessionState.Registered) {
-				serial = CalleDor.@_.Mainf.instance.GetRegisteredSerial();
-				mail = CalleDor.@_.Mainf.instance.GetRegisteredMail();
+				serial = CalleDor.Shell.Mainf.instance.GetRegisteredSerial();
+				mail = CalleDor.Shell.Mainf.instance.GetRegisteredMail();
 			}
 			System.Drawing.Image image = null;
 			if (reportKind == 2) {
@@ -121,10 +121,10 @@ namespace App.SupportRequest {
 					image = App.Dashboard.FilterPanel.Instance.RenderReportImage(mailChecked);
 				} else {
 					if (reportKind == 4) {
-						image = CalleDor.@_.Mainf.instance.ReportPanel.RenderReportImage(mailChecked);
+						image = CalleDor.Shell.Mainf.instance.ReportPanel.RenderReportImage(mailChecked);
 					} else {
 						if (reportKind == 5) {
-							image = CalleDor.@_.Mainf.instance.ResultsPanel.RenderReportImage(mailChecked);
+							image = CalleDor.Shell.Mainf.instance.ResultsPanel.RenderReportImage(mailChecked);
 						}
 					}
 					

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using CalleDor._;
+using CalleDor.Shell;
 using CalleDor._5.Common.Utils;
 using CalleDor._5.Common;
 using CalleDor._5.Common.DBAccess;

@@ -11,7 +11,7 @@ using HoldemManager.Infrastructure.Interfaces.Services.Configuration;
 using System.Reflection;
 
 using CalleDor._5;
-using CalleDor._;
+using CalleDor.Shell;
 using ExceptionReporting;
 using RequestSigning;
 using System.Windows.Threading;

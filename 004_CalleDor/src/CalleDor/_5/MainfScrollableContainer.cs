@@ -8,11 +8,11 @@ namespace CalleDor._5
     using StringTable;
    public class MainfScrollableContainer : LBUC
    {
-      private CalleDor.@_.Mainf mainForm;
+      private CalleDor.Shell.Mainf mainForm;
       private System.ComponentModel.IContainer components;
-      private CalleDor.@_.Mainf mainf;
+      private CalleDor.Shell.Mainf mainf;
 
-      public CalleDor.@_.Mainf MainForm
+      public CalleDor.Shell.Mainf MainForm
       {
          [MethodImpl(MethodImplOptions.NoInlining)]
          get
@@ -54,7 +54,7 @@ namespace CalleDor._5
       [MethodImpl(MethodImplOptions.NoInlining)]
       private void InitializeComponent()
       {
-         mainf = new CalleDor.@_.Mainf();
+         mainf = new CalleDor.Shell.Mainf();
          SuspendLayout();
          mainf.BackColor = Color.WhiteSmoke;
          mainf.Location = new System.Drawing.Point(0, 0);

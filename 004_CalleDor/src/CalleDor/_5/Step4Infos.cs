@@ -56,7 +56,7 @@ namespace CalleDor._5
                     if (attempt == 2)
                         throw ex;
                     XmlStore.CreateDefaultDocument();
-                    CalleDor._.Logger.Log("GetAdvices on step4: " + ex.ToString());
+                    CalleDor.Shell.Logger.Log("GetAdvices on step4: " + ex.ToString());
                 }
         }
 
@@ -84,7 +84,7 @@ namespace CalleDor._5
             }
             catch (Exception ex)
             {
-                CalleDor._.Logger.Log("Step4Infos.LoadDetails: " + ex.ToString());
+                CalleDor.Shell.Logger.Log("Step4Infos.LoadDetails: " + ex.ToString());
             }
             var empty = new Step4Infos();
             empty.IsFinal = isHero;
@@ -246,7 +246,7 @@ namespace CalleDor._5
                     if (attempt == 2)
                         throw ex;
                     XmlStore.CreateDefaultDocument();
-                    CalleDor._.Logger.Log("Step4Infos.InterpreteResult: " + ex.ToString());
+                    CalleDor.Shell.Logger.Log("Step4Infos.InterpreteResult: " + ex.ToString());
                 }
         }
     }

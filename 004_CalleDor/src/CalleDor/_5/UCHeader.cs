@@ -8,7 +8,7 @@ using System.Drawing;
 using System.Threading;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using CalleDor._;
+using CalleDor.Shell;
 using CalleDor.Coaching;
 using App.Combinations;
 using App.Dashboard;

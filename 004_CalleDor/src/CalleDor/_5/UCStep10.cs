@@ -11,7 +11,7 @@ using LicenseDialogs;
 using Registration;
 using PlayerSession;
 using Localization;
-using Mainf = CalleDor.@_.Mainf;
+using Mainf = CalleDor.Shell.Mainf;
 
 
 namespace CalleDor._5

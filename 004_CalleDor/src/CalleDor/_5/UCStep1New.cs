@@ -15,7 +15,7 @@ using HoldemManager.Infrastructure.Interfaces.Services.Poker;
 using LeakAnalysis.Ui;
 using ZalvoTra.StatPreviewViews;
 using CalleDor._5.Step_1;
-using CalleDor.@_;
+using CalleDor.Shell;
 using CalleDor._5.Properties;
 using LeakReport.Persistence;
 using LeakTracking;
@@ -506,7 +506,7 @@ namespace CalleDor._5
             UCHeader.Instance.Is6Max = settings.GameType6Max;
             UCStep1New.ShowTooltips = settings.ShowTooltips;
 
-            CalleDor.@_.Mainf.instance.ReloadAllViews(true);
+            CalleDor.Shell.Mainf.instance.ReloadAllViews(true);
 
             Logger.Log(StringTable.StringTable.GetString2(644520));
             Logger.Log(StringTable.StringTable.GetString2(644568));

@@ -272,7 +272,7 @@ namespace CalleDor._5
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void BuildStatsGrid()
         {
-            CalleDor._.Logger.Log("UCStep7Setup - L99sddcgqm");
+            CalleDor.Shell.Logger.Log("UCStep7Setup - L99sddcgqm");
             foreach (string sItem in ComboItemNames)
             {
                 cbStepBy.Items.Add(sItem);
@@ -322,7 +322,7 @@ namespace CalleDor._5
             {
                 ExceptionDialog.ReportWithSource(e, "21 3106");
             }
-            CalleDor._.Logger.Log("UCStep7Setup - Excute");
+            CalleDor.Shell.Logger.Log("UCStep7Setup - Excute");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -334,7 +334,7 @@ namespace CalleDor._5
 
             List<Label[]> labels = panStep7Stats.Tag as List<Label[]>;
             
-            CalleDor._.Logger.Log("UCStep7GetDataTable - H3Tgxwiykp");
+            CalleDor.Shell.Logger.Log("UCStep7GetDataTable - H3Tgxwiykp");
             BlockingCollection<IHM2PlayerHand> bc = PreflopHandFilters.FilterHandsByCriteria(cbStepBy.SelectedIndex, bConsider6Max, bVPIP, bBB, nRotation, dateFrom, dateThrough, sSQLWHERE, _stake);
 
             int numHands = 0;
@@ -443,9 +443,9 @@ namespace CalleDor._5
         internal static List<IHM2PlayerHand> FetchHands(Leak e)
         {
             Offer dct = e.Context as Offer;
-            CalleDor._.Logger.Log("StepGetData3 - H3Tgxwiykp - " + dct.Id.ToString() + " " + e.isMarked.ToString() + " " + dct.Detail.IncludeSuffix + " " + dct.Detail.IsUnbounded + " " + dct.Detail.CustomAmount + " " + dct.Detail.RangeStart + " " + dct.Detail.RangeEnd + " " + dct.Detail.SelectedPreset);
+            CalleDor.Shell.Logger.Log("StepGetData3 - H3Tgxwiykp - " + dct.Id.ToString() + " " + e.isMarked.ToString() + " " + dct.Detail.IncludeSuffix + " " + dct.Detail.IsUnbounded + " " + dct.Detail.CustomAmount + " " + dct.Detail.RangeStart + " " + dct.Detail.RangeEnd + " " + dct.Detail.SelectedPreset);
             BlockingCollection<IHM2PlayerHand> bc = PreflopHandFilters.FilterHandsByCriteria(dct.Id, e.isMarked, dct.Detail.IncludeSuffix, dct.Detail.IsUnbounded, dct.Detail.CustomAmount, dct.Detail.RangeStart, dct.Detail.RangeEnd, dct.Detail.SelectedPreset, e.StakeLevel);
-            CalleDor._.Logger.Log("StepGetData3 - E2tsij4tse - " + bc.Count.ToString());
+            CalleDor.Shell.Logger.Log("StepGetData3 - E2tsij4tse - " + bc.Count.ToString());
 
             return new List<IHM2PlayerHand>(bc.ToArray());
         }
@@ -457,7 +457,7 @@ namespace CalleDor._5
             List<Label[]> labels = panStep7Stats.Tag as List<Label[]>;
 
             #region Interleaved Query
-            CalleDor._.Logger.Log("JHWOERGNWEFFFEWGS - H3Tgxwiykp");
+            CalleDor.Shell.Logger.Log("JHWOERGNWEFFFEWGS - H3Tgxwiykp");
             List<BlockingCollection<IHM2PlayerHand>> tasks = PreflopHandFilters.SplitHandsIntoBuckets(cbStepBy.Items.Count - 1, bConsider6Max, bVPIP, bBB, nRotation, dateFrom, dateThrough, sSQLWHERE, _stake);
             #endregion
 

@@ -61,7 +61,7 @@ namespace CalleDor._5
 
         private void UCStep8_Load(object sender, EventArgs e)
         {
-            CalleDor._.Logger.LogIfAdvanced("BEGIN: UCStep8_Load : subscribing to Replayerclosed event.");
+            CalleDor.Shell.Logger.LogIfAdvanced("BEGIN: UCStep8_Load : subscribing to Replayerclosed event.");
             LeakFinding.Changed += new EventHandler(DoProgressBarInSTA);
 
             replayer = new Replayer.UCReplayer();
@@ -69,7 +69,7 @@ namespace CalleDor._5
             UCReplayer.ApplicationID = 1;
             this.replayerPanel.Controls.Add(replayer);
             this.progressPanel.BringToFront();
-            CalleDor._.Logger.LogIfAdvanced("END: UCStep8_Load : subscribing to Replayerclosed event.");
+            CalleDor.Shell.Logger.LogIfAdvanced("END: UCStep8_Load : subscribing to Replayerclosed event.");
         }
 
 
@@ -191,18 +191,18 @@ namespace CalleDor._5
         /// </summary>
         private void DoProgressBarInSTA(object sender, EventArgs e)
         {
-            CalleDor._.Logger.LogIfAdvanced("BEGIN: DoProgressBarInSTA");
+            CalleDor.Shell.Logger.LogIfAdvanced("BEGIN: DoProgressBarInSTA");
             int rangeCount = 19;
             progressLabel.Text = LocalizationManager.TranslateWithFallback("UCStep8_lblAnalyzing") + " Hand Range " + sender.ToString() + " of 20";
             if (this.isBulkRun)
             {
-                CalleDor._.Logger.LogIfAdvanced("BEGIN: DoProgressBarInSTA:isBulkRun ==true");
+                CalleDor.Shell.Logger.LogIfAdvanced("BEGIN: DoProgressBarInSTA:isBulkRun ==true");
                 UCHeader.Instance.ReportCompleteAnalysisProgress(progressLabel.Text);
             }
-            CalleDor._.Logger.Log(sender.ToString());
+            CalleDor.Shell.Logger.Log(sender.ToString());
             if (progressBar.Tag != null)
             {
-                CalleDor._.Logger.LogIfAdvanced("BEGIN: DoProgressBarInSTA:progressBar.Tag != null");
+                CalleDor.Shell.Logger.LogIfAdvanced("BEGIN: DoProgressBarInSTA:progressBar.Tag != null");
                 int step = (int)progressBar.Tag + 1;
                 progressBar.Tag = step;
                 int percent = (int)Math.Round(((double)step * 100d) / (double)rangeCount / 2d);
@@ -210,7 +210,7 @@ namespace CalleDor._5
                 progressBar.Text = percent.ToString() + "%";
                 Application.DoEvents();
             }
-            CalleDor._.Logger.Log("END: DoProgressBarInSTA");
+            CalleDor.Shell.Logger.Log("END: DoProgressBarInSTA");
         }
 
         /// <summary>
@@ -368,7 +368,7 @@ namespace CalleDor._5
         {
             handsGrid.Rows.Clear();
 
-            CalleDor._.Logger.Log("Start showing :All Hands: " + allHands.Count.ToString());
+            CalleDor.Shell.Logger.Log("Start showing :All Hands: " + allHands.Count.ToString());
 
             try
             {
@@ -513,7 +513,7 @@ namespace CalleDor._5
         private void FilterResult_FilterClicked(object sender, EventArgs e)
         {
             LeakFinding finding = sender as LeakFinding;
-            CalleDor._.Logger.Log("Filter Result Clicked, Method: UCStep8.FilterResult_FilterClicked, STA: " + ((finding == null) ? "<null>" : finding.MessageLines.Count.ToString()) + " Filtered=" + ((finding == null) ? "<null>" : finding.Hands2.Count.ToString()));
+            CalleDor.Shell.Logger.Log("Filter Result Clicked, Method: UCStep8.FilterResult_FilterClicked, STA: " + ((finding == null) ? "<null>" : finding.MessageLines.Count.ToString()) + " Filtered=" + ((finding == null) ? "<null>" : finding.Hands2.Count.ToString()));
             if (finding == null)
             {
                 CreateAllInEquityChart(0);
@@ -609,10 +609,10 @@ namespace CalleDor._5
         {
             try
             {
-                CalleDor._.Logger.LogIfAdvanced("called LeakFinding.Changed -= new EventHandler(this.DoProgressBarInSTA);.");
+                CalleDor.Shell.Logger.LogIfAdvanced("called LeakFinding.Changed -= new EventHandler(this.DoProgressBarInSTA);.");
                 LeakFinding.Changed -= new EventHandler(this.DoProgressBarInSTA);
 
-                CalleDor._.Logger.LogIfAdvanced("called LeakFinding.Changed += new EventHandler(this.DoProgressBarInSTA);.");
+                CalleDor.Shell.Logger.LogIfAdvanced("called LeakFinding.Changed += new EventHandler(this.DoProgressBarInSTA);.");
                 LeakFinding.Changed += new EventHandler(this.DoProgressBarInSTA);
 
                 if (!forceRerun) ShowProcessing();

@@ -141,9 +141,9 @@ namespace LeakAnalysis.Ui
             SizeF textSize = g.MeasureString(text, fontBold16);
             g.DrawString(text, fontBold16, Brushes.White,
                 (100 + (image.Width - 100) / 2) - textSize.Width / 2, 65);
-            if (addDates && CalleDor._.Mainf.instance.GetRegisteredMail() != null)
+            if (addDates && CalleDor.Shell.Mainf.instance.GetRegisteredMail() != null)
             {
-                text = CalleDor._.Mainf.instance.GetRegisteredMail();
+                text = CalleDor.Shell.Mainf.instance.GetRegisteredMail();
                 textSize = g.MeasureString(text, font13Regular);
                 g.DrawString(text, font13Regular, Brushes.White,
                     (100 + (image.Width - 100) / 2) - textSize.Width / 2, 89);
@@ -187,20 +187,20 @@ namespace LeakAnalysis.Ui
             Step4Infos step4Infos = team.Context as Step4Infos;
             var allHands = HandResult.HandsAtSeat(step4Infos.Source, step4Infos.Header.SelectedPreset, step4Infos.Header.IsUnbounded, step4Infos.Header.CustomAmount, step4Infos.IsFinal, step4Infos.Header.IncludeSuffix, step4Infos.Header.RangeStart, step4Infos.Header.RangeEnd, step4Infos.Key, step4Infos.Category);
             allHands = HandResult.GroupByHoleCards(allHands);
-            CalleDor._.Logger.Log(GetString2(7272));
-            CalleDor._.Logger.Log(step4Infos.Header.SelectedPreset + GetString2(7322) + step4Infos.Header.IsUnbounded.ToString() + GetString2(7328) + step4Infos.Header.CustomAmount.ToString() + GetString2(7334) + step4Infos.IsFinal + GetString2(7340) + step4Infos.Header.IncludeSuffix.ToString() + GetString2(7346) + step4Infos.Header.RangeStart.ToShortDateString() + GetString2(7352) + step4Infos.Header.RangeEnd.ToShortDateString() + GetString2(7358) + step4Infos.Key + GetString2(7364) + step4Infos.Category);
+            CalleDor.Shell.Logger.Log(GetString2(7272));
+            CalleDor.Shell.Logger.Log(step4Infos.Header.SelectedPreset + GetString2(7322) + step4Infos.Header.IsUnbounded.ToString() + GetString2(7328) + step4Infos.Header.CustomAmount.ToString() + GetString2(7334) + step4Infos.IsFinal + GetString2(7340) + step4Infos.Header.IncludeSuffix.ToString() + GetString2(7346) + step4Infos.Header.RangeStart.ToShortDateString() + GetString2(7352) + step4Infos.Header.RangeEnd.ToShortDateString() + GetString2(7358) + step4Infos.Key + GetString2(7364) + step4Infos.Category);
             string m_s = GetString2(7370);
             int count = allHands.Count;
-            CalleDor._.Logger.Log(m_s + count);
-            CalleDor._.Logger.Log(GetString2(7414) + team.Advice[0]);
+            CalleDor.Shell.Logger.Log(m_s + count);
+            CalleDor.Shell.Logger.Log(GetString2(7414) + team.Advice[0]);
             var leaks = FindLeaks(step4Infos.Category, step4Infos.Key, allHands, true);
             string m_s2 = GetString2(7444);
             count = leaks.Count;
-            CalleDor._.Logger.Log(m_s2 + count);
+            CalleDor.Shell.Logger.Log(m_s2 + count);
             foreach (Leak leak in leaks)
             {
                 foreach (string advice in leak.Advice)
-                    CalleDor._.Logger.Log(leak.GetKey() + GetString2(7488) + leak.Advice[0]);
+                    CalleDor.Shell.Logger.Log(leak.GetKey() + GetString2(7488) + leak.Advice[0]);
             }
             List<string> stringList = new List<string>();
             foreach (Leak leak in leaks)
@@ -331,7 +331,7 @@ namespace LeakAnalysis.Ui
             if (logMe)
             {
                 foreach (string m_s in stringList)
-                    CalleDor._.Logger.Log(GetString2(7532) + m_s);
+                    CalleDor.Shell.Logger.Log(GetString2(7532) + m_s);
             }
             if (allHands == null) return 0;
             var num = 0;
@@ -339,12 +339,12 @@ namespace LeakAnalysis.Ui
             {
                 var hand = allHands[index2];
                 if (logMe)
-                    CalleDor._.Logger.Log(hand.PlayerHand.GameNumber + GetString2(7550) + hand.NetAmountWon.ToString());
+                    CalleDor.Shell.Logger.Log(hand.PlayerHand.GameNumber + GetString2(7550) + hand.NetAmountWon.ToString());
                 if (stringList.Contains(hand.HoleCards) && (hand.NetAmountWon < 0.0f))
                 {
                     ++num;
                     if (logMe)
-                        CalleDor._.Logger.Log(GetString2(7556) + hand.PlayerHand.GameNumber);
+                        CalleDor.Shell.Logger.Log(GetString2(7556) + hand.PlayerHand.GameNumber);
                     shades.Add(hand);
                 }
             }
@@ -1232,7 +1232,7 @@ namespace LeakAnalysis.Ui
                           HandResult.SumBigBlindsWon(shades), SumCounts(shades)
                           , is_hero, shades, 4));
                     }
-                    CalleDor._.Logger.Log(GetString2(21140) + allHands.Count);
+                    CalleDor.Shell.Logger.Log(GetString2(21140) + allHands.Count);
                     if (CollectLosingHands(ref shades, allHands, 8,
                       GetString2(21340), true) >= 2)
                     {

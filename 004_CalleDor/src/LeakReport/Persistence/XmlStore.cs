@@ -69,7 +69,7 @@ namespace LeakReport.Persistence
             }
             catch (Exception e)
             {
-                CalleDor._.Logger.Log(StringTable.StringTable.GetString2(734890) + analysis_element.GetElementsByTagName(StringTable.StringTable.GetString2(734970))[0].InnerXml);
+                CalleDor.Shell.Logger.Log(StringTable.StringTable.GetString2(734890) + analysis_element.GetElementsByTagName(StringTable.StringTable.GetString2(734970))[0].InnerXml);
                 throw e;
             }
 
@@ -402,13 +402,13 @@ namespace LeakReport.Persistence
         {
             if (!System.IO.File.Exists(StringTable.StringTable.GetString2(736658) + FileName))
             {
-                CalleDor._.Logger.Log(StringTable.StringTable.GetString2(736676));
+                CalleDor.Shell.Logger.Log(StringTable.StringTable.GetString2(736676));
                 CreateDefaultDocument();
             }
             string fileContents = Localization.LocalizationManager.ReadEncryptedFile(StringTable.StringTable.GetString2(736722) + FileName, Localization.LocalizationManager.EncryptionKey);
             if (!fileContents.Contains(StringTable.StringTable.GetString2(736740) + FileVersion + StringTable.StringTable.GetString2(736762)))
             {
-                CalleDor._.Logger.Log(StringTable.StringTable.GetString2(736768) + FileVersion);
+                CalleDor.Shell.Logger.Log(StringTable.StringTable.GetString2(736768) + FileVersion);
                 CreateDefaultDocument();
                 fileContents = Localization.LocalizationManager.ReadEncryptedFile(StringTable.StringTable.GetString2(736812) + FileName, Localization.LocalizationManager.EncryptionKey);
             }

@@ -86,7 +86,7 @@ namespace Trading.Offers
                     otherEv = double.Parse(values[4]);
                     leak.BaseEv = baseEv;
                     leak.Severity = otherEv;
-                    leak.Notes = CalleDor.@_.Mainf.FormatStakeLabel(level);
+                    leak.Notes = CalleDor.Shell.Mainf.FormatStakeLabel(level);
                     leak.Context = offer;
                     leak.Category = 7;
                     leaks.Add(leak);
@@ -224,7 +224,7 @@ namespace Trading.Offers
                     LeakReport.Persistence.XmlStore.AppendRunElement(document, element, runName, option, runCount, flag, from, to); LeakReport.Persistence.XmlStore.SaveDocument(document);
                 } catch (System.Exception ex) {
                     if (attempt == 2) { throw ex; }
-                    LeakReport.Persistence.XmlStore.CreateDefaultDocument(); CalleDor.@_.Logger.Log(StringTable.StringTable.GetString2(747876) + ex.ToString()); continue;
+                    LeakReport.Persistence.XmlStore.CreateDefaultDocument(); CalleDor.Shell.Logger.Log(StringTable.StringTable.GetString2(747876) + ex.ToString()); continue;
                 }
                 break;
             }

@@ -696,7 +696,7 @@ namespace ZalvoTra.Controls
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void VideoButton_Click(object e, EventArgs h)
         {
-            CalleDor.@_.Mainf.OpenLink(this.videoButton.Tag.ToString());
+            CalleDor.Shell.Mainf.OpenLink(this.videoButton.Tag.ToString());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

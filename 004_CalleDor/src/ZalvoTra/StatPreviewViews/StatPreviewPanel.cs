@@ -14,7 +14,7 @@ namespace ZalvoTra.StatPreviewViews
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
 
-    using CalleDor._;
+    using CalleDor.Shell;
     using CalleDor._5;
     using CustomButtons;
     using Localization;
@@ -34,7 +34,7 @@ namespace ZalvoTra.StatPreviewViews
 
     internal class StatPreviewPanel : CalleDor._5.LBUC
     {
-        public CalleDor._.Mainf HostForm;
+        public CalleDor.Shell.Mainf HostForm;
         private Color lightGreen;
         private Color lightYellow;
         private Color lightRed;
@@ -122,7 +122,7 @@ namespace ZalvoTra.StatPreviewViews
             }
             catch (Exception ex)
             {
-                CalleDor._.Mainf.CurrentStatus = Strings.GetString2(622954);
+                CalleDor.Shell.Mainf.CurrentStatus = Strings.GetString2(622954);
                 if (!ex.ToString().Contains(Strings.GetString2(622972)))
                 {
                     ExceptionDialog.ReportWithSource(ex, Strings.GetString2(623052));
@@ -352,15 +352,15 @@ namespace ZalvoTra.StatPreviewViews
             {
                 return false;
             }
-            CalleDor._.Stat statEnumByName = HEMDataHelper.GetStatEnumByName(e.GetKey().Substring(0, e.GetKey().LastIndexOf(Strings.GetString2(623420))).Trim());
-            if(statEnumByName == CalleDor._.Stat.Sqz ||
-                statEnumByName == CalleDor._.Stat.ThreeBet ||
-                statEnumByName == CalleDor._.Stat.ColdCall ||
-                statEnumByName == CalleDor._.Stat.TurnCBet ||
-                statEnumByName == CalleDor._.Stat.FlopCBet ||
-                statEnumByName == CalleDor._.Stat.RiverCallEfficiency ||
-                statEnumByName == CalleDor._.Stat.FourBetRange ||
-                statEnumByName == CalleDor._.Stat.CheckRaiseFlop
+            CalleDor.Shell.Stat statEnumByName = HEMDataHelper.GetStatEnumByName(e.GetKey().Substring(0, e.GetKey().LastIndexOf(Strings.GetString2(623420))).Trim());
+            if(statEnumByName == CalleDor.Shell.Stat.Sqz ||
+                statEnumByName == CalleDor.Shell.Stat.ThreeBet ||
+                statEnumByName == CalleDor.Shell.Stat.ColdCall ||
+                statEnumByName == CalleDor.Shell.Stat.TurnCBet ||
+                statEnumByName == CalleDor.Shell.Stat.FlopCBet ||
+                statEnumByName == CalleDor.Shell.Stat.RiverCallEfficiency ||
+                statEnumByName == CalleDor.Shell.Stat.FourBetRange ||
+                statEnumByName == CalleDor.Shell.Stat.CheckRaiseFlop
                 )
             {
                 return true;
@@ -386,41 +386,41 @@ namespace ZalvoTra.StatPreviewViews
                 }
             }
             BlockingCollection<IHM2PlayerHand> a = HandQuery.FilterHandsFromCollection(e.isMarked, hudFromCoord.Info.IncludeSuffix, !e.isMarked, hudFromCoord.Info.IsUnbounded, hudFromCoord.Info.RangeStart, hudFromCoord.Info.RangeEnd, hudFromCoord.Info.SelectedPreset, e.StakeLevel, hudFromCoord.Info.CustomAmount, position, CalleDor._5.LeakBusterModule.Instance.SelectedPlayerHands);
-            CalleDor._.Stat statEnumByName = HEMDataHelper.GetStatEnumByName(e.GetKey().Substring(0, e.GetKey().LastIndexOf(Strings.GetString2(623538))).Trim());
+            CalleDor.Shell.Stat statEnumByName = HEMDataHelper.GetStatEnumByName(e.GetKey().Substring(0, e.GetKey().LastIndexOf(Strings.GetString2(623538))).Trim());
             foreach (IHM2PlayerHand current in a)
             {
                 bool flag = false;
 
 
-                if(statEnumByName == CalleDor._.Stat.Sqz)
+                if(statEnumByName == CalleDor.Shell.Stat.Sqz)
                 {
                     flag = current.DidSqueeze;
                 }
-                else if(statEnumByName == CalleDor._.Stat.ThreeBet)
+                else if(statEnumByName == CalleDor.Shell.Stat.ThreeBet)
                 {
                     flag = current.DidThreeBet;
                 }
-                else if(statEnumByName == CalleDor._.Stat.ColdCall)
+                else if(statEnumByName == CalleDor.Shell.Stat.ColdCall)
                 {
                     flag = current.DidColdCall;
                 }
-                else if(statEnumByName == CalleDor._.Stat.TurnCBet)
+                else if(statEnumByName == CalleDor.Shell.Stat.TurnCBet)
                 {
                     flag = current.TurnContinuationBetMade;
                 }
-                else if(statEnumByName == CalleDor._.Stat.FlopCBet)
+                else if(statEnumByName == CalleDor.Shell.Stat.FlopCBet)
                 {
                     flag = current.FlopContinuationBetMade;
                 }
-                else if(statEnumByName == CalleDor._.Stat.RiverCallEfficiency)
+                else if(statEnumByName == CalleDor.Shell.Stat.RiverCallEfficiency)
                 {
                     flag = current.CallRiver;
                 }
-                else if(statEnumByName == CalleDor._.Stat.FourBetRange)
+                else if(statEnumByName == CalleDor.Shell.Stat.FourBetRange)
                 {
                     flag = current.DidFourBet;
                 }
-                else if(statEnumByName == CalleDor._.Stat.CheckRaiseFlop)
+                else if(statEnumByName == CalleDor.Shell.Stat.CheckRaiseFlop)
                 {
                     flag = current.CheckRaiseFlop;
                 }

@@ -35,7 +35,7 @@ namespace CalleDor._5.Step_1 {
 					this.big_recent_pot_button, this.caller_leaks_button, this.inefficient_button,
 					this.bb_defense_button, this.BigLeaksPanel, this.small_raise_button, this.nolose_button
 				};
-			LayoutHelper.ScaleControls(CalleDor._.Mainf.GetDpiScale(), controls);
+			LayoutHelper.ScaleControls(CalleDor.Shell.Mainf.GetDpiScale(), controls);
 		}
 
 		private void InitLabels() {

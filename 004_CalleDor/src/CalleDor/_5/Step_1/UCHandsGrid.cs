@@ -167,7 +167,7 @@ namespace CalleDor._5.Step_1
             }
             catch (FaultException<CountingServiceFault> fault)
             {
-                CalleDor._.Logger.Log(string.Format("Counting service fault, id {0}", fault.Detail.Id));
+                CalleDor.Shell.Logger.Log(string.Format("Counting service fault, id {0}", fault.Detail.Id));
                 OpeningSpotPrompts.ShowServiceError(fault.Detail.Id, fault.Detail.Timestamp);
             }
             catch (RegistrationCancelledException)
@@ -180,7 +180,7 @@ namespace CalleDor._5.Step_1
             }
             catch (Exception exc)
             {
-                CalleDor._.Logger.Log(string.Format("Opening spot request failed: {0}", exc));
+                CalleDor.Shell.Logger.Log(string.Format("Opening spot request failed: {0}", exc));
                 OpeningSpotPrompts.ShowServiceError(null, null);
             }
         }

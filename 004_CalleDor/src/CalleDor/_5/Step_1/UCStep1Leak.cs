@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CalleDor._5.Step_1.UCStep1Leak_Sections;
 using CalleDor._5.Properties;
-using CalleDor._;
+using CalleDor.Shell;
 using HoldemManager.Infrastructure.Interfaces.Services.Poker;
 using Catalog;
 using LeakTracking;

@@ -110,7 +110,7 @@ namespace CalleDor._5.Step_8
 
         private void videoPictureBox_Click(object sender, EventArgs e)
         {
-            global::CalleDor._.Mainf.OpenLink(videoPictureBox.Tag.ToString());
+            global::CalleDor.Shell.Mainf.OpenLink(videoPictureBox.Tag.ToString());
         }
     }
 }

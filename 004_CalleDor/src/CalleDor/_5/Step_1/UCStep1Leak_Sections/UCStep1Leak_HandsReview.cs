@@ -328,7 +328,7 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
             }
             catch (FaultException<CountingServiceFault> cex)
             {
-                CalleDor._.Logger.Log(string.Format("Fault exception thrown talking to server!! {0} ", cex.Detail.Id));
+                CalleDor.Shell.Logger.Log(string.Format("Fault exception thrown talking to server!! {0} ", cex.Detail.Id));
                 OpeningSpotPrompts.ShowServiceError(cex.Detail.Id, cex.Detail.Timestamp);
             }
             catch (RegistrationCancelledException)
@@ -341,7 +341,7 @@ namespace CalleDor._5.Step_1.UCStep1Leak_Sections
             }
             catch (Exception ex)
             {
-                CalleDor._.Logger.Log(string.Format("Exception thrown talking to server!! {0} ", ex));
+                CalleDor.Shell.Logger.Log(string.Format("Exception thrown talking to server!! {0} ", ex));
                 OpeningSpotPrompts.ShowServiceError(null, null);
             }
         }

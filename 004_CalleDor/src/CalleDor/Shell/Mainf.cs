@@ -48,7 +48,7 @@ using CollectionHelpers;
 
 
 
-namespace CalleDor._
+namespace CalleDor.Shell
 {
     using StringTable;
 
@@ -171,19 +171,19 @@ namespace CalleDor._
                 instance = this;
                 DesignModeFilters.DesignModeEnabled = !Process.GetCurrentProcess().ProcessName.Equals(StringTable.GetString2(613346));
                 SessionState.DataFolder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-                CalleDor._.Logger.Log(SessionState.DataFolder);
+                CalleDor.Shell.Logger.Log(SessionState.DataFolder);
                 // The parent folder is cut at a hidden separator; where the path has none (the stand-in's placeholder), the folder stays.
                 int parentEnd = SessionState.DataFolder.LastIndexOf(StringTable.GetString2(613362));
                 if (parentEnd >= 0)
                     SessionState.DataFolder = SessionState.DataFolder.Substring(0, parentEnd);
-                CalleDor._.Logger.Log(StringTable.GetString2(613368)); 
+                CalleDor.Shell.Logger.Log(StringTable.GetString2(613368)); 
                 CaptureDpi();
-                CalleDor._.Logger.Log(StringTable.GetString2(613408));
+                CalleDor.Shell.Logger.Log(StringTable.GetString2(613408));
                 InitializeComponent();
 
-                CalleDor._.Logger.Log(StringTable.GetString2(613454));
+                CalleDor.Shell.Logger.Log(StringTable.GetString2(613454));
                 this.InitializePanels();
-                CalleDor._.Logger.Log(StringTable.GetString2(613496));
+                CalleDor.Shell.Logger.Log(StringTable.GetString2(613496));
 
                 ModuleHost.ModuleRegistry.GetDefault().Activate(LeakBusterModule.ModuleKey);
 
@@ -193,9 +193,9 @@ namespace CalleDor._
 
                 try
                 {
-                    CalleDor._.Logger.Log(StringTable.GetString2(613568));
+                    CalleDor.Shell.Logger.Log(StringTable.GetString2(613568));
                     LocaleOverride.CaptureOriginalLocale();
-                    CalleDor._.Logger.Log(StringTable.GetString2(613634));
+                    CalleDor.Shell.Logger.Log(StringTable.GetString2(613634));
                     LocaleOverride.ApplyInvariantLocale();
                     Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
                     if (DesignModeFilters.IsRuntimeMode(this))
@@ -207,7 +207,7 @@ namespace CalleDor._
                     this.ScrollPanel = this.statPanel;
                     Control.CheckForIllegalCrossThreadCalls = false;
                     this.stepWorker.WorkerSupportsCancellation = true;
-                    CalleDor._.Logger.Log(StringTable.GetString2(613692));
+                    CalleDor.Shell.Logger.Log(StringTable.GetString2(613692));
                     LocaleOverride.RestoreOriginalLocale();
                 }
                 catch (Exception e)
@@ -228,23 +228,23 @@ namespace CalleDor._
             ComponentResourceManager resources = new ComponentResourceManager(typeof(Mainf));
 
 
-            CalleDor._.Logger.Log(StringTable.GetString2(613786));
+            CalleDor.Shell.Logger.Log(StringTable.GetString2(613786));
             if (this.HeaderControl == null) { this.HeaderControl = UCHeader.Instance; }
-            CalleDor._.Logger.Log(StringTable.GetString2(613824));
+            CalleDor.Shell.Logger.Log(StringTable.GetString2(613824));
             if (this.step1Panel == null) { this.step1Panel = new UCStep1New(); }
-            CalleDor._.Logger.Log(StringTable.GetString2(613862));
+            CalleDor.Shell.Logger.Log(StringTable.GetString2(613862));
             if (this.statsPreviewPanel == null) { this.statsPreviewPanel = new StatsPreviewPanel(); }
-            CalleDor._.Logger.Log(StringTable.GetString2(613900));
+            CalleDor.Shell.Logger.Log(StringTable.GetString2(613900));
             if (this.statPanel == null) { this.statPanel = new StatPreviewPanel(); }
-            CalleDor._.Logger.Log(StringTable.GetString2(613938));
+            CalleDor.Shell.Logger.Log(StringTable.GetString2(613938));
             if (this.leakReportPanel == null) { this.leakReportPanel = new LeakReportPanel(); }
-            CalleDor._.Logger.Log(StringTable.GetString2(613976));
+            CalleDor.Shell.Logger.Log(StringTable.GetString2(613976));
             if (this.handAnalysisPanel == null) { this.handAnalysisPanel = new HandAnalysisForm(); }
-            CalleDor._.Logger.Log(StringTable.GetString2(614014));
+            CalleDor.Shell.Logger.Log(StringTable.GetString2(614014));
             if (this.combinationPanel == null) { this.combinationPanel = new CombinationForm(); }
-            CalleDor._.Logger.Log(StringTable.GetString2(614052));
+            CalleDor.Shell.Logger.Log(StringTable.GetString2(614052));
             if (this.step8Panel == null) { this.step8Panel = new UCStep8(); }
-            CalleDor._.Logger.Log(StringTable.GetString2(614090));
+            CalleDor.Shell.Logger.Log(StringTable.GetString2(614090));
             if (this.handHistoryPanel == null) { this.handHistoryPanel = new HandHistoryView(); }
 
             // 
@@ -505,9 +505,9 @@ namespace CalleDor._
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CleanLicenseFiles()
         {
-            CalleDor._.Logger.Log(StringTable.GetString2(615566));
+            CalleDor.Shell.Logger.Log(StringTable.GetString2(615566));
             LicenseFileCleaner.CleanPrimaryFile();
-            CalleDor._.Logger.Log(StringTable.GetString2(615612));
+            CalleDor.Shell.Logger.Log(StringTable.GetString2(615612));
             LicenseFileCleaner.CleanSecondaryFile();
         }
 
@@ -1347,28 +1347,28 @@ namespace CalleDor._
 
             if (!isCommonStakes)
             {
-                CalleDor._.Logger.Log(StringTable.GetString2(620490));
+                CalleDor.Shell.Logger.Log(StringTable.GetString2(620490));
                 UCStep1New.Instance.ReloadStep1Data();
                 UCStep1New.Instance.LoadLeaks(UCHeader.Instance.Is6Max, UCHeader.Instance.SelectedStake, true);
             }
 
-            CalleDor._.Logger.Log(StringTable.GetString2(620540));
+            CalleDor.Shell.Logger.Log(StringTable.GetString2(620540));
             DashboardPanel.Instance.RefreshView();
-            CalleDor._.Logger.Log(StringTable.GetString2(620590));
+            CalleDor.Shell.Logger.Log(StringTable.GetString2(620590));
             FilterPanel.Instance.RefreshLocalizedText();
-            CalleDor._.Logger.Log(StringTable.GetString2(620640));
+            CalleDor.Shell.Logger.Log(StringTable.GetString2(620640));
             LeakReportPanel.Instance.ApplyLocalizedText();
-            CalleDor._.Logger.Log(StringTable.GetString2(620690));
+            CalleDor.Shell.Logger.Log(StringTable.GetString2(620690));
             HandAnalysisForm.Current.ApplyLocalizedText();
-            CalleDor._.Logger.Log(StringTable.GetString2(620740));
+            CalleDor.Shell.Logger.Log(StringTable.GetString2(620740));
             CombinationForm.Instance.RefreshLabels();
-            CalleDor._.Logger.Log(StringTable.GetString2(620790));
+            CalleDor.Shell.Logger.Log(StringTable.GetString2(620790));
             UCStep7.Instance.ApplyLocalizedText();
-            CalleDor._.Logger.Log(StringTable.GetString2(620840));
+            CalleDor.Shell.Logger.Log(StringTable.GetString2(620840));
             UCStep8.Current.RefreshLocalizedText();
-            CalleDor._.Logger.Log(StringTable.GetString2(620890));
+            CalleDor.Shell.Logger.Log(StringTable.GetString2(620890));
             HandHistoryView.Instance.LocalizeHeaders();
-            CalleDor._.Logger.Log(StringTable.GetString2(620940));
+            CalleDor.Shell.Logger.Log(StringTable.GetString2(620940));
             UCStep10.Instance.ApplyLocalizedText();
 
         }

@@ -1,4 +1,4 @@
-namespace CalleDor._
+namespace CalleDor.Shell
 {
 	public enum Stat
 	{

@@ -7,7 +7,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Replayer;
 
-namespace CalleDor._
+namespace CalleDor.Shell
 {
 	public class HEMDataHelper
 	{

@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 
-namespace CalleDor._
+namespace CalleDor.Shell
 {
     using StringTable;
     public class Logger
