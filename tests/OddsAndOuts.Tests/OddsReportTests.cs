@@ -71,11 +71,10 @@ public class OddsReportTests
     public void TheDebuggerWindowHidesOnAUserClose_ButLetsTheProgramExit()
     {
         Debugger debugger = new Debugger();
-        MethodInfo closing = typeof(Debugger).GetMethod("debugger_FormClosing", BindingFlags.Instance | BindingFlags.NonPublic);
         FormClosingEventArgs user = new FormClosingEventArgs(CloseReason.UserClosing, false);
         FormClosingEventArgs exit = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
-        closing.Invoke(debugger, new object[] { debugger, user });
-        closing.Invoke(debugger, new object[] { debugger, exit });
+        Call(debugger, "debugger_FormClosing", debugger, user);
+        Call(debugger, "debugger_FormClosing", debugger, exit);
 
         Assert.True(user.Cancel);
         Assert.False(exit.Cancel);
@@ -83,7 +82,7 @@ public class OddsReportTests
 
     static object Call(object target, string method, params object[] args)
     {
-        return typeof(MainNew).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+        return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
     }
 
     static T Field<T>(MainNew form, string name)
