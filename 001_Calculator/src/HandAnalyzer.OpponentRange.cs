@@ -376,8 +376,10 @@ namespace Calculator
 
                     if (!noPairWithBoard)
                     {
-                        // an overpair uses its own rank, else the top card of the board
-                        int idx = oppCard1Index > maxIndex && oppCard1Index == oppCard2Index ? oppCard1Index : maxIndex;
+                        // an overpair (or a pocket pair above the middle card) uses its own rank, a pair with
+                        // the top card that card, else the middle card
+                        int idx = oppCard1Index == oppCard2Index && (oppCard1Index > maxIndex || middleCardIndex != -1) ? oppCard1Index :
+                            maxIndex == oppCard1Index || maxIndex == oppCard2Index || middleCardIndex == -1 ? maxIndex : middleCardIndex;
 
                         topCard = headToHeadOrder[idx];
 

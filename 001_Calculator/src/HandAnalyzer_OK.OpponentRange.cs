@@ -271,11 +271,11 @@ namespace Calculator
                     && (oppRankIndex1 <= topRankIndex || oppRankIndex1 != oppRankIndex2) //Not an over pair
                     && (middleRankIndex == -1 || (middleRankIndex != oppRankIndex1 && middleRankIndex != oppRankIndex2 && (oppRankIndex1 <= middleRankIndex || oppRankIndex1 != oppRankIndex2))))) //Not paired either the middle card if exists
                 {
-                    // An overpair reports its own rank; every other case reports the top board
-                    // rank. Example: board K 8 3 with 9 9 and middle card 8 enters the branch,
-                    // topCard becomes "K" and the result is false, so the later made-hand checks
-                    // are never reached.
-                    int topValue = oppRankIndex1 > topRankIndex && oppRankIndex1 == oppRankIndex2 ? oppRankIndex1 : topRankIndex;
+                    // An overpair, or a pocket pair above the middle card, reports its own rank; a pair
+                    // with the top card that rank, else the middle rank. Example: board K 8 3 with 9 9
+                    // and middle card 8 reports "9" and the result is true.
+                    int topValue = oppRankIndex1 == oppRankIndex2 && (oppRankIndex1 > topRankIndex || middleRankIndex != -1) ? oppRankIndex1 :
+                        topRankIndex == oppRankIndex1 || topRankIndex == oppRankIndex2 || middleRankIndex == -1 ? topRankIndex : middleRankIndex;
                     topCard = valueList[topValue];
                     return oppCard1.StartsWith(topCard) || oppCard2.StartsWith(topCard);
                 }

@@ -156,5 +156,16 @@ namespace Calculator.Tests
                 Main.SetOpponentHandRangeMult(0.3, 0.3, 0.3, 0.3, 0.3, 0.3);
             }
         }
+
+        [Fact]
+        public void VillainWhoCallsTheFlopAndBetsTheTurnKeepsHisMiddlePairs()
+        {
+            HandAnalyzer analyzer = new HandAnalyzer();
+            Hashtable ranges;
+            Hands.Analyze(Hands.MiddlePair, analyzer, out ranges);
+            // on 8d 5c 3h Ks, the eights pair the middle card
+            Assert.Contains("9c8c", analyzer.StrongestOpponentHands);
+            Assert.Contains("Ad8c", analyzer.StrongestOpponentHands);
+        }
     }
 }

@@ -79,6 +79,18 @@ Uncalled bet ($15) returned to Hero
 Hero collected $31 from pot
 ";
 
+        // Hero on the button bets the flop and the big blind calls; a king turns, the big blind bets and hero folds.
+        internal static readonly string MiddlePair = string.Format(Table, "Hero", "Villain", "Ac Qd") + @"*** FLOP *** [8d 5c 3h]
+Villain: checks
+Hero: bets $8
+Villain: calls $8
+*** TURN *** [8d 5c 3h] [Ks]
+Villain: bets $20
+Hero: folds
+Uncalled bet ($20) returned to Villain
+Villain collected $31 from pot
+";
+
         // F folds first; hero (the small blind), B (the big blind) and A check the hand down, hero with a royal flush.
         internal static readonly string Multiway = @"PokerStars Hand #1002:  Hold'em No Limit ($1/$2 USD) - 2024/01/01 12:05:00 ET
 Table 'Test' 6-max Seat #2 is the button
