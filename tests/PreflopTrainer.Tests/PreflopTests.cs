@@ -3,6 +3,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using App.Bootstrap;
 using CardImages;
 using PreflopSimulation;
@@ -118,6 +120,23 @@ public class PreflopTests
                 aceOfDiamonds |= card.ResourceName == Bootstrapper.LabelNames[51];
         }
         Assert.True(aceOfDiamonds);
+    }
+
+    static T Field<T>(Main form, string name) { return (T)typeof(Main).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form); }
+    static void Call(Main form, string method, object sender) { typeof(Main).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new[] { sender, EventArgs.Empty }); }
+
+    [Fact]
+    public void GameTypeMenuAndTableSizeButtonsAgreeOnTheLimit()
+    {
+        Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;   // the click sounds
+        using (Main form = new MainNew(false))
+        {
+            // Full ring limit from the menu, then the six-max button: limit is dealt and the menu says so.
+            Call(form, "GameTypeMenuItem_Click", Field<ToolStripMenuItem>(form, "fullRingLimitMenuItem"));
+            Call(form, "TableSizeButton_Click", Field<object>(form, "sixMaxButton"));
+            Assert.True(Field<Widgets.ToggleSoundPicture>(form, "limitButton").IsOn);
+            Assert.True(Field<ToolStripMenuItem>(form, "sixMaxLimitMenuItem").Checked);
+        }
     }
 
     [Fact]

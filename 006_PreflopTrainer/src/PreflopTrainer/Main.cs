@@ -247,19 +247,19 @@ namespace PreflopTrainer {
 		/// checked nothing changes.
 		/// </summary>
 		private void ApplyGameTypeMenu() {
-			if (sixMaxNoLimitMenuItem.Checked) {
+			if (sixMaxLimitMenuItem.Checked) {
 				limitButton.ShowOff(false);
 				noLimitButton.ShowOn();
 				DoThings(true, true);
-			} else if (fullRingNoLimitMenuItem.Checked) {
+			} else if (fullRingLimitMenuItem.Checked) {
 				limitButton.ShowOff(false);
 				noLimitButton.ShowOn();
 				DoThings(false, true);
-			} else if (sixMaxLimitMenuItem.Checked) {
+			} else if (sixMaxNoLimitMenuItem.Checked) {
 				noLimitButton.ShowOff(false);
 				limitButton.ShowOn();
 				DoThings(true, true);
-			} else if (fullRingLimitMenuItem.Checked) {
+			} else if (fullRingNoLimitMenuItem.Checked) {
 				noLimitButton.ShowOff(false);
 				limitButton.ShowOn();
 				DoThings(false, true);
@@ -272,13 +272,13 @@ namespace PreflopTrainer {
 		/// </summary>
 		private void unknownItemPlayed() {
 			if (limitButton.IsOn && sixMaxButton.IsOn)
-				CheckGameTypeItem(sixMaxNoLimitMenuItem);
-			else if (limitButton.IsOn && fullRingButton.IsOn)
-				CheckGameTypeItem(fullRingNoLimitMenuItem);
-			else if (noLimitButton.IsOn && sixMaxButton.IsOn)
 				CheckGameTypeItem(sixMaxLimitMenuItem);
-			else if (noLimitButton.IsOn && fullRingButton.IsOn)
+			else if (limitButton.IsOn && fullRingButton.IsOn)
 				CheckGameTypeItem(fullRingLimitMenuItem);
+			else if (noLimitButton.IsOn && sixMaxButton.IsOn)
+				CheckGameTypeItem(sixMaxNoLimitMenuItem);
+			else if (noLimitButton.IsOn && fullRingButton.IsOn)
+				CheckGameTypeItem(fullRingNoLimitMenuItem);
 		}
 
 		private void GameTypeMenuItem_Click(object sender, EventArgs e) {
