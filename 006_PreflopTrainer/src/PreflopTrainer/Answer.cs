@@ -629,9 +629,10 @@ public class Answer
 		{
 			a.Advice = GetAdviceText(o, key, true);
 			
-			// Unlike the other matrix routes, the entry is read here as a single int, not an
-			// int[,].
-			int val = (int)ht[key];
+			// The entry is the six-row int[,] of the other matrix routes: the scenario label picks
+			// the row as there (756 row 0, 762 row 1, 814 row 2, 806 row 3, 788 row 4, 768 row 5),
+			// and column 0 gives the one action this route uses.
+			int val = ((int[,])ht[key])[Array.IndexOf(new string[] { StringTable.Get(756), StringTable.Get(762), StringTable.Get(814), StringTable.Get(806), StringTable.Get(788), StringTable.Get(768) }, getActionVsPosition(o)), 0];
 			
 			// At position 2 a chart value of 4 is never copied, so the action stays 2 either way.
 			// Only a LastRaiserPosition of 0 also clears the advice.
