@@ -245,7 +245,7 @@ public class Answer
 		else if ((rhi==12 && rlo==9) || (rlo==12 && rhi==9))
 			a = chi==clo ? 27 : 28;
 		//Q8s
-		else if ((rhi==12 && rlo==8) || (rlo==12 && rhi==8 && chi==clo))
+		else if (((rhi==12 && rlo==8) || (rlo==12 && rhi==8)) && chi==clo)
 			a = 29;
 		//JJ
 		else if (rhi==11 && rlo==11)
@@ -260,7 +260,7 @@ public class Answer
 		else if ((rhi==11 && rlo==8) || (rlo==11 && rhi==8))
 			a = chi==clo ? 35 : 36;
 		//J7s
-		else if ((rhi==11 && rlo==7) || (rlo==11 && rhi==7 && chi==clo))
+		else if (((rhi==11 && rlo==7) || (rlo==11 && rhi==7)) && chi==clo)
 			a = 37;
 		//TT
 		else if (rhi==10 && rlo==10)
@@ -272,7 +272,7 @@ public class Answer
 		else if ((rhi==10 && rlo==8) || (rlo==10 && rhi==8))
 			a = chi==clo ? 41 : 42;
 		//T7s
-		else if ((rhi==10 && rlo==7) || (rlo==10 && rhi==7 && chi==clo))
+		else if (((rhi==10 && rlo==7) || (rlo==10 && rhi==7)) && chi==clo)
 			a = 43;
 		//99
 		else if (rhi==9 && rlo==9)
@@ -281,10 +281,10 @@ public class Answer
 		else if ((rhi==9 && rlo==8) || (rlo==9 && rhi==8))
 			a = chi==clo ? 45 : 46;
 		//97s
-		else if ((rhi==9 && rlo==7) || (rlo==9 && rhi==7 && chi==clo))
+		else if (((rhi==9 && rlo==7) || (rlo==9 && rhi==7)) && chi==clo)
 			a = 47;
 		//96s
-		else if ((rhi==9 && rlo==6) || (rlo==9 && rhi==6 && chi==clo))
+		else if (((rhi==9 && rlo==6) || (rlo==9 && rhi==6)) && chi==clo)
 			a = 48;
 		//88
 		else if (rhi==8 && rlo==8)
@@ -293,10 +293,10 @@ public class Answer
 		else if ((rhi==8 && rlo==7) || (rlo==8 && rhi==7))
 			a = chi==clo ? 50 : 51;
 		//86s
-		else if ((rhi==8 && rlo==6) || (rlo==8 && rhi==6 && chi==clo))
+		else if (((rhi==8 && rlo==6) || (rlo==8 && rhi==6)) && chi==clo)
 			a = 52;
 		//85s
-		else if ((rhi==8 && rlo==5) || (rlo==8 && rhi==5 && chi==clo))
+		else if (((rhi==8 && rlo==5) || (rlo==8 && rhi==5)) && chi==clo)
 			a = 53;
 		//77
 		else if (rhi==7 && rlo==7)
@@ -305,10 +305,10 @@ public class Answer
 		else if ((rhi==7 && rlo==6) || (rlo==7 && rhi==6))
 			a = chi==clo ? 55 : 56;
 		//75s
-		else if ((rhi==7 && rlo==5) || (rlo==7 && rhi==5 && chi==clo))
+		else if (((rhi==7 && rlo==5) || (rlo==7 && rhi==5)) && chi==clo)
 			a = 57;
 		//74s
-		else if ((rhi==7 && rlo==4) || (rlo==7 && rhi==4 && chi==clo))
+		else if (((rhi==7 && rlo==4) || (rlo==7 && rhi==4)) && chi==clo)
 			a = 58;
 		//66
 		else if (rhi==6 && rlo==6)
@@ -317,7 +317,7 @@ public class Answer
 		else if ((rhi==6 && rlo==5) || (rlo==6 && rhi==5))
 			a = chi==clo ? 60 : 61;
 		//64s
-		else if ((rhi==6 && rlo==4) || (rlo==6 && rhi==4 && chi==clo))
+		else if (((rhi==6 && rlo==4) || (rlo==6 && rhi==4)) && chi==clo)
 			a = 62;
 		//55
 		else if (rhi==5 && rlo==5)
@@ -326,22 +326,22 @@ public class Answer
 		else if ((rhi==5 && rlo==4) || (rlo==5 && rhi==4))
 			a = chi==clo ? 64 : 65;
 		//53s
-		else if ((rhi==5 && rlo==3) || (rlo==5 && rhi==3 && chi==clo))
+		else if (((rhi==5 && rlo==3) || (rlo==5 && rhi==3)) && chi==clo)
 			a = 66;
 		//44
 		else if (rhi==4 && rlo==4)
 			a = 67;
 		//43s
-		else if ((rhi==4 && rlo==3) || (rlo==4 && rhi==3 && chi==clo))
+		else if (((rhi==4 && rlo==3) || (rlo==4 && rhi==3)) && chi==clo)
 			a = 68;
 		//42s
-		else if ((rhi==4 && rlo==2) || (rlo==4 && rhi==2 && chi==clo))
+		else if (((rhi==4 && rlo==2) || (rlo==4 && rhi==2)) && chi==clo)
 			a = 69;
 		//33
 		else if (rhi==3 && rlo==3)
 			a = 70;
 		//32s
-		else if ((rhi==3 && rlo==2) || (rlo==3 && rhi==2 && chi==clo))
+		else if (((rhi==3 && rlo==2) || (rlo==3 && rhi==2)) && chi==clo)
 			a = 71;
 		//22
 		else if (rhi==2 && rlo==2)
@@ -359,8 +359,8 @@ public class Answer
 	}
 	
 	/// <summary>
-	/// Same 76-class mapping as GetHoleCardIndex, except that every suited-only test covers both
-	/// card orders, so an offsuit pair of those ranks in either order drops through to 73, 74 or 75.
+	/// Same 76-class mapping as GetHoleCardIndex: every suited-only test covers both card orders,
+	/// so an offsuit pair of those ranks in either order drops through to 73, 74 or 75.
 	/// This is the classifier used with GetRowIndex to index CellGrid and ScratchGrid, so any
 	/// change to class numbers must match those grids' columns.
 	/// </summary>
