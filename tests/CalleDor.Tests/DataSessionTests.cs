@@ -12,4 +12,14 @@ public class DataSessionTests
         PostgresException error = Assert.Throws<PostgresException>(() => DatabaseQuery.LoadValue("Hero"));
         Assert.Equal("42601", error.SqlState);
     }
+
+    // A player's stats are looked up with the name as the query's parameter, not in its text: a name holding a quote
+    // reaches the server as it is.
+    [Fact]
+    public void PlayerStatsQueryTakesTheNameAsAParameter()
+    {
+        Assert.Throws<PostgresException>(() => CalleDor.Statistics.PlayerSummary.LoadStats("O'Neil"));
+        Assert.DoesNotContain("O'Neil", Persistence.DataSession.ActiveCommand.CommandText);
+        Assert.Equal("O'Neil", Persistence.DataSession.ActiveCommand.Parameters[0].Value);
+    }
 }

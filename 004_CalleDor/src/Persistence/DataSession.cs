@@ -17,9 +17,10 @@ namespace Persistence
             connection.Open();
         }
 
-        internal NpgsqlDataReader ExecuteReader(string sql)
+        internal NpgsqlDataReader ExecuteReader(string sql, params NpgsqlParameter[] parameters)
         {
             ActiveCommand = new NpgsqlCommand(sql, connection);
+            ActiveCommand.Parameters.AddRange(parameters);
             return ActiveCommand.ExecuteReader();
         }
 

@@ -61,9 +61,9 @@ namespace CalleDor.Statistics
         {
             DataSession dbService = new DataSession();
             string sql =               StringTable.StringTable.GetString2(674826)
-                       + PlayerName + StringTable.StringTable.GetString2(677074);
+                       + "@PlayerName" + StringTable.StringTable.GetString2(677074);
 
-            Npgsql.NpgsqlDataReader dataReader = dbService.ExecuteReader(sql);
+            Npgsql.NpgsqlDataReader dataReader = dbService.ExecuteReader(sql, new Npgsql.NpgsqlParameter("PlayerName", PlayerName));
             PreflopHandFilters stats = new PreflopHandFilters();
             while (dataReader.Read())
             {
