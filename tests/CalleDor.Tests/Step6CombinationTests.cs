@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using App.Combinations;
 using CalleDor._5;
@@ -11,6 +12,7 @@ using Categories;
 using DataAccess;
 using HoldemManager.Host;
 using HoldemManager.Infrastructure.Interfaces.Services.Poker;
+using Statistics;
 using Xunit;
 
 public class Step6CombinationTests
@@ -93,6 +95,18 @@ public class Step6CombinationTests
             Assert.Contains("Game #3103", console.ToString());
             Assert.Contains("Game #3106", console.ToString());
         }
+    }
+
+    // Spot 1's range flag for won first-half groups and lost second-half ones: the middle group's win (+10) counts with
+    // the second half's loss (-5). The tiles are named as the form names them (hidden strings).
+    [Fact]
+    public void OpenRaiseRangeFlagCountsTheMiddleGroupsWin()
+    {
+        var names = new List<string> { StringTable.StringTable.GetString2(765070), StringTable.StringTable.GetString2(765220) };
+        var tiles = new List<BorderedLabel> { new BorderedLabel { Tag = new DatabaseQuery { Ratio = 10 } }, new BorderedLabel { Tag = new DatabaseQuery { Ratio = -5 } } };
+        var flags = (Dictionary<string, bool>)typeof(CombinationForm).GetMethod("BuildRangeFlags", BindingFlags.Static | BindingFlags.NonPublic)
+            .Invoke(null, new object[] { (SpotKind)1, names, tiles, 2000, 0d, 0d, 0d, 0d, 0d, new List<HandResult>(), new List<HandResult>() });
+        Assert.True(flags.ContainsKey(StringTable.StringTable.GetString2(765450)));
     }
 
     // The step as Mainf shows it, on the stake picked in its stake list.
