@@ -152,7 +152,7 @@ namespace CalleDor._5
             }
             else if ((percentage >= 60) && (percentage <= 100))
             {
-                image = Properties.Resources.grade_circled_a_pt_res;
+                image = Properties.Resources.grade_circled_b_pt_res;
             }
             else if ((percentage >= 50) && (percentage <= 100))
             {
