@@ -174,13 +174,14 @@ BestHandsParent.GetElementsByTagName("BestHands"))
                     XmlElement Node;
                     if (stack == null)
                     {
-                        Node = (XmlElement)xmlDoc.GetElementsByTagName(_6max ? "RiverAdvices6max" : "RiverAdvices")[0];
+                        Node = (XmlElement)xmlDoc.GetElementsByTagName(_6max ? "RiverAdvices6max" : "RiverAdvices")[0]
+                            ?? (XmlElement)xmlDoc.DocumentElement.AppendChild(xmlDoc.CreateElement(_6max ? "RiverAdvices6max" : "RiverAdvices"));
                     }
                     else
                     {
                         Node = XmlStore.FindStakeElement(xmlDoc, stack);
                     }
-                    XmlElement River = (XmlElement)Node.GetElementsByTagName("Advices")[0];
+                    XmlElement River = (XmlElement)Node.GetElementsByTagName("Advices")[0] ?? (XmlElement)Node.AppendChild(xmlDoc.CreateElement("Advices"));
                     XmlElement XmlNewNode = null;
                     foreach (XmlNode XmlNode in River.ChildNodes)
                     {
