@@ -36,4 +36,21 @@ public class Step8LeakFindingTests
 
         Assert.All(LeakFinding.BuildBranches(0, stake, false, true, false, "", true, DateTime.MinValue, DateTime.Now, -1), Assert.Null);
     }
+
+    // The results viewer (ResultsViewer.PagedResultsPanel) in money view shows a finding's margin with its cents.
+    [Fact]
+    public void MoneyViewShowsTheMarginsCents()
+    {
+        bool showBB100 = CalleDor._5.UCHeader.ShowBB100;
+        CalleDor._5.UCHeader.ShowBB100 = false;
+        try
+        {
+            var viewer = new ResultsViewer.PagedResultsPanel();
+            int right = 0;
+            viewer.AddItemColumn(new LeakFinding { Label = "AA", Margin = -0.4 }, ref right);
+
+            Assert.Equal((-0.4).ToString("C2"), HostHands.Field<System.Windows.Forms.Panel>(viewer, "_panels").Controls[1].Text);
+        }
+        finally { CalleDor._5.UCHeader.ShowBB100 = showBB100; }
+    }
 }

@@ -63,7 +63,7 @@ namespace ResultsViewer
             _panels.Controls.Add(p);
             
             PanelEx p2 = CreateStyledPanel();
-            p2.Text = UCHeader.ShowBB100 ? Math.Round(e.AverageBigBlindsWon, 2).ToString() : Math.Round(e.Margin).ToString("C2");
+            p2.Text = UCHeader.ShowBB100 ? Math.Round(e.AverageBigBlindsWon, 2).ToString() : e.Margin.ToString("C2");
             p2.Style.ForeColor.Color = (UCHeader.ShowBB100 ?  e.AverageBigBlindsWon : e.Margin) < 0 ? Color.DarkRed : Color.DarkGreen;
             p2.Size = new Size(p.Width, 40);
             p2.Location = new Point(i, 49);
