@@ -27,6 +27,24 @@ public class Step1LeakCardTests
         Assert.Equal(new long[] { 3, 1 }, UCStep1Leak_HandsReview.GetLosingHands(leak).Select(h => h.GameNumber));
     }
 
+    // A step 2 leak of folding too often to flop continuation bets (isResolved: above its range): its Hands tab lists the
+    // losing hands where the player folded to the bet, not those where the player called it.
+    [Fact]
+    public void HandsTabOfAFoldToFlopCbetLeakListsTheFolds()
+    {
+        Stake stake = HostHands.Install(
+            HostHands.Hand(1, -2, h => { h.FacingFlopContinuationBet = true; h.FoldedToFlopContinuationBet = true; }),
+            HostHands.Hand(2, -9, h => { h.FacingFlopContinuationBet = true; h.CalledFlopContinuationBet = true; }));
+        Leak leak = new Leak(true)
+        {
+            Category = 2, StakeLevel = stake, isResolved = true,
+            Context = new StatSaves.SaveSnapshot { Info = new DateRangeForm(true, true, true) }
+        };
+        leak.SetKey(CalleDor.Shell.HEMDataHelper.GetStatNameByEnum(CalleDor.Shell.Stat.FlopFoldVsCbet));
+
+        Assert.Equal(new long[] { 1 }, UCStep1Leak_HandsReview.GetLosingHands(leak).Select(h => h.GameNumber));
+    }
+
     // Step 1 lists its leaks through the cursor: the last leak is listed too, and stepping on from it stays there.
     [Fact]
     public void LeakCursorReachesTheLastLeak()

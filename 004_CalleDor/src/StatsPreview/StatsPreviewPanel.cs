@@ -96,7 +96,7 @@ namespace StatsPreview
                 else if (s == CalleDor.Shell.Stat.OverBetRiver)
                     included = false;
                 else if (s == CalleDor.Shell.Stat.FlopFoldVsCbet)
-                    included = e.isResolved ? ph.CalledFlopContinuationBet : false;
+                    included = e.isResolved ? ph.FoldedToFlopContinuationBet : false;
                 if (included)
                 {
                     toR.Add(ph);

@@ -89,6 +89,7 @@ namespace HoldemManager.Host
         public bool CheckRaiseFlop { get; set; }
         public bool CallRiver { get; set; }
         public bool CalledFlopContinuationBet { get; set; }
+        public bool FoldedToFlopContinuationBet { get; set; }
         public bool FlopFacingRaise { get; set; }
         public bool FlopFacingRaiseFold { get; set; }
         public int FlopTotalBetsAndRaises { get; set; }

@@ -88,6 +88,7 @@ namespace HoldemManager.Infrastructure.Interfaces.Services.Poker
         bool CheckRaiseFlop { get; }
         bool CallRiver { get; }
         bool CalledFlopContinuationBet { get; }
+        bool FoldedToFlopContinuationBet { get; }
         bool FlopFacingRaise { get; }
         bool FlopFacingRaiseFold { get; }
         int FlopTotalBetsAndRaises { get; }

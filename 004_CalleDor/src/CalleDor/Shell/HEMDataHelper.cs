@@ -133,7 +133,7 @@ namespace CalleDor.Shell
 																			}
 																			else
 																			{
-																				bool flag18 = stat == Stat.FlopVsRaiseFold;
+																				bool flag18 = stat == Stat.FlopFoldVsCbet;
 																				if (flag18)
 																				{
 																					arg_1D_0 = StringTable.StringTable.GetString2(610706);
