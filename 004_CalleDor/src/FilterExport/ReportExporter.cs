@@ -106,8 +106,9 @@ namespace FilterExport
 
                 XmlStore.SaveDocument(doc);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ExceptionReporting.ExceptionDialog.ShowException(ex);
             }
         }
 
