@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Xml;
 namespace Trading.Offers
@@ -39,10 +40,10 @@ namespace Trading.Offers
                 foreach (XmlNode node in ((XmlElement)root.GetElementsByTagName(StringTable.StringTable.GetString2(747298))[0]).ChildNodes)
                 {
                     string[] values = node.Attributes[1].Value.ToString().Split(new char[] { ',' });
-                    double price = System.Math.Round(double.Parse(values[0]), 2);
-                    double minPrice = System.Math.Round(double.Parse(values[1]), 2);
-                    double maxPrice = System.Math.Round(double.Parse(values[2]), 2);
-                    double limit = System.Math.Round(double.Parse(values[3]), 2);
+                    double price = System.Math.Round(double.Parse(values[0], CultureInfo.InvariantCulture), 2);
+                    double minPrice = System.Math.Round(double.Parse(values[1], CultureInfo.InvariantCulture), 2);
+                    double maxPrice = System.Math.Round(double.Parse(values[2], CultureInfo.InvariantCulture), 2);
+                    double limit = System.Math.Round(double.Parse(values[3], CultureInfo.InvariantCulture), 2);
                     Offer offer = new Offer(int.Parse(node.Attributes[0].Value),
                         price, limit, minPrice, maxPrice, new List<HoldemHandFilters.PreflopHandFilters>());
                     if (offer.Id == id) { return offer; }
@@ -82,8 +83,8 @@ namespace Trading.Offers
                         { leak.Advice.Add(group[1].ToString()); }
                     }
                     string[] values = node.Attributes[1].Value.ToString().Split(new char[] { ',' });
-                    baseEv = double.Parse(values[3]);
-                    otherEv = double.Parse(values[4]);
+                    baseEv = double.Parse(values[3], CultureInfo.InvariantCulture);
+                    otherEv = double.Parse(values[4], CultureInfo.InvariantCulture);
                     leak.BaseEv = baseEv;
                     leak.Severity = otherEv;
                     leak.Notes = CalleDor.Shell.Mainf.FormatStakeLabel(level);
@@ -211,14 +212,14 @@ namespace Trading.Offers
                         XmlAttribute idAttribute = document.CreateAttribute(StringTable.StringTable.GetString2(747728));
                         idAttribute.Value = offer.Id.ToString(); element.Attributes.Append(idAttribute);
                         XmlAttribute valuesAttribute = document.CreateAttribute(StringTable.StringTable.GetString2(747736));
-                        valuesAttribute.Value = offer.Price.ToString() + StringTable.StringTable.GetString2(747758) + offer.MinPrice.ToString() + StringTable.StringTable.GetString2(747764) + offer.MaxPrice.ToString() + StringTable.StringTable.GetString2(747770) + offer.Limit.ToString() +
-                            StringTable.StringTable.GetString2(747776) + (saved == null ? double.NaN : saved.Limit).ToString(); element.Attributes.Append(valuesAttribute);
+                        valuesAttribute.Value = offer.Price.ToString(CultureInfo.InvariantCulture) + StringTable.StringTable.GetString2(747758) + offer.MinPrice.ToString(CultureInfo.InvariantCulture) + StringTable.StringTable.GetString2(747764) + offer.MaxPrice.ToString(CultureInfo.InvariantCulture) + StringTable.StringTable.GetString2(747770) + offer.Limit.ToString(CultureInfo.InvariantCulture) +
+                            StringTable.StringTable.GetString2(747776) + (saved == null ? double.NaN : saved.Limit).ToString(CultureInfo.InvariantCulture); element.Attributes.Append(valuesAttribute);
                         XmlAttribute levelAttribute = document.CreateAttribute(StringTable.StringTable.GetString2(747782));
                         levelAttribute.Value = offer.Level.ToString(); element.Attributes.Append(levelAttribute); container.AppendChild(element);
                     } else
                     {
-                        element.Attributes[StringTable.StringTable.GetString2(747806)].Value = offer.Price.ToString() + StringTable.StringTable.GetString2(747828) + offer.MinPrice.ToString() +
-                            StringTable.StringTable.GetString2(747834) + offer.MaxPrice.ToString() + StringTable.StringTable.GetString2(747840) + offer.Limit.ToString() + StringTable.StringTable.GetString2(747846) + (saved == null ? double.NaN : saved.Limit).ToString();
+                        element.Attributes[StringTable.StringTable.GetString2(747806)].Value = offer.Price.ToString(CultureInfo.InvariantCulture) + StringTable.StringTable.GetString2(747828) + offer.MinPrice.ToString(CultureInfo.InvariantCulture) +
+                            StringTable.StringTable.GetString2(747834) + offer.MaxPrice.ToString(CultureInfo.InvariantCulture) + StringTable.StringTable.GetString2(747840) + offer.Limit.ToString(CultureInfo.InvariantCulture) + StringTable.StringTable.GetString2(747846) + (saved == null ? double.NaN : saved.Limit).ToString(CultureInfo.InvariantCulture);
                         element.Attributes[StringTable.StringTable.GetString2(747852)].Value = offer.Level.ToString();
                     }
                     LeakReport.Persistence.XmlStore.AppendRunElement(document, element, runName, option, runCount, flag, from, to); LeakReport.Persistence.XmlStore.SaveDocument(document);
