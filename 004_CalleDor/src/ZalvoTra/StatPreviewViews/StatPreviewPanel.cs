@@ -285,6 +285,7 @@ namespace ZalvoTra.StatPreviewViews
                     }
                 }
             }
+            LocalizationManager.WriteEncryptedFile(SessionState.DataFolder + Strings.GetString2(623202), inDocument.OuterXml);
         }
 
         private void OnHeaderMouseEnter(object sender, EventArgs e){
