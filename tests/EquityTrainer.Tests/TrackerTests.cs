@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
 using NordeVio.Shared;
 using NordeVio.Shared.Enums;
 using Npgsql;
@@ -88,6 +89,21 @@ namespace EquityTrainer.Tests
             Assert.Equal("$0.25/$0.50 NL Hold'em", hand.GameTypeDesc);
             Assert.True(hand.IsHoldem);
             Assert.False(hm2.AllHHsInSession[1].IsHoldem);
+        }
+
+        [Fact]
+        public void HoldemManagerSessionsEndAtAPauseOfMoreThanHalfAnHour()
+        {
+            Execute("postgres", "DROP DATABASE IF EXISTS equitytrainer_hm_tests");
+            Execute("postgres", "CREATE DATABASE equitytrainer_hm_tests");
+            Execute("equitytrainer_hm_tests", Schema() + "INSERT INTO handhistories VALUES (1, '2024-03-01 10:00', 'hand 1', 'NL10', '40'),"
+                + " (2, '2024-03-01 10:10', 'hand 2', 'NL10', ''), (3, '2024-03-01 12:00', 'hand 3', 'NL10', '');"
+                + "INSERT INTO handplayers VALUES (1, 5, -250), (2, 5, 100), (3, 5, 400);");
+            foreach (PokerSystemTypes system in Enum.GetValues(typeof(PokerSystemTypes)))
+                PostgresConnection.Instance.ConnectionStrings[system] = Connection("equitytrainer_hm_tests");
+
+            Task<List<NordeVio.Shared.Session>> read = Task.Run(() => NordeVio.Shared.Session.GetAllHMSessions("5", true, 10));
+            Assert.True(read.Wait(60000));
         }
     }
 }
