@@ -104,6 +104,10 @@ namespace EquityTrainer.Tests
 
             Task<List<NordeVio.Shared.Session>> read = Task.Run(() => NordeVio.Shared.Session.GetAllHMSessions("5", true, 10));
             Assert.True(read.Wait(60000));
+            Assert.Equal(new List<string> { "3", "1 2" }, read.Result.ConvertAll(s => string.Join(" ", s.AllHHsInSession.ConvertAll(h => h.ID))));
+            Assert.Equal(-1.5, read.Result[1].NetAmountWon);
+            Assert.Equal("hand 1", read.Result[1].AllHHsInSession[0].HH);
+            Assert.Equal(40, read.Result[1].AllHHsInSession[0].EquityPct);
         }
     }
 }

@@ -185,7 +185,7 @@ namespace NordeVio.Shared
 
                         // The hands of the 30 minutes before the earliest hand read so far (the session's last
                         // hand the first time, then without the hands already read): a longer pause ends the session.
-                        s_OlDbCommandSESSIONS = "SELECT HandHistories.handTimestamp FROM handplayers INNER JOIN HandHistories ON handplayers.handId = HandHistories.handId WHERE handplayers.playerid=" + playerIDQuery
+                        s_OlDbCommandSESSIONS = "SELECT HandHistories.handTimestamp, handplayers.netProfit, HandHistories.handId, HandHistories.handDescription, HandHistories.gameDescription, HandHistories.myBestHandValue FROM handplayers INNER JOIN HandHistories ON handplayers.handId = HandHistories.handId WHERE handplayers.playerid=" + playerIDQuery
                             + " AND handTimestamp >= timestamp '" + sessionEndTimeLT + "' - interval '30 minutes'"
                             + " AND handTimestamp <" + (firstLoop ? "=" : "") + "'" + sessionEndTimeLT + "' ORDER BY HandHistories.handTimestamp DESC "
                             + "Limit " + 1000;
