@@ -1,4 +1,4 @@
-// The equity calculator window as the trainers open it (EquityCalculator.Open, through the bridge).
+// The equity calculator: its window as the trainers open it (EquityCalculator.Open, through the bridge) and its simulation.
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -24,6 +24,21 @@ namespace EquityTrainer.Tests
         {
             Assert.InRange(Calculate(new List<string>(), new List<string> { "Ah", "Ad" }, new List<string> { "Kh", "Ks" }), 81, 83);
             Assert.Equal(100, Calculate(new List<string> { "2h", "7h", "9h", "Kc", "Kd" }, new List<string> { "Ah", "3h" }, new List<string> { "Qs", "Qd" }));
+        }
+
+        static Player Seat(string cards, bool human)
+        {
+            Player player = new Player() { Human = human };
+            player.Hand.Card1 = new Card(cards.Substring(0, 2));
+            player.Hand.Card2 = new Card(cards.Substring(2, 2));
+            return player;
+        }
+
+        [Fact]
+        public void TheSimulationDealsTheRestToTheWholeBoardGiven()
+        {
+            // A royal flush on the board: every hand plays it, so each deal is a tie.
+            Assert.Equal(50, EquityCalculator.EstimateWinRate(new List<Player> { Seat("2c3d", true), Seat("4s5s", false) }, "AhKhQhJhTh", false));
         }
     }
 }

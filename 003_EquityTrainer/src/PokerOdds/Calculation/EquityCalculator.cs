@@ -115,13 +115,11 @@ namespace PokerOdds.Calculation
             long hero = 0, villain = 0, got_folded = 0;
 
             ulong curboard = 0;
-            // Only the three cards after the first two characters are kept as the starting board;
-            // shorter strings leave the board empty and all five cards random.
+            // The whole board given (flop, turn and river) is the starting board; shorter strings
+            // leave the board empty and all five cards random.
             if (board.Length >= 6)
             {
-                HoldemHand.Hand.ParseHand(board.Substring(0, 2)); // burn
-                curboard |= HoldemHand.Hand.ParseHand(board.Substring(2, 2));
-                curboard |= HoldemHand.Hand.ParseHand(board.Substring(4, 2));
+                curboard |= HoldemHand.Hand.ParseHand(board);
             }
 
             // fill out the board
