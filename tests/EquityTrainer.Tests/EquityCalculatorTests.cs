@@ -40,5 +40,13 @@ namespace EquityTrainer.Tests
             // A royal flush on the board: every hand plays it, so each deal is a tie.
             Assert.Equal(50, EquityCalculator.EstimateWinRate(new List<Player> { Seat("2c3d", true), Seat("4s5s", false) }, "AhKhQhJhTh", false));
         }
+
+        [Fact]
+        public void TheSimulationDealsForTheHerosCardsWhereverHeSits()
+        {
+            // Only the hero's ten of hearts makes a royal flush, which nothing beats or ties.
+            List<Player> players = new List<Player> { Seat("8c8d", false), Seat("3d4s", false), Seat("Th9c", true) };
+            Assert.Equal(100, EquityCalculator.EstimateWinRate(players, "AhKhQhJh2c", false));
+        }
     }
 }

@@ -31,7 +31,7 @@ namespace PokerOdds.Calculation
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static double EstimateWinRate(List<Player> players, string strBoard, bool useParseEsHand)
         {
-            // The simulation path counts ties as half a win, using only one seat's cards and the
+            // The simulation path counts ties as half a win, using only the hero's cards and the
             // number of live non-hero seats.
             if (!useParseEsHand)
             {
@@ -39,8 +39,8 @@ namespace PokerOdds.Calculation
                 // then we can deal with bits instead of strings
 
                 // just get the number of live players and assume nobody else folds
-                string villain = (players[0].Human ? players[0].Hand.Card1.Name + players[0].Hand.Card2.Name :
-    players[1].Hand.Card1.Name + players[1].Hand.Card2.Name);
+                Player heroSeat = players.Find(p => p.Human);
+                string villain = heroSeat.Hand.Card1.Name + heroSeat.Hand.Card2.Name;
                 // Counts opponents still in the hand; folded seats and the hero are excluded, so
                 // zero live opponents gives every board as a hero win.
                 int livePlayers = 0;
