@@ -48,5 +48,12 @@ namespace EquityTrainer.Tests
             List<Player> players = new List<Player> { Seat("8c8d", false), Seat("3d4s", false), Seat("Th9c", true) };
             Assert.Equal(100, EquityCalculator.EstimateWinRate(players, "AhKhQhJh2c", false));
         }
+
+        [Fact]
+        public void TheSimulationEstimatesAcesAgainstOneRandomHand()
+        {
+            // Pocket aces win 85.2% of the deals against one random hand.
+            Assert.InRange(EquityCalculator.EstimateWinRate(new List<Player> { Seat("AsAd", true), Seat("2c2d", false) }, "", false), 83.5, 87);
+        }
     }
 }

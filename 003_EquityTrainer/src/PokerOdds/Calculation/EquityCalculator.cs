@@ -109,9 +109,10 @@ namespace PokerOdds.Calculation
         static double PokerRandom(ulong heroCards, string board, int nvillains)
         {
             //
-            // Generate random boards and opposing pocket cards.
+            // Generate random boards and opposing pocket cards: as many deals as the quiz's own
+            // preflop estimate (Answer.Equity) draws.
             //
-            double nsimulations = 2;
+            double nsimulations = 20000;
             long hero = 0, villain = 0, got_folded = 0;
 
             ulong curboard = 0;
