@@ -61,6 +61,15 @@ namespace EquityTrainer.Tests
         }
 
         [Fact]
+        public void AHandThatFailsToConvertLeavesTheFollowingHandsConverted()
+        {
+            HandHistory cut = new HandHistory() { HH = "Dealt to Hero [Ah Kh]" }, whole = new HandHistory() { HH = "Seat 1: Hero ($200 in chips)\nDealt to Hero [Ah Kh]" };
+            HandHistory.GetStandardizedHandHistories(new List<HandHistory> { cut, whole });
+            Assert.Null(cut.StandardizedHandHistory);
+            Assert.Contains("AhKh", whole.StandardizedHandHistory);
+        }
+
+        [Fact]
         public void SessionsAndHandsInsertedIntoTheTrackerDatabasesAreReadThroughSession()
         {
             Execute("postgres", "DROP DATABASE IF EXISTS equitytrainer_tests");

@@ -131,6 +131,8 @@ namespace EquityTrainer
                 {
                     foreach (HandHistory hh in HHs)
                     {
+                        try
+                        {
                         if (hh.HH.Contains("'"))
                             hh.HH = hh.HH.Replace("'", "‘");
 
@@ -141,6 +143,8 @@ namespace EquityTrainer
                             object holdem = t.GetProperty("StandardizedHandHistory").GetValue(o, null);
                             hh.StandardizedHandHistory = holdem.ToString();
                         } // if
+                        }
+                        catch (Exception e) { Logger.Log("EXCEPTION: " + e.ToString()); }
                     } // foreach
                 } // if
             }
