@@ -561,6 +561,7 @@ namespace Calculator
             for (int i = 0; i < bluffHandList.Count - 1; i++)
             {
                 int top = i;
+                int topHandRank = int.MinValue;
                 for (int j = i; j < bluffHandList.Count; j++)
                 {
                     // Here we sort our bluffHandList with the best hands to bluff with first
@@ -601,11 +602,10 @@ namespace Calculator
                             cardCantBluffExcludes.Add(cantBluffLater);
                     }
 
-                    int topHandRank = GetBluffHandRank(handHistory, bluffHandList[top], street,
-                        playerCheckedFlop && opponentFloat != false && opponentFloatTurn == false, suit);
                     if (handRank > topHandRank)
                     {
                         top = j;
+                        topHandRank = handRank;
                     }
                 }
                 string tempHand = bluffHandList[i];
@@ -642,19 +642,6 @@ namespace Calculator
                     bluffHands.Add(hand, 0);
                 }
             }
-        }
-
-        // Scores a bluff hand the same way as the sorting in FilterBluffHands
-        private int GetBluffHandRank(HandHistory handHistory, string hand, int street, bool pairScenario, string suit)
-        {
-            int rank = Card.AllCardsList.IndexOf(hand[0].ToString()) + Card.AllCardsList.IndexOf(hand[2].ToString());
-            if (canMakeOESDWithHand(handHistory, hand.Substring(0, 2), hand.Substring(2, 2), street))
-                rank += 50;
-            if (pairScenario && suit != null &&
-                (hand[1].ToString().Equals(suit) || hand[3].ToString().Equals(suit)) &&
-                HandIsPaired(handHistory, hand.Substring(0, 2), hand.Substring(2, 2), street) != null)
-                rank += 80;
-            return rank;
         }
 
         #endregion bluff hand methods
