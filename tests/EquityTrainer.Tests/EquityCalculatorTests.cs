@@ -50,6 +50,17 @@ namespace EquityTrainer.Tests
         }
 
         [Fact]
+        public void TheExactCountLeavesOutTheFoldedSeats()
+        {
+            // The folded seat's ten of hearts would make a royal flush; the hero's deuces beat the live seat.
+            List<Player> players = new List<Player> { Seat("2d3d", true), Seat("Th9c", false), Seat("4c5c", false) };
+            players[1].Folded = true;
+            Assert.Equal(100, EquityCalculator.EstimateWinRate(players, "AhKhQhJh2c", true));
+            players[0].Folded = true;
+            Assert.Equal(0, EquityCalculator.EstimateWinRate(players, "AhKhQhJh2c", true));
+        }
+
+        [Fact]
         public void TheSimulationEstimatesAcesAgainstOneRandomHand()
         {
             // Pocket aces win 85.2% of the deals against one random hand.

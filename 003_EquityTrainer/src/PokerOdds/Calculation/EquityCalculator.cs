@@ -62,6 +62,8 @@ namespace PokerOdds.Calculation
                 // The timing is read into a local but does not affect the result.
                 HiPerfTimer testTimer = new HiPerfTimer();
 
+                // Only seats still in the hand compete; a folded hero has no chance.
+                players = players.FindAll(p => !p.Folded);
                 // break apart the cards
                 string[] strHands = new string[players.Count];
                 for (int i = 0; i < players.Count; i++)
@@ -100,8 +102,8 @@ namespace PokerOdds.Calculation
                 catch
                 {
                 }
-                // Returned when no hero seat is found, the count is zero, or enumeration throws,
-                // so a zero can mean either no chance or failure.
+                // Returned when no hero seat is found or he has folded, the count is zero, or enumeration
+                // throws, so a zero can mean either no chance or failure.
                 return 0;
             }
         }
